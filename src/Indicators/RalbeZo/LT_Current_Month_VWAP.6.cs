@@ -1,0 +1,199 @@
+using System;
+using NinjaTrader.Gui;
+
+namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
+{
+	public partial class LT_Current_Month_VWAP : Indicator
+	{
+		public override string FormatPriceMarker(double price)
+		{
+			return Instrument.MasterInstrument.FormatPrice(Instrument.MasterInstrument.RoundToTickSize(price), true);
+		}
+
+		private bool IsLiveAndInSession()
+		{
+			// Any failure in the connection or session lookup reports not live instead of
+			// throwing.
+			try
+			{
+				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(GetCurrentTime(), true, true))
+				{
+					return true;
+				}
+				return false;
+			}
+			catch
+			{
+				return false;
+			}
+		}
+
+		private DateTime GetCurrentTime()
+		{
+			DateTime now = this.BarsArray[0].Instrument.GetMarketDataConnection().Options.Provider == Cbi.Provider.Databento ? Bars.Instrument.GetMarketDataConnection().Now : DateTime.Now;
+			if (now.Millisecond > 0)
+			{
+				// Truncates to whole seconds, so 10:15:30.750 becomes 10:15:30.
+				now = Core.Globals.MinDate.AddSeconds((double)((long)System.Math.Floor(now.Subtract(Core.Globals.MinDate).TotalSeconds)));
+			}
+			return now;
+		}
+
+		private DateTime GetLastDayOfMonth(DateTime time)
+		{
+			DateTime dateTime = new DateTime(time.Year, time.Month, 1);
+			dateTime = dateTime.AddMonths(1);
+			// Day 1 of the next month minus one day. Any February date in a leap year gives the
+			// 29th.
+			return dateTime.AddDays(-1.0);
+		}
+
+		private DateTime GetTradingDay(DateTime time)
+		{
+			sessionIterator_0.CalculateTradingDay(time, this.bool_30);
+			dateTime_0 = sessionIterator_0.ActualTradingDayExchange;
+			bool_28 = false;
+			// Checks all four entries. The flag is true if any date matches.
+			for (int i = 0; i < 4; i++)
+			{
+				if (dateTime_18[i].Date == dateTime_0)
+				{
+					bool_28 = true;
+				}
+			}
+			return dateTime_0;
+		}
+
+		private DateTime GetMonthEnd(DateTime time)
+		{
+			sessionIterator_1.CalculateTradingDay(time, bool_30);
+			dateTime_1 = sessionIterator_1.ActualTradingDayExchange;
+			// The flag is checked against the previous trading day, because dateTime_3 is
+			// reassigned only after the loop. It is recomputed only when the trading day changes.
+			if (dateTime_1 != dateTime_3)
+			{
+				bool_26 = false;
+				for (int i = 0; i < 4; i++)
+				{
+					if (dateTime_18[i].Date == dateTime_3)
+					{
+						bool_26 = true;
+					}
+				}
+				dateTime_3 = dateTime_1;
+			}
+			if (bool_26)
+			{
+				// When the previous day matched one of the four dates, looking three days ahead
+				// can push the result into the next month. For example, Jan 30 plus 3 gives Feb 2,
+				// so the result is the end of February.
+				dateTime_4 = GetLastDayOfMonth(dateTime_1.AddDays(3.0));
+			}
+			else
+			{
+				dateTime_4 = GetLastDayOfMonth(dateTime_1);
+			}
+			if (dateTime_4 != dateTime_5)
+			{
+				// Adds the current bar index once per month-end change and keeps list_0 strictly
+				// increasing, so repeated calls on the same bar add no duplicates.
+				if (list_0.Count == 0 || (list_0.Count > 0 && this.CurrentBars[0] > list_0[list_0.Count - 1]))
+				{
+					list_0.Add(this.CurrentBars[0]);
+				}
+				dateTime_5 = dateTime_4;
+			}
+			return dateTime_4;
+		}
+
+		private DateTime GetSecondaryTradingDay(DateTime time)
+		{
+			sessionIterator_2.CalculateTradingDay(time, bool_31);
+			dateTime_6 = sessionIterator_2.ActualTradingDayExchange;
+			bool_29 = false;
+			for (int i = 0; i < 4; i++)
+			{
+				if (dateTime_18[i].Date == dateTime_6)
+				{
+					bool_29 = true;
+				}
+			}
+			return dateTime_6;
+		}
+
+		private DateTime GetSecondaryMonthEnd(DateTime time)
+		{
+			sessionIterator_3.CalculateTradingDay(time, bool_31);
+			dateTime_7 = sessionIterator_3.ActualTradingDayExchange;
+			return GetLastDayOfMonth(dateTime_7);
+		}
+
+		/// <summary>
+		/// DirectX brushes are bound to a render target, so the old ones are disposed before new
+		/// ones are created for the current target.
+		/// </summary>
+		public override void OnRenderTargetChanged()
+		{
+			if (brush_26 != null)
+			{
+				brush_26.Dispose();
+			}
+			if (brush_27 != null)
+			{
+				brush_27.Dispose();
+			}
+			if (brush_28 != null)
+			{
+				brush_28.Dispose();
+			}
+			if (brush_29 != null)
+			{
+				brush_29.Dispose();
+			}
+			if (brush_30 != null)
+			{
+				brush_30.Dispose();
+			}
+			if (brush_31 != null)
+			{
+				brush_31.Dispose();
+			}
+			if (brush_32 != null)
+			{
+				brush_32.Dispose();
+			}
+			if (solidColorBrush_0 != null)
+			{
+				solidColorBrush_0.Dispose();
+			}
+			for (int i = 0; i < 9; i++)
+			{
+				if (brush_33[i] != null)
+				{
+					brush_33[i].Dispose();
+				}
+			}
+			if (RenderTarget != null)
+			{
+				try
+				{
+					brush_26 = brush_0.ToDxBrush(RenderTarget);
+					brush_27 = brush_1.ToDxBrush(RenderTarget);
+					brush_28 = brush_18.ToDxBrush(RenderTarget);
+					brush_29 = brush_19.ToDxBrush(RenderTarget);
+					brush_30 = brush_20.ToDxBrush(RenderTarget);
+					brush_31 = brush_21.ToDxBrush(RenderTarget);
+					brush_32 = brush_22.ToDxBrush(RenderTarget);
+					solidColorBrush_0 = new SharpDX.Direct2D1.SolidColorBrush(RenderTarget, SharpDX.Color.Transparent);
+					for (int i = 0; i < 9; i++)
+					{
+						brush_33[i] = Plots[i + 13].BrushDX;
+					}
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+	}
+}

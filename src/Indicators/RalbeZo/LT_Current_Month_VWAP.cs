@@ -1,0 +1,479 @@
+#region Using declarations
+using NinjaTrader.Cbi;
+using NinjaTrader.Data;
+using NinjaTrader.Gui;
+using NinjaTrader.Gui.Chart;
+using NinjaTrader.Gui.SuperDom;
+using NinjaTrader.Gui.Tools;
+using NinjaTrader.NinjaScript;
+using SharpDX;
+using SharpDX.Direct2D1;
+using SharpDX.DirectWrite;
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.TextFormatting;
+using System.Xml.Serialization;
+using IND = NinjaTrader.NinjaScript.Indicators;
+#endregion
+
+// This namespace holds Indicators in this folder and is required. Do not change it. 
+namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
+{
+	[CategoryOrder("Plot Parameters", 60)]
+	[CategoryOrder("Prior VWAPs", 30)]
+	[CategoryOrder("Visual", 50)]
+	[CategoryOrder("Data Series", 40)]
+	[CategoryOrder("Set up", 45)]
+	[CategoryOrder("Area Colors", 70)]
+	[CategoryOrder("Sound Alerts", 90)]
+	[CategoryOrder("Trading Instruments", 95)]
+	[CategoryOrder("Alerts Log", 85)]
+	[CategoryOrder("Alerts", 75)]
+	[CategoryOrder("Alert Categories", 80)]
+	[CategoryOrder("Display Options", 35)]
+	[CategoryOrder("Algorithmic Options", 0)]
+	[CategoryOrder("Custom Session", 5)]
+	[TypeConverter("NinjaTrader.NinjaScript.Indicators.LTCurrentMonthVWAPTypeConverter")]
+	[CategoryOrder("Plot Colors", 55)]
+	[CategoryOrder("Quarter Range Bands", 25)]
+	[CategoryOrder("Plot Labels", 65)]
+	[CategoryOrder("Version", 100)]
+	[CategoryOrder("Res. Mean Abs. Deviation Bands", 20)]
+	[CategoryOrder("Standard Deviation Bands", 10)]
+	[CategoryOrder("Res. Standard Deviation Bands", 15)]
+	public partial class LT_Current_Month_VWAP : Indicator
+	{
+		private double double_14;
+
+		private double double_15;
+
+		private double double_16;
+
+		private double bAcqpYjoDJ;
+
+		private double double_17;
+
+		private double double_18;
+
+		private double double_19;
+
+		private double WiSqojwrqt;
+
+		private double double_20;
+
+		private double double_21;
+
+		private double double_22;
+
+		private double double_23;
+
+		private double double_24;
+
+		private double double_25;
+
+		private double double_26;
+
+		private double double_27;
+
+		private double double_28;
+
+		private double double_29;
+
+		private double double_30;
+
+		private double double_31;
+
+		private double double_32;
+
+		private double double_33;
+
+		private double double_34;
+
+		private double double_35;
+
+		private double double_36;
+
+		private double double_37;
+
+		private double double_38;
+
+		private double double_39;
+
+		private double double_40;
+
+		private double double_41;
+
+		private double double_42;
+
+		private double double_43;
+
+		private double double_44;
+
+		private double double_45;
+
+		private double double_46;
+
+		private double double_47;
+
+		private double double_48;
+
+		private double double_49;
+
+		private double double_50;
+
+		private double double_51;
+
+		private double double_52;
+
+		private double double_53;
+
+		private double double_54;
+
+		private double double_55;
+
+		private double xBgxarRyuw;
+
+		private double double_56;
+
+		private double double_57;
+
+		private double double_58;
+
+		private int int_2;
+
+		private int int_3;
+
+		private int int_4;
+
+		private int int_5;
+
+		private int int_6;
+
+		private int int_7;
+
+		private int int_8;
+
+		private int int_9;
+
+		private int int_10;
+
+		private int int_11;
+
+		private bool bool_5;
+
+		private bool bool_9;
+
+		private bool bool_10;
+
+		private bool bool_11;
+
+		private bool bool_12;
+
+		private bool bool_13;
+
+		private bool bool_14;
+
+		private bool bool_15;
+
+		private bool bool_16;
+
+		private bool bool_17;
+
+		private bool bool_20;
+
+		private bool bool_21;
+
+		private bool bool_22;
+
+		private bool bool_23;
+
+		private bool bool_24;
+
+		private bool bool_25;
+
+		private bool bool_26;
+
+		private bool bool_27;
+
+		private bool bool_28;
+
+		private bool bool_29;
+
+		private bool bool_32;
+
+		private bool bool_35;
+
+		private bool bool_36;
+
+		private bool bool_37;
+
+		private bool bool_38;
+
+		private bool bool_39;
+
+		private bool bool_40;
+
+		private bool bool_41;
+
+		private bool bool_42;
+
+		private bool bool_43;
+
+		private bool bool_44;
+
+		private bool bool_45;
+
+		private bool bool_46;
+
+		private GEnum3 genum3_0;
+
+		private ltBandTypeVWAPM ltBandTypeVWAPM_0;
+
+		private ltTimeZonesVWAPM ltTimeZonesVWAPM_0;
+
+		private ltDataInputVWAPM ltDataInputVWAPM_0;
+
+		private ltCalcModeVWAPM ltCalcModeVWAPM_0;
+
+		/// <summary>
+		/// Each SessionIterator keeps its own current-session state, and GetNextSession moves it
+		/// forward, so sharing one iterator between two uses would let one shift the session the
+		/// other reads.
+		/// </summary>
+		private SessionIterator sessionIterator_0;
+
+		private SessionIterator sessionIterator_1;
+
+		private SessionIterator sessionIterator_2;
+
+		private SessionIterator sessionIterator_3;
+
+		private SessionIterator sessionIterator_4;
+
+		/// <summary>
+		/// WPF brushes read during chart rendering have to be frozen, or be frozen clones, because
+		/// rendering runs off the thread that created them.
+		/// </summary>
+		private System.Windows.Media.Brush brush_18;
+
+		private System.Windows.Media.Brush brush_19;
+
+		private System.Windows.Media.Brush brush_20;
+
+		private System.Windows.Media.Brush brush_21;
+
+		private System.Windows.Media.Brush brush_22;
+
+		private System.Windows.Media.Brush brush_25;
+
+		/// <summary>
+		/// Direct2D brushes belong to the render target they were made on. They have to be rebuilt
+		/// when the chart's RenderTarget changes and disposed afterwards, or they hold unmanaged
+		/// resources.
+		/// </summary>
+		private SharpDX.Direct2D1.Brush brush_26;
+
+		private SharpDX.Direct2D1.Brush brush_27;
+
+		private SharpDX.Direct2D1.Brush brush_28;
+
+		private SharpDX.Direct2D1.Brush brush_29;
+
+		private SharpDX.Direct2D1.Brush brush_30;
+
+		private SharpDX.Direct2D1.Brush brush_31;
+
+		private SharpDX.Direct2D1.Brush brush_32;
+
+		/// <summary>
+		/// This is a Direct2D resource too, with the same render-target and disposal rules as the
+		/// brushes above.
+		/// </summary>
+		private SharpDX.Direct2D1.SolidColorBrush solidColorBrush_0;
+
+		/// <summary>
+		/// Dropping this array does not free the brushes in it. Each non-null element needs its own
+		/// Dispose.
+		/// </summary>
+		private SharpDX.Direct2D1.Brush[] brush_33;
+
+		private SimpleFont simpleFont_0;
+
+		private int int_19;
+
+		private int int_22;
+
+		private DashStyleHelper dashStyleHelper_1;
+
+		/// <summary>
+		/// Converting times between these zones follows each zone's daylight-saving rules, so the
+		/// gap between two zones can change by an hour during the year.
+		/// </summary>
+		private TimeZoneInfo timeZoneInfo_1;
+
+		private TimeZoneInfo timeZoneInfo_2;
+
+		private TimeZoneInfo timeZoneInfo_3;
+
+		private bool bool_47;
+
+		private bool bool_48;
+
+		private bool bool_49;
+
+		private bool bool_50;
+
+		private bool bool_51;
+
+		private bool bool_52;
+
+		private bool bool_53;
+
+		private bool bool_54;
+
+		private bool bool_55;
+
+		private bool bool_56;
+
+		private bool bool_57;
+
+		private bool bool_58;
+
+		private bool bool_59;
+
+		private bool bool_60;
+
+		private bool bool_61;
+
+		private bool bool_62;
+
+		private bool bool_63;
+
+		private bool bool_64;
+
+		private bool bool_65;
+
+		private bool bool_66;
+
+		private bool bool_67;
+
+		private bool bool_68;
+
+		private bool bool_71;
+
+		private bool bool_74;
+
+		/// <summary>
+		/// A Series&lt;T&gt; holds one value per bar of its host series and is indexed bars-ago
+		/// like the price series. It has to be created once data is loaded, not while defaults are
+		/// set.
+		/// </summary>
+		private Series<DateTime> series_0;
+
+		private Series<DateTime> series_1;
+
+		private Series<DateTime> series_2;
+
+		private Series<DateTime> series_3;
+
+		private Series<DateTime> series_4;
+
+		private Series<DateTime> series_5;
+
+		private Series<DateTime> series_6;
+
+		/// <summary>
+		/// A flag series keeps its per-bar state, so a value can be read back at an earlier bar by
+		/// index.
+		/// </summary>
+		private Series<bool> series_7;
+
+		private Series<bool> series_8;
+
+		private Series<bool> series_9;
+
+		private Series<bool> series_10;
+
+		private Series<bool> series_11;
+
+		private Series<bool> series_12;
+
+		private Series<bool> series_13;
+
+		private Series<bool> series_14;
+
+		private Series<bool> series_15;
+
+		private Series<int> series_16;
+
+		/// <summary>
+		/// For double series, check a slot with IsValidDataPoint before reading it as a real value
+		/// on bars where nothing was set.
+		/// </summary>
+		private Series<double> series_17;
+
+		private Series<double> series_18;
+
+		private Series<double> series_19;
+
+		private Series<double> series_20;
+
+		private Series<double> series_21;
+
+		private Series<double> series_22;
+
+		private Series<double> series_23;
+
+		private Series<double> series_24;
+
+		private Series<double> series_25;
+
+		private Series<double> fhotSvHny4;
+
+		private Series<double> series_26;
+
+		private TradingHoursClass tradingHoursClass_1;
+
+		private TradingHoursClass tradingHoursClass_2;
+
+		private TradingHoursClass tradingHoursClass_3;
+
+		private TradingHoursClass dTeKafmWc7;
+
+		private TradingHoursClass tradingHoursClass_4;
+
+		private TradingHoursClass tradingHoursClass_5;
+
+		private TradingHoursClass tradingHoursClass_6;
+
+		private TradingHoursClass tradingHoursClass_7;
+
+		private TradingHoursClass tradingHoursClass_8;
+
+		private TradingHoursClass tradingHoursClass_9;
+
+		private TradingHoursClass tradingHoursClass_10;
+
+		private TradingHoursClass tradingHoursClass_11;
+
+		private TradingHoursClass tradingHoursClass_12;
+
+		private TradingHoursClass tradingHoursClass_13;
+
+		private TradingHoursClass tradingHoursClass_14;
+
+		private TradingHoursClass tradingHoursClass_15;
+
+		private TradingHoursClass tradingHoursClass_16;
+
+		private TradingHoursClass tradingHoursClass_17;
+
+		private TradingHoursClass tradingHoursClass_18;
+
+		private TradingHoursClass tradingHoursClass_19;
+	}
+}

@@ -1,0 +1,352 @@
+using System;
+using System.ComponentModel;
+
+namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
+    [Gui.CategoryOrder("Alerts Log", 85),
+     Gui.CategoryOrder("Res. Standard Deviation Bands",15),
+     Gui.CategoryOrder("Res. Mean Abs. Deviation Bands",20),
+     Gui.CategoryOrder("Visual", 50),
+     Gui.CategoryOrder("Alert Categories", 80),
+     Gui.CategoryOrder("Alerts", 75),
+     TypeConverter("NinjaTrader.NinjaScript.Indicators.SolteNorTypeConverter"),
+     Gui.CategoryOrder("Plot Parameters", 60),
+     Gui.CategoryOrder("Plot Colors", 55),
+     Gui.CategoryOrder("Set up", 45),
+     Gui.CategoryOrder("Plot Labels", 65),
+     Gui.CategoryOrder("Trading Instruments", 95),
+     Gui.CategoryOrder("Sound Alerts", 90),
+     Gui.CategoryOrder("Area Colors", 70),
+     Gui.CategoryOrder("Data Series", 40),
+     Gui.CategoryOrder("Display Options", 35),
+     Gui.CategoryOrder("Custom Session", 5),
+     Gui.CategoryOrder("Algorithmic Options", 0),
+     Gui.CategoryOrder("Version", 100),
+     Gui.CategoryOrder("Prior VWAPs", 30),
+     Gui.CategoryOrder("Quarter Range Bands", 25),
+     Gui.CategoryOrder("Standard Deviation Bands", 10)]
+
+    public partial class RalbeZo_Day_VWAP : Indicator
+    {
+        /// <summary>
+        /// Numeric fields start at zero and bool fields start false until assigned. A zero read
+        /// here cannot by itself tell an unset value from a computed one.
+        /// </summary>
+        private double double_15;
+        private double double_16;
+        private double double_17;
+        private double double_18;
+        private double double_19;
+        private double double_20;
+        private double double_21;
+        private double jGuuMtRuoO;
+        private double double_22;
+        private double double_23;
+        private double double_24;
+        private double double_25;
+        private double double_26;
+        private double double_27;
+        private double double_28;
+        private double double_29;
+        private double double_30;
+        private double double_31;
+        private double double_32;
+        private double double_33;
+        private double double_34;
+        private double double_35;
+        private double double_36;
+        private double SkmumyKcLu;
+        private double double_37;
+        private double double_38;
+        private double double_39;
+        private double double_40;
+        private double double_41;
+        private double double_42;
+        private double double_43;
+        private double double_44;
+        private double double_45;
+        private double double_46;
+        private double double_47;
+        private double double_48;
+        private double double_49;
+        private double double_50;
+        private double double_51;
+        private double double_52;
+        private double double_53;
+        private double double_54;
+        private double double_55;
+        private double double_56;
+        private double double_57;
+        private double double_58;
+        private double double_59;
+        private double double_60;
+        private int int_3;
+        private int int_4;
+        private int int_5;
+        private int int_6;
+        private int int_7;
+        private int int_8;
+        private int int_9;
+        private int int_10;
+        private int int_11;
+        private int int_12;
+        private bool bool_5;
+        private bool bool_9;
+        private bool bool_10;
+        private bool bool_11;
+        private bool bool_12;
+        private bool bool_13;
+        private bool bool_14;
+        private bool bool_15;
+        private bool bool_16;
+        private bool bool_17;
+        private bool bool_20;
+        private bool bool_21;
+        private bool bool_22;
+        private bool bool_23;
+        private bool bool_24;
+        private bool bool_25;
+        private bool bool_26;
+        private bool bool_27;
+        private bool bool_30;
+        private bool bool_33;
+        private bool bool_34;
+        private bool bool_35;
+        private bool bool_36;
+        private bool bool_37;
+        private bool bool_38;
+        private bool bool_39;
+        private bool bool_40;
+        private bool cYkBuOlwUO;
+        private bool bool_41;
+        private bool bool_42;
+        private bool bool_43;
+        private global::GEnum1 genum1_0;
+        private global::ltBandTypeVWAPD cMjBeaCypQ;
+        private global::ltTimeZonesVWAPD ltTimeZonesVWAPD_0;
+
+        private global::ltDataInputVWAPD ltDataInputVWAPD_0;
+
+        private global::ltCalcModeVWAPD ltCalcModeVWAPD_0;
+
+        /// <summary>
+        /// A SessionIterator reports session begin and end only for the session it was last moved
+        /// to. Each one has to be advanced before its times describe the bar being processed.
+        /// </summary>
+        private Data.SessionIterator sessionIterator_0;
+
+        private Data.SessionIterator sessionIterator_1;
+
+        private Data.SessionIterator sessionIterator_2;
+
+        /// <summary>
+        /// WPF media brushes are device-independent and can outlive any render target. Using one in
+        /// Direct2D drawing requires converting it to a SharpDX brush first.
+        /// </summary>
+        private System.Windows.Media.Brush brush_18;
+
+        private System.Windows.Media.Brush brush_19;
+
+        private System.Windows.Media.Brush brush_20;
+
+        private System.Windows.Media.Brush brush_21;
+
+        private System.Windows.Media.Brush brush_22;
+
+        private System.Windows.Media.Brush brush_25;
+
+        /// <summary>
+        /// These SharpDX Direct2D brushes are device resources tied to the render target that
+        /// created them. They have to be created again when that target changes, and disposed,
+        /// because the garbage collector does not free the native resource promptly.
+        /// </summary>
+        private SharpDX.Direct2D1.Brush brush_26;
+
+        private SharpDX.Direct2D1.Brush brush_27;
+
+        private SharpDX.Direct2D1.Brush brush_28;
+
+        private SharpDX.Direct2D1.Brush brush_29;
+
+        private SharpDX.Direct2D1.Brush brush_30;
+
+        private SharpDX.Direct2D1.Brush brush_31;
+
+        private SharpDX.Direct2D1.Brush brush_32;
+
+        /// <summary>
+        /// SolidColorBrush is a Direct2D brush as well, so it follows the same create-and-dispose
+        /// rule as the brushes above.
+        /// </summary>
+        private SharpDX.Direct2D1.SolidColorBrush solidColorBrush_0;
+
+        /// <summary>
+        /// Disposing the array frees none of the brushes it holds. Each non-null element has to be
+        /// disposed on its own, and any slot left unassigned stays null.
+        /// </summary>
+        private SharpDX.Direct2D1.Brush[] brush_33;
+
+        private Gui.Tools.SimpleFont simpleFont_0;
+
+        private int int_21;
+
+        private int int_24;
+
+        private Gui.DashStyleHelper dashStyleHelper_1;
+
+        /// <summary>
+        /// Zones with daylight saving give some wall-clock times no match and others two matches.
+        /// Conversions through these zones have to allow for both cases.
+        /// </summary>
+        private TimeZoneInfo timeZoneInfo_1;
+
+        private TimeZoneInfo timeZoneInfo_2;
+
+        private TimeZoneInfo timeZoneInfo_3;
+
+        private bool bool_44;
+
+        private bool bool_45;
+
+        private bool bool_46;
+
+        private bool bool_47;
+
+        private bool bool_48;
+
+        private bool bool_49;
+
+        private bool bool_50;
+
+        private bool bool_51;
+
+        private bool bool_52;
+
+        private bool bool_53;
+
+        private bool bool_54;
+
+        private bool bool_55;
+
+        private bool bool_56;
+
+        private bool bool_57;
+
+        private bool bool_58;
+
+        private bool wjNejfsvhx;
+
+        private bool wjteDoreTg;
+
+        private bool bool_59;
+
+        private bool bool_60;
+
+        private bool bool_61;
+
+        private bool bool_62;
+
+        private bool bool_63;
+
+        private bool bool_66;
+
+        private bool bool_69;
+
+        /// <summary>
+        /// Each Series&lt;T&gt; keeps one value per bar and is read by bars-ago index. An index
+        /// beyond the bars loaded so far fails, so reads have to stay within the current bar count.
+        /// </summary>
+        private Series<DateTime> series_0;
+
+        private Series<DateTime> series_1;
+
+        private Series<DateTime> series_2;
+
+        private Series<DateTime> series_3;
+
+        private Series<DateTime> series_4;
+
+        private Series<bool> series_5;
+
+        private Series<bool> series_6;
+
+        private Series<bool> series_7;
+
+        private Series<bool> series_8;
+
+        private Series<bool> series_9;
+
+        private Series<bool> series_10;
+
+        private Series<bool> series_11;
+
+        private Series<int> series_12;
+
+        private Series<double> series_13;
+
+        private Series<double> series_14;
+
+        private Series<double> series_15;
+
+        private Series<double> series_16;
+
+        private Series<double> series_17;
+
+        private Series<double> series_18;
+
+        private Series<double> series_19;
+
+        private Series<double> series_20;
+
+        private Series<double> series_21;
+
+        private Series<double> series_22;
+
+        private Series<double> series_23;
+
+        /// <summary>
+        /// Reference fields such as these start as null. Each one has to be assigned before any
+        /// member of it is used.
+        /// </summary>
+        private TradingHoursClass tradingHoursClass_1;
+
+        private TradingHoursClass tradingHoursClass_2;
+
+        private TradingHoursClass tradingHoursClass_3;
+
+        private TradingHoursClass tradingHoursClass_4;
+
+        private TradingHoursClass tradingHoursClass_5;
+
+        private TradingHoursClass tradingHoursClass_6;
+
+        private TradingHoursClass tradingHoursClass_7;
+
+        private TradingHoursClass tradingHoursClass_8;
+
+        private TradingHoursClass tradingHoursClass_9;
+
+        private TradingHoursClass tradingHoursClass_10;
+
+        private TradingHoursClass tradingHoursClass_11;
+
+        private TradingHoursClass tradingHoursClass_12;
+
+        private TradingHoursClass vePnrQtlsv;
+
+        private TradingHoursClass tradingHoursClass_13;
+
+        private TradingHoursClass tradingHoursClass_14;
+
+        private TradingHoursClass ioSnKotCmB;
+
+        private TradingHoursClass tradingHoursClass_15;
+
+        private TradingHoursClass tradingHoursClass_16;
+
+        private TradingHoursClass tradingHoursClass_17;
+
+        private TradingHoursClass tradingHoursClass_18;
+
+    }
+
+}
