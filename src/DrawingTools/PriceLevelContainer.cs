@@ -8,7 +8,7 @@ using System.Reflection;
 using System.Xml.Serialization;
 using NinjaTrader.Cbi;
 using NinjaTrader.NinjaScript;
-using NinjaTrader.Core.Globals;
+using NinjaTrader.Core;
 using NinjaTrader.Gui;
 #endregion
 
@@ -25,7 +25,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		[Display(ResourceType = typeof(Custom.Resource), Name = "NinjaScriptDrawingToolsPriceLevels", Prompt = "NinjaScriptDrawingToolsPriceLevelsPrompt", GroupName = "NinjaScriptLines", Order = 99)]
 		public List<PriceLevel> PriceLevels { get; set; }
 
-		public override void CopyTo(NinjaScript.NinjaScript ninjaScript)
+		public override void CopyTo(NinjaScript ninjaScript)
 		{
 			base.CopyTo(ninjaScript);
 

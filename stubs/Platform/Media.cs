@@ -1,0 +1,49 @@
+// Stand-in for the few WPF value types (System.Windows.Media) that src/ uses. WPF does not run here
+// and is not rebuilt: a brush is its colour and opacity.
+namespace System.Windows.Media
+{
+	public struct Color
+	{
+		public byte A, R, G, B;
+
+		public static Color FromArgb(byte a, byte r, byte g, byte b) { return new Color { A = a, R = r, G = g, B = b }; }
+		public static Color FromRgb(byte r, byte g, byte b) { return FromArgb(255, r, g, b); }
+		public override string ToString() { return "#" + A.ToString("X2") + R.ToString("X2") + G.ToString("X2") + B.ToString("X2"); }
+	}
+
+	public abstract class Brush
+	{
+		public double Opacity { get; set; } = 1.0;
+		public bool IsFrozen { get; private set; }
+
+		public void Freeze() { IsFrozen = true; }
+		public Brush Clone()
+		{
+			Brush clone = (Brush)MemberwiseClone();
+			clone.IsFrozen = false;
+			return clone;
+		}
+	}
+
+	public class SolidColorBrush : Brush
+	{
+		public SolidColorBrush() { }
+		public SolidColorBrush(Color color) { Color = color; }
+		public Color Color { get; set; }
+		public override string ToString() { return Color.ToString(); }
+	}
+
+	public static class Brushes
+	{
+		private static SolidColorBrush Named(uint argb)
+		{
+			SolidColorBrush brush = new SolidColorBrush(Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb));
+			brush.Freeze();
+			return brush;
+		}
+
+		public static SolidColorBrush Black { get; } = Named(0xFF000000);
+		public static SolidColorBrush Gray { get; } = Named(0xFF808080);
+		public static SolidColorBrush Transparent { get; } = Named(0x00FFFFFF);
+	}
+}
