@@ -117,7 +117,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 // The band types are mutually exclusive. Only the three multipliers of the
                 // selected type stay visible, and the other three sets are hidden by the blocks
                 // that follow.
-                if (_bt != ltBandTypeVWAPM.Std_Standard_Deviation)
+                if (_bt != ltBandTypeVWAPM.Standard_Deviation)
                 {
                     if (property.Name == "MultiplierSD1" || property.Name == "MultiplierSD2" || property.Name == "MultiplierSD3")
                     {

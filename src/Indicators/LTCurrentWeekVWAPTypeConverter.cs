@@ -74,8 +74,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             foreach (PropertyDescriptor p in baseProps)
             {
                 // hide custom session props for these session types
-                if (sessionType == ltSessionTypeVWAP.Custom ||
-                    sessionType == ltSessionTypeVWAP.Regular_Trading_Hours)
+                if (sessionType == ltSessionTypeVWAPW.Custom ||
+                    sessionType == ltSessionTypeVWAPW.Regular_Trading_Hours)
                 {
                     if (p.Name == "CustomTZSelector" || p.Name == "S_CustomSessionStart" || p.Name == "S_CustomSessionEnd")
                     {

@@ -35,7 +35,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					
 			// All settings are read once before the loop. Every property is judged against the
 			// same snapshot of the instance.
-			GEnum1 sessionType = indicator.SessionType;
+			ltSessionTypeVWAPD sessionType = indicator.SessionType;
 			ltBandTypeVWAPD bandType = indicator.BandType;
 			ltDataInputVWAPD dataInput = indicator.DataInput;
 			bool showVWAP = indicator.ShowVWAP;
@@ -71,7 +71,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			foreach (PropertyDescriptor property in dynamicProperties)
 			{
 				// property selection
-				if (sessionType == default(GEnum1) || sessionType == GEnum1.Regular_Trading_Hours)
+				if (sessionType == default(ltSessionTypeVWAPD) || sessionType == ltSessionTypeVWAPD.Regular_Trading_Hours)
 				{
 					if (property.Name == "CustomTZSelector" || property.Name == "S_CustomSessionStart" || property.Name == "S_CustomSessionEnd")
 					{

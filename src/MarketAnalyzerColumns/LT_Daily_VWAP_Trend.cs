@@ -40,7 +40,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
       
 		#region Variables
 	
-	    private	GEnum1 sessionType;
+	    private	ltSessionTypeVWAPD sessionType;
 
         private	ltBandTypeVWAPD bandType;
 
@@ -153,7 +153,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 		[NinjaScriptPropertyAttribute]
 		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", Order = 0, GroupName = "Algorithmic Options") ]
 		[RefreshProperties(RefreshProperties.All)]
-		public GEnum1 SessionType
+		public ltSessionTypeVWAPD SessionType
 		{
 			get { return sessionType; }
 			set { sessionType = value; }

@@ -43,7 +43,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
       
 		#region Variables
 	
-        private	GEnum3 sessionType;
+        private	ltSessionTypeVWAPM sessionType;
 
         private	ltBandTypeVWAPM bandType;
 
@@ -114,7 +114,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 			}
 			else if (State == State.DataLoaded)
 			{	
-				// Takes the monthly enum types (GEnum3, VWAPM); they are not interchangeable with
+				// Takes the monthly enum types (ltSessionTypeVWAPM, VWAPM); they are not interchangeable with
 				// the daily ones.
 				lt_Current_Month_VWAP_0 = LT_Current_Month_VWAP(sessionType, bandType, ltDataInputVWAPM.Primary_Bars, period, calcMode, customTimeZone, S_CustomSessionStart, S_CustomSessionEnd,
 					multiplierSD1, multiplierSD2, multiplierSD3, multiplierQR1, multiplierQR2, multiplierQR3, multiplierResSD1, multiplierResSD2, multiplierResSD3, multiplierMAD1, multiplierMAD2, multiplierMAD3, bandParameter1, bandParameter2);	
@@ -140,7 +140,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 		[NinjaScriptPropertyAttribute]
 		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", Order = 0, GroupName = "Algorithmic Options") ]
 		[RefreshProperties(RefreshProperties.All)]
-		public GEnum3 SessionType
+		public ltSessionTypeVWAPM SessionType
 		{
 			get { return sessionType; }
 			set { sessionType = value; }

@@ -39,7 +39,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
       
 		#region Variables
 	
-		private	GEnum3 sessionType;
+		private	ltSessionTypeVWAPM sessionType;
 
         private	ltBandTypeVWAPM bandType;
 
@@ -132,7 +132,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 		[NinjaScriptPropertyAttribute]
 		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", Order = 0, GroupName = "Algorithmic Options") ]
 		[RefreshProperties(RefreshProperties.All)]
-		public GEnum3 SessionType
+		public ltSessionTypeVWAPM SessionType
 		{
 			get { return sessionType; }
 			set { sessionType = value; }

@@ -62,13 +62,13 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 	        	[Display(ResourceType = typeof(Custom.Resource), Name = "Reset Frequency", Description = "Select frequency for resetting the VWAP", GroupName = "Algorithmic Options", Order = 0)]
 	        	[RefreshProperties(RefreshProperties.All)]
 		        [NinjaScriptProperty]
-				public GEnum7 ResetPeriod
-				{ get; set; } = GEnum7.Quarterly;
+				public ltResetPeriodVWAPNM ResetPeriod
+				{ get; set; } = ltResetPeriodVWAPNM.Quarterly;
 				
 				[Display(ResourceType = typeof(Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", GroupName = "Algorithmic Options", Order = 1)]
 	        	[RefreshProperties(RefreshProperties.All)]
 				[NinjaScriptProperty]
-				public GEnum8	SessionType
+				public ltSessionTypeVWAPNM	SessionType
 				{ get; set; }
 
 				[NinjaScriptProperty]

@@ -58,7 +58,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 	        	[NinjaScriptProperty]
 				[Display(ResourceType = typeof(Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", GroupName = "Algorithmic Options", Order = 0)]
 	        	[RefreshProperties(RefreshProperties.All)]
-				public GEnum5	SessionType
+				public ltSessionTypeVWAPW	SessionType
 				{ get; set; }
 
 				[NinjaScriptProperty]

@@ -511,7 +511,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [RefreshProperties(RefreshProperties.All)]
 		[NinjaScriptProperty]
 		[Display(ResourceType = typeof(global::NinjaTrader.Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", Order = 0, GroupName = "Algorithmic Options")]
-		public GEnum3 SessionType
+		public ltSessionTypeVWAPM SessionType
         {
 			get
 			{

@@ -229,7 +229,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_46;
 
-		private GEnum3 genum3_0;
+		private ltSessionTypeVWAPM genum3_0;
 
 		private ltBandTypeVWAPM ltBandTypeVWAPM_0;
 

@@ -218,7 +218,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 				// Any added series becomes BarsArray[1], which DataLoaded reads when
 				// useSecondarySeries is set.
-				if (dataInput == global::ltDataInputVWAPM.Automatic)
+				if (dataInput == global::ltDataInputVWAPM.Default)
 				{
 					AddDataSeries(BarsPeriodType.Tick, 50);
 					useSecondarySeries = true;
@@ -521,14 +521,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 								break;
 						}
 
-						if (sessionType == global::SessionHoursType.Electronic_Trading_Hours)
+						if (sessionType == ltSessionTypeVWAPM.Electronic_Trading_Hours)
 						{
 							instrumentOpen = tradingHoursTable[i].ElectronicOpen;
 							instrumentClose = tradingHoursTable[i].ElectronicClose;
 							instrumentGlobexHolidays = tradingHoursTable[i].GlobexHolidays;
 							instrumentEarlyOpen = tradingHoursTable[i].EarlyOpen;
 						}
-						else if (sessionType == global::SessionHoursType.Regular_Trading_Hours)
+						else if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours)
 						{
 							instrumentOpen = tradingHoursTable[i].RegularOpen;
 							instrumentClose = tradingHoursTable[i].RegularClose;
@@ -541,7 +541,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 				// Without a table match, electronic hours do not use a custom session and
 				// earlyOpen stays off.
-				if (sessionType == global::SessionHoursType.Electronic_Trading_Hours)
+				if (sessionType == ltSessionTypeVWAPM.Electronic_Trading_Hours)
 				{
 					if (!instrumentFound)
 					{
@@ -559,7 +559,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 						earlyOpen = instrumentEarlyOpen;
 					}
 				}
-				else if (sessionType == global::SessionHoursType.Regular_Trading_Hours)
+				else if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours)
 				{
 					if (instrumentFound)
 					{
@@ -571,7 +571,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 						earlyOpen = false;
 					}
 				}
-				else if (sessionType == global::SessionHoursType.Custom_Hours)
+				else if (sessionType == ltSessionTypeVWAPM.Custom_Hours)
 				{
 					applyGlobexHolidays = false;
 					useCustomSession = true;
@@ -681,7 +681,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					}
 					else if (resetsOnNewTradingDay)
 					{
-						if (sessionType == global::SessionHoursType.Regular_Trading_Hours && !instrumentFound)
+						if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours && !instrumentFound)
 							ShowError("error text 6", errorMessage6);
 					}
 					else

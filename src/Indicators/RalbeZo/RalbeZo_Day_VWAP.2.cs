@@ -358,7 +358,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// BarsArray[1], and addDataSeriesAvail decides in DataLoaded which BarsArray the
 				// calculation series and iterators attach to. Default_Bars means a 50-tick series.
 				// Primary_Bars adds nothing and calculates on the chart bars.
-				if (selInput == ltDataInputVWAPD.Default_Bars)
+				if (selInput == ltDataInputVWAPD.Default)
 				{
 					AddDataSeries(BarsPeriodType.Tick, 50);
 					addDataSeriesAvail = true;
@@ -813,14 +813,14 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 							// earlyOpen is copied only on the electronic branch. For regular hours
 							// it keeps its prior value, but earlyOpenOverride is forced to false
 							// below anyway.
-							if(tradingHours == TradingHoursType.Electronic_Hours)
+							if(tradingHours == ltSessionTypeVWAPD.Electronic_Hours)
 							{
 								newOpenTimeUserZoneTrading = tradingHoursClassArray[i].ElectronicOpen;
 								newCloseTimeUserZoneTrading = tradingHoursClassArray[i].ElectronicClose;
 								hasGlobexHolidays = tradingHoursClassArray[i].GlobexHolidays;
 								earlyOpen = tradingHoursClassArray[i].EarlyOpen;
 							}
-							else if (tradingHours == TradingHoursType.Regular_Trading_Hours)
+							else if (tradingHours == ltSessionTypeVWAPD.Regular_Trading_Hours)
 							{
 								newOpenTimeUserZoneTrading = tradingHoursClassArray[i].RegularOpen;
 								newCloseTimeUserZoneTrading = tradingHoursClassArray[i].RegularClose;
@@ -838,7 +838,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// Without a match, useCustomTZO is false and no custom zone or hours are set.
 				// Regular hours with no match sets nothing here and is rejected further down with
 				// error text 6.
-				if(tradingHours == TradingHoursType.Electronic_Hours)
+				if(tradingHours == ltSessionTypeVWAPD.Electronic_Hours)
 				{
 					if (hasMatchedSymbol)
 					{
@@ -859,7 +859,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 					} 
 						
 				}
-				else if (tradingHours == TradingHoursType.Regular_Trading_Hours)
+				else if (tradingHours == ltSessionTypeVWAPD.Regular_Trading_Hours)
 				{
 					if (hasMatchedSymbol)
 					{
@@ -871,7 +871,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 						earlyOpenOverride = false;
 					}
 				}
-				else if (tradingHours == TradingHoursType.Custom_Hours)
+				else if (tradingHours == ltSessionTypeVWAPD.Custom_Hours)
 				{
 					// Custom hours always use the user's zone and times, and they never apply
 					// holiday dates or early open.
@@ -1092,7 +1092,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 							blockOuter = true;
 							useBackupSession = true;
 						}
-						else if (tradingHours == TradingHoursType.Regular_Trading_Hours)
+						else if (tradingHours == ltSessionTypeVWAPD.Regular_Trading_Hours)
 						{
 							// Regular hours have no fallback to the instrument's own session, so a
 							// symbol missing from the tables blocks the calculation.

@@ -120,7 +120,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private bool bool_41;
         private bool bool_42;
         private bool bool_43;
-        private global::GEnum1 genum1_0;
+        private global::ltSessionTypeVWAPD genum1_0;
         private global::ltBandTypeVWAPD cMjBeaCypQ;
         private global::ltTimeZonesVWAPD ltTimeZonesVWAPD_0;
 
