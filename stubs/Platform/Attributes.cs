@@ -3,6 +3,12 @@ using System;
 
 namespace NinjaTrader.NinjaScript
 {
+	/// <summary>Marks a setting that the platform's generated factory methods take as a parameter.</summary>
+	[AttributeUsage(AttributeTargets.Property)]
+	public class NinjaScriptPropertyAttribute : Attribute
+	{
+	}
+
 	[AttributeUsage(AttributeTargets.Property)]
 	public class SkipOnCopyToAttribute : Attribute
 	{

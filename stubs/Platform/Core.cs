@@ -26,5 +26,21 @@ namespace NinjaTrader.Core
 		public static string InstallDir = AppContext.BaseDirectory;
 		public static GeneralOptions GeneralOptions { get; } = new GeneralOptions();
 		public static AssemblyRegistry AssemblyRegistry { get; set; } = new AssemblyRegistry();
+		public static SharpDX.Direct2D1.Factory D2DFactory { get; } = new SharpDX.Direct2D1.Factory();
+		public static SharpDX.DirectWrite.Factory DirectWriteFactory { get; } = new SharpDX.DirectWrite.Factory();
+	}
+}
+
+namespace NinjaTrader.Core.FloatingPoint
+{
+	public static class MathExtentions
+	{
+		/// <summary>Compares two prices as equal when they differ by less than a tiny epsilon: -1, 0 or 1.</summary>
+		public static int ApproxCompare(this double value, double other)
+		{
+			if (Math.Abs(value - other) < 1E-10)
+				return 0;
+			return value < other ? -1 : 1;
+		}
 	}
 }

@@ -1,5 +1,22 @@
-// Stand-in for the few WPF value types (System.Windows.Media) that src/ uses. WPF does not run here
+// Stand-in for the few WPF value types (System.Windows, System.Windows.Media) that src/ uses, and the
+// WPF and Windows Forms namespaces it imports without using anything from them. WPF does not run here
 // and is not rebuilt: a brush is its colour and opacity.
+namespace System.Windows
+{
+	public struct Point
+	{
+		public double X, Y;
+		public Point(double x, double y) { X = x; Y = y; }
+	}
+}
+
+namespace System.Windows.Media.TextFormatting { }
+namespace System.Windows.Media.Animation { }
+namespace System.Windows.Controls { }
+namespace System.Windows.Controls.Primitives { }
+namespace System.Windows.Threading { }
+namespace System.Windows.Forms { }
+
 namespace System.Windows.Media
 {
 	public struct Color
@@ -43,7 +60,17 @@ namespace System.Windows.Media
 		}
 
 		public static SolidColorBrush Black { get; } = Named(0xFF000000);
+		public static SolidColorBrush Blue { get; } = Named(0xFF0000FF);
+		public static SolidColorBrush DarkRed { get; } = Named(0xFF8B0000);
+		public static SolidColorBrush DarkSlateBlue { get; } = Named(0xFF483D8B);
+		public static SolidColorBrush DarkSlateGray { get; } = Named(0xFF2F4F4F);
 		public static SolidColorBrush Gray { get; } = Named(0xFF808080);
+		public static SolidColorBrush Indigo { get; } = Named(0xFF4B0082);
+		public static SolidColorBrush Maroon { get; } = Named(0xFF800000);
+		public static SolidColorBrush PeachPuff { get; } = Named(0xFFFFDAB9);
+		public static SolidColorBrush Purple { get; } = Named(0xFF800080);
+		public static SolidColorBrush Red { get; } = Named(0xFFFF0000);
+		public static SolidColorBrush SandyBrown { get; } = Named(0xFFF4A460);
 		public static SolidColorBrush Transparent { get; } = Named(0x00FFFFFF);
 	}
 }

@@ -39,7 +39,6 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 	[CategoryOrder("Data Series", 40)]
 	[CategoryOrder("Set up", 45)]
 	[CategoryOrder("Version", 100)]
-	[TypeConverter("NinjaTrader.NinjaScript.Indicators.LTCurrentMonthVWAPTypeConverter")]
 	public partial class LT_Current_Month_VWAP : Indicator
 	{
 		#region Properties

@@ -20,7 +20,6 @@ using NinjaTrader.NinjaScript.DrawingTools;
 // This namespace holds Indicators in this folder and is required. Do not change it. 
 namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 {
-    [TypeConverter("NinjaTrader.NinjaScript.Indicators.LTCurrentMonthVWAPTypeConverter")]
     [Gui.CategoryOrder("Standard Deviation Bands", 10)]
     [Gui.CategoryOrder("Quarter Range Bands", 25)]
     [Gui.CategoryOrder("Algorithmic Options", 0)]
