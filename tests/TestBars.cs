@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using NinjaTrader.Cbi;
+using NinjaTrader.Core;
+using NinjaTrader.Data;
+using NinjaTrader.NinjaScript;
+
+/// <summary>Bars and a runner on the stand-in, as the start sets them up.</summary>
+static class TestBars
+{
+	public static Instrument Instrument(string session = "CME US Index Futures ETH")
+	{
+		TradingHours hours = TradingHours.Get(session);
+		Globals.GeneralOptions.TimeZoneInfo = hours.TimeZoneInfo;
+		return new Instrument { FullName = "ES 06-26", MasterInstrument = new MasterInstrument { Name = "ES", TickSize = 0.25, TradingHours = hours } };
+	}
+
+	/// <summary>One bar an hour from the first end time on, skipping the hour the ETH session is closed and weekends; flat bars at price(i) unless spread is given.</summary>
+	public static List<Bar> Hourly(DateTime firstEnd, int count, Func<int, double> price, Func<int, long> volume, double spread = 0)
+	{
+		List<Bar> bars = new List<Bar>();
+		for (DateTime time = firstEnd; bars.Count < count; time = time.AddHours(1))
+		{
+			if (time.Hour == 17 || time.DayOfWeek == DayOfWeek.Saturday || (time.DayOfWeek == DayOfWeek.Sunday && time.Hour < 18) || (time.DayOfWeek == DayOfWeek.Friday && time.Hour > 16))
+				continue;
+			double p = price(bars.Count);
+			bars.Add(new Bar { Time = time, Open = p, High = p + spread, Low = p - spread, Close = p, Volume = volume(bars.Count) });
+		}
+		return bars;
+	}
+
+	public static ScriptRunner Run(NinjaScriptBase script, List<Bar> bars, int realtimeBars = 0, string session = "CME US Index Futures ETH")
+	{
+		ScriptRunner runner = new ScriptRunner(Instrument(session), bars, new BarsPeriod { BarsPeriodType = BarsPeriodType.Minute, Value = 60 }, realtimeBars);
+		runner.Run(script);
+		return runner;
+	}
+}
