@@ -46,8 +46,16 @@ namespace NinjaTrader.NinjaScript
 			RunRealtime();
 		}
 
+		/// <summary>Loads the script; an indicator is put on a chart of the primary bars, as when it is added to one.</summary>
 		public void Load(NinjaScriptBase script)
 		{
+			IndicatorRenderBase onChart = script as IndicatorRenderBase;
+			if (onChart != null)
+			{
+				onChart.ChartPanel = new ChartPanel { X = 0, Y = 0, H = 600 };
+				onChart.ChartControl = new ChartControl(onChart.ChartPanel);
+				onChart.ChartBars = new ChartBars { Bars = PrimaryBars };
+			}
 			Attach(script, null);
 		}
 
@@ -199,21 +207,19 @@ namespace NinjaTrader.NinjaScript
 
 		public void Terminate() { SetState(State.Terminated); }
 
-		/// <summary>Hands the script a chart over all its primary bars and a render target that counts the draw calls, then has it render.</summary>
+		/// <summary>Shows all the primary bars on the script's chart and has it render on a render target that counts the draw calls.</summary>
 		public SharpDX.Direct2D1.RenderTarget Render(IndicatorRenderBase script)
 		{
 			Bars primary = script.BarsArray[0];
-			ChartPanel panel = new ChartPanel { X = 0, Y = 0, W = 8 * primary.Count + 60, H = 600 };
-			ChartControl chartControl = new ChartControl(panel);
-			ChartBars chartBars = new ChartBars { Bars = primary, FromIndex = 0, ToIndex = primary.Count - 1 };
+			script.ChartPanel.W = script.ChartControl.BarDistance * primary.Count + 60;
+			script.ChartBars.ToIndex = primary.Count - 1;
 			double min = Enumerable.Range(0, primary.Count).Min(i => primary.GetLow(i)), max = Enumerable.Range(0, primary.Count).Max(i => primary.GetHigh(i));
 			SharpDX.Direct2D1.RenderTarget renderTarget = new SharpDX.Direct2D1.RenderTarget();
-			script.ChartControl = chartControl;
-			script.ChartBars = chartBars;
-			script.ChartPanel = panel;
 			script.RenderTarget = renderTarget;
+			foreach (Plot plot in script.Plots)
+				plot.RenderTarget = renderTarget;
 			script.OnRenderTargetChanged();
-			script.Render(chartControl, new ChartScale(panel, min - 1, max + 1));
+			script.Render(script.ChartControl, new ChartScale(script.ChartPanel, min - 1, max + 1));
 			return renderTarget;
 		}
 	}

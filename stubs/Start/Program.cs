@@ -109,7 +109,7 @@ public static class Program
 		{
 			if (i + 1 < bars.Count && !bars.IsFirstBarOfSessionByIndex(i + 1))
 				continue;
-			IEnumerable<string> values = indicator.Values.Select(series => series.IsValidDataPointAt(i) ? indicator.Instrument.MasterInstrument.FormatPrice(series.GetValueAt(i)) : "-");
+			IEnumerable<string> values = indicator.Values.Select(series => series.IsValidDataPointAt(i) ? series.GetValueAt(i).ToString("F4", CultureInfo.InvariantCulture) : "-");
 			output.WriteLine(bars.GetTime(i).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + "\t" + string.Join("\t", values));
 		}
 	}

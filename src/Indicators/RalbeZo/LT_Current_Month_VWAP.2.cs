@@ -20,7 +20,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
     public partial class LT_Current_Month_VWAP : Indicator
     {
         /// <summary>
-        /// Runs for every bar update of the chart series and, when bool_18 is set, of the secondary
+        /// Runs for every bar update of the chart series and, when useSecondarySeries is set, of the secondary
         /// series at index 1. The first part builds the period's volume-weighted average and its
         /// spread from bar data. The second part writes plots from those results and raises touch
         /// alerts in real time.
@@ -35,7 +35,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             }
             // With a secondary series the calculation reads series 1 directly, so that series must
             // also have a bar.
-            if (bool_18 && base.CurrentBars[1] < 0)
+            if (useSecondarySeries && base.CurrentBars[1] < 0)
             {
                 return;
             }
@@ -59,21 +59,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // chart at a time.
                 if (bool_44)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", string_6, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", errorSundaySession, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
                     RemoveDrawObject("error text 8");
                     return;
                 }
-                // bool_46 is set when a window's end time is not after its start. string_7 then
+                // bool_46 is set when a window's end time is not after its start. errorSessionMismatch then
                 // stays on the chart on every later first tick.
                 if (bool_46)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", string_7, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", errorSessionMismatch, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
                     return;
                 }
             }
             // With a secondary series, all accumulation is driven by series 1 bars. The chart
             // series only reads the results further down.
-            if (bool_18)
+            if (useSecondarySeries)
             {
                 bool? isTickReplay = base.IsTickReplays[0];
                 // In this branch a series 1 bar is already complete when it is seen, so its values
@@ -129,7 +129,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             series_2[0] = method_6(base.Times[1][0]);
                             // A session date on a Sunday halts the calculation unless bool_45
-                            // allows it. string_6 is then shown on every later first tick.
+                            // allows it. errorSundaySession is then shown on every later first tick.
                             if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
                             {
                                 bool_44 = true;
@@ -313,7 +313,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_6[0] = series_6[0].AddHours(24.0);
                                 }
                                 // A window whose end is not after its start can hold no bar, so
-                                // the calculation halts and shows string_7.
+                                // the calculation halts and shows errorSessionMismatch.
                                 if (series_6[0] <= series_5[0])
                                 {
                                     bool_46 = true;
@@ -1719,12 +1719,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         if (SessionVWAP[0] > SessionVWAP[1])
                         {
                             Trend[0] = 1.0;
-                            base.PlotBrushes[0][0] = brush_0;
+                            base.PlotBrushes[0][0] = upBrushVWAP;
                         }
                         else if (SessionVWAP[0] < SessionVWAP[1])
                         {
                             Trend[0] = -1.0;
-                            base.PlotBrushes[0][0] = brush_1;
+                            base.PlotBrushes[0][0] = downBrushVWAP;
                         }
                         else if (SessionVWAP[0] == SessionVWAP[1])
                         {
@@ -2143,8 +2143,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
             }
             // Alerts are raised only for real-time updates of the newest chart bar, and only while
-            // method_2() returns true.
-            if (base.State != State.Realtime || !method_2() || base.CurrentBars[0] != int_8)
+            // IsLiveAndInSession() returns true.
+            if (base.State != State.Realtime || !IsLiveAndInSession() || base.CurrentBars[0] != int_8)
             {
                 return;
             }

@@ -25,20 +25,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// any real bar date. The first comparison with a bar's date therefore always finds them
         /// different.
         /// </summary>
-        private DateTime sessionDate1                   = Globals.MinDate;
-        private DateTime sessionDate2                   = Globals.MinDate;
+        private DateTime dateTime_0                     = Globals.MinDate;
+        private DateTime dateTime_1                     = Globals.MinDate;
         private DateTime sessionDate3                   = Globals.MinDate;
-        private DateTime sessionDate4                   = Globals.MinDate;
-        private DateTime sessionDate5                   = Globals.MinDate;
-        private DateTime sessionDate6                   = Globals.MinDate;
-        private DateTime sessionDate7                   = Globals.MinDate;
-        private DateTime sessionDate8                   = Globals.MinDate;
-        private DateTime sessionDate9                   = Globals.MinDate;
-        private DateTime sessionDate10                  = Globals.MinDate;
-        private DateTime sessionDate11                  = Globals.MinDate;
-        private DateTime sessionDate12                  = Globals.MinDate;
-        private DateTime sessionDate13                  = Globals.MinDate;
-        private DateTime sessionDate14                  = Globals.MinDate;
+        private DateTime dateTime_3                     = Globals.MinDate;
+        private DateTime dateTime_4                     = Globals.MinDate;
+        private DateTime dateTime_5                     = Globals.MinDate;
+        private DateTime dateTime_6                     = Globals.MinDate;
+        private DateTime dateTime_7                     = Globals.MinDate;
+        private DateTime dateTime_8                     = Globals.MinDate;
+        private DateTime dateTime_9                     = Globals.MinDate;
+        private DateTime dateTime_10                    = Globals.MinDate;
+        private DateTime dateTime_11                    = Globals.MinDate;
+        private DateTime dateTime_12                    = Globals.MinDate;
+        private DateTime dateTime_13                    = Globals.MinDate;
 
         // TradingHours
         private TimeSpan customSessionStart             = new TimeSpan(08, 30, 00);
@@ -78,13 +78,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// The mean-absolute-deviation defaults use the same 1.25 steps as the residual standard
         /// deviation set.
         /// </summary>
-        private double    multiplierRMAD_2              = 2.50;
-        private double    multiplierRMAD_3              = 3.75;
+        private double    multiplierRMAD2               = 2.50;
+        private double    multiplierRMAD3               = 3.75;
 
         // Variables for IQR bands
-        private double multiplierQR_1                   = 1.0;
-        private double multiplierQR_2                   = 2.0;
-        private double multiplierQR_3                   = 3.0;
+        private double multiplierQR1                    = 1.0;
+        private double multiplierQR2                    = 2.0;
+        private double multiplierQR3                    = 3.0;
 
         private double multiplierPriorSD_1              = 1.0;
         private double multiplierPriorSD_2              = 2.0;
@@ -95,36 +95,36 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// that check and can store 0 or a negative value.
         /// </summary>
         private int barPeriod                           = 100;
-        private int prior2MonthsBack                    = 2;
-        private int prior3MonthsBack                    = 3;
+        private int int_0                               = 2;
+        private int int_1                               = 3;
 
-        private bool bool_showcurrentMonthVWAP          = true;
-        private bool bool_showSDBands                   = true;
-        private bool bool_showQuarterRangeBands         = true;
+        private bool bool_0                             = true;
+        private bool bool_1                             = true;
+        private bool bool_2                             = true;
         private bool bool_showResSDBands                = true;
         private bool bool_showResMeanDevBands           = true;
-        private bool bool_showPriorMonthVWAP            = true;
-        private bool bool_showPriorMonthRange           = true;
-        private bool bool_showHistoricalSDBands         = true;
+        private bool bool_3                             = true;
+        private bool bool_4                             = true;
+        private bool bool_5                             = true;
         private bool bool_showPriorResSDBands           = true;
         private bool bool_showPriorResMeanDevBands      = true;
-        private bool bool_showPrior2month               = true;
-        private bool bool_showPrior3month               = true;
+        private bool bool_6                             = true;
+        private bool bool_7                             = true;
         private bool bool_useVisualAlerts               = true;
         private bool bool_displayAlertsLog              = true;
 
-        private TradingHoursClass.GEnum2 timeZoneSelection = TradingHoursClass.GEnum2.US_Central_Standard_Time;
+        private TradingHoursClass.TimeZones timeZoneSelection = TradingHoursClass.TimeZones.US_Central_Standard_Time;
 
         /// <summary>
         /// readonly fixes only the list reference; items can still be added and cleared.
         /// </summary>
-        private readonly List<int> barsPeriodTypeSpeed  = new List<int>();
+        private readonly List<int> list_0               = new List<int>();
 
         private Brush brushVWAP                         = Brushes.Blue;
-        private Brush brushPriorVWAP                    = Brushes.Red;
-        private Brush brushSD_1                         = Brushes.Maroon;
-        private Brush brushSD_2                         = Brushes.Maroon;
-        private Brush brushSD_3                         = Brushes.Maroon;
+        private Brush priorMonthVWAPBrush               = Brushes.Red;
+        private Brush innerBandBrush                    = Brushes.Maroon;
+        private Brush centralBandBrush                  = Brushes.Maroon;
+        private Brush outerBandBrush                    = Brushes.Maroon;
         private Brush brushUpperSD_3                    = Brushes.Maroon;
         private Brush brushUpperSD_2                    = Brushes.Maroon;
         private Brush brushUpperSD_1                    = Brushes.Maroon;
@@ -139,8 +139,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private Brush brushRSD_1                        = Brushes.DarkRed;
         private Brush brushRSD_2                        = Brushes.DarkSlateGray;
         private Brush brushRSD_3                        = Brushes.DarkSlateBlue;
-        private Brush brushAlert                        = Brushes.Red;
-        private Brush brushAlertBackground              = Brushes.Black;
+        private Brush brush_23                          = Brushes.Red;
+        private Brush brush_24                          = Brushes.Black;
 
         private string errorPriceData                   = "The RalbeZo_Month_VWAP only works on price data.";
         private string errorIntraday                    = "The RalbeZo_Month_VWAP can only be displayed on intraday charts.";
@@ -152,12 +152,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private string errorSessionMismatch             = "RalbeZo_Month_VWAP: Mismatch between trading hours selected for the VWAP and the session template selected for the chart bars!";
         private string errorInsufficientData            = "RalbeZo_Month_VWAP: Insufficient historical data. Please increase the chart look back period.";
 
-        private int plotWidthVWAP                       = 3;
-        private int plotWidthSD                         = 1;
-        private int plotWidthQR                         = 1;
+        private int plot0Width                          = 3;
+        private int plot1Width                          = 1;
+        private int plot7Width                          = 1;
         private int plotWidthRSD                        = 2;
-        private int plotWidthPrior                      = 2;
-        private int plotWidthPriorBands                 = 2;
+        private int plot13Width                         = 2;
+        private int plot14Width                         = 2;
         private int labelShift                          = 10;
         private int areaOpacityUpper                    = 60;
         private int areaOpacityLower                    = 60;
@@ -181,7 +181,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// This initializer reads the platform time zone once, when the instance is constructed. A
         /// later change in the general options is not seen by an instance that already exists.
         /// </summary>
-        private TimeZoneInfo userTimeZone               = Globals.GeneralOptions.TimeZoneInfo;
+        private TimeZoneInfo timeZoneInfo_0             = Globals.GeneralOptions.TimeZoneInfo;
 
         string[]             Symbols_Index               = {"ES","NQ","RTY","YM","EMD","MES","MNQ","M2K","MYM"}; // US Index Futures (CT), CME
         string[]             Symbols_Interest            = {"UB","ZB","ZN","ZF","ZT"}; // Interest rates US (CT), CBoT
@@ -204,20 +204,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         string[]             Symbols_EmptyLine6          = {""}; // Space for user instrument 7
         string[]             Symbols_EmptyLine7          = {""}; // Space for user instrument 8
 
-        DateTime     now1_EST5EDT                = new DateTime(2004,05,31);
-        DateTime     now2_CST6CDT                = new DateTime(2010,05,31);
-        DateTime     now3_ET                     = new DateTime(2021, 05, 31);
-        DateTime     now4_EU_trading_hours       = new DateTime(2027, 05, 31);
+        DateTime     dateTime_14                 = new DateTime(2004,05,31);
+        DateTime     dateTime_15                 = new DateTime(2010,05,31);
+        DateTime     dateTime_16                 = new DateTime(2021, 05, 31);
+        DateTime     dateTime_17                 = new DateTime(2027, 05, 31);
         
         /// <summary>
         /// Each entry holds default(DateTime) until it is assigned.
         /// </summary>
-        DateTime[]   now_Array                   = new DateTime[4];                    // 4 trading hours
+        DateTime[]   holidays                    = new DateTime[4];                    // 4 trading hours
         
         /// <summary>
         /// All twenty slots are null until filled, so reading an unassigned slot yields null.
         /// </summary>
-        TradingHoursClass[]      sessions                    = new TradingHoursClass[20];   // user trading hours
+        TradingHoursClass[]      tradingHoursTable           = new TradingHoursClass[20];   // user trading hours
         int          barTolerance                = 2;
         int          minutesTolerance            = 30;
 
@@ -226,28 +226,28 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// names and the custom sound names. Globals.MinDate means a timestamp has not been set
         /// yet.
         /// </summary>
-        private DateTime alertTime1                     = Globals.MinDate;
-        private DateTime alertTime2                     = Globals.MinDate;
-        private DateTime alertTime3                     = Globals.MinDate;
-        private DateTime alertTime4                     = Globals.MinDate;
-        private DateTime alertTime5                     = Globals.MinDate;
-        private DateTime alertTime6                     = Globals.MinDate;
-        private DateTime alertTime7                     = Globals.MinDate;
-        private DateTime alertTime8                     = Globals.MinDate;
-        private DateTime alertTime9                     = Globals.MinDate;
-        private DateTime alertTime10                    = Globals.MinDate;
-        private DateTime alertTime11                    = Globals.MinDate;
-        private DateTime alertTime12                    = Globals.MinDate;
-        private DateTime alertTime13                    = Globals.MinDate;
-        private DateTime alertTime14                    = Globals.MinDate;
-        private DateTime alertTime15                    = Globals.MinDate;
-        private DateTime alertTime16                    = Globals.MinDate;
-        private DateTime alertTime17                    = Globals.MinDate;
-        private DateTime alertTime18                    = Globals.MinDate;
-        private DateTime alertTime19                    = Globals.MinDate;
-        private DateTime alertTime20                    = Globals.MinDate;
-        private DateTime alertTime21                    = Globals.MinDate;
-        private DateTime alertTime22                    = Globals.MinDate;
+        private DateTime dateTime_19                    = Globals.MinDate;
+        private DateTime dateTime_20                    = Globals.MinDate;
+        private DateTime dateTime_21                    = Globals.MinDate;
+        private DateTime dateTime_22                    = Globals.MinDate;
+        private DateTime dateTime_23                    = Globals.MinDate;
+        private DateTime yXirzjVjjm                     = Globals.MinDate;
+        private DateTime dateTime_24                    = Globals.MinDate;
+        private DateTime dateTime_25                    = Globals.MinDate;
+        private DateTime dateTime_26                    = Globals.MinDate;
+        private DateTime dateTime_27                    = Globals.MinDate;
+        private DateTime dateTime_28                    = Globals.MinDate;
+        private DateTime dateTime_29                    = Globals.MinDate;
+        private DateTime dateTime_30                    = Globals.MinDate;
+        private DateTime dateTime_31                    = Globals.MinDate;
+        private DateTime dateTime_32                    = Globals.MinDate;
+        private DateTime dateTime_33                    = Globals.MinDate;
+        private DateTime dateTime_34                    = Globals.MinDate;
+        private DateTime dateTime_35                    = Globals.MinDate;
+        private DateTime dateTime_36                    = Globals.MinDate;
+        private DateTime dateTime_37                    = Globals.MinDate;
+        private DateTime dateTime_38                    = Globals.MinDate;
+        private DateTime dateTime_39                    = Globals.MinDate;
 
 		TimeSpan pollingLimit       = new TimeSpan(00, 00, 30);
 
@@ -258,28 +258,28 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private bool alertPriorRange                    = true;
         private bool alertPriorVWAPs                    = true;
 
-        private string _currentMonthVWAP_SoundFileName  = "currentMonthVWAP.wav";
-        private string _upperDev30_SoundFileName        = "upperDev30M.wav";
-        private string _upperDev20_SoundFileName        = "upperDev20M.wav";
-        private string _upperDev10_SoundFileName        = "upperDev10M.wav";
-        private string _lowerDev10_SoundFileName        = "lowerDev10M.wav";
-        private string _lowerDev20_SoundFileName        = "lowerDev20M.wav";
-        private string _lowerDev30_SoundFileName        = "lowerDev30M.wav";
-        private string _upperDev25_SoundFileName        = "upperDev25M.wav";
-        private string _upperDev15_SoundFileName        = "upperDev15M.wav";
-        private string _upperDev05_SoundFileName        = "upperDev05M.wav";
-        private string _lowerDev05_SoundFileName        = "lowerDev05M.wav";
-        private string _lowerDev15_SoundFileName        = "lowerDev15M.wav";
-        private string _lowerDev25_SoundFileName        = "lowerDev25M.wav";
-        private string _priordMonthVWAP_SoundFileName   = "priorMonthVWAP.wav";
-        private string _priorMonthVAH_SoundFileName     = "priorMonthVAH.wav";
-        private string _priorMonthVAL_SoundFileName     = "priorMonthVAL.wav";
-        private string _priorMonthUD30_SoundFileName    = "priorMonthUD30.wav";
-        private string _priorMonthUD20_SoundFileName    = "priorMonthUD20.wav";
-        private string _priorMonthLD20_SoundFileName    = "priorMonthLD20.wav";
-        private string _priorMonthLD30_SoundFileName    = "priorMonthLD30.wav";
-        private string _prior2MonthVWAP_SoundFileName   = "prior2MonthVWAP.wav";
-        private string _prior3MonthVWAP_SoundFileName   = "prior3MonthVWAP.wav";
+        private string string_28                        = "currentMonthVWAP.wav";
+        private string string_29                        = "upperDev30M.wav";
+        private string string_30                        = "upperDev20M.wav";
+        private string string_31                        = "upperDev10M.wav";
+        private string string_32                        = "lowerDev10M.wav";
+        private string string_33                        = "lowerDev20M.wav";
+        private string string_34                        = "lowerDev30M.wav";
+        private string string_35                        = "upperDev25M.wav";
+        private string string_36                        = "upperDev15M.wav";
+        private string string_37                        = "upperDev05M.wav";
+        private string string_38                        = "lowerDev05M.wav";
+        private string string_39                        = "lowerDev15M.wav";
+        private string string_40                        = "lowerDev25M.wav";
+        private string string_41                        = "priorMonthVWAP.wav";
+        private string string_42                        = "priorMonthVAH.wav";
+        private string string_43                        = "priorMonthVAL.wav";
+        private string fuXtafjpln                       = "priorMonthUD30.wav";
+        private string string_44                        = "priorMonthUD20.wav";
+        private string string_45                        = "priorMonthLD20.wav";
+        private string string_46                        = "priorMonthLD30.wav";
+        private string string_47                        = "prior2MonthVWAP.wav";
+        private string HdOtymbsYf                       = "prior3MonthVWAP.wav";
 
         // Custom sound file names
         private string _currentMonthVWAP_CustomSound    = "";
@@ -305,8 +305,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private string _prior2MonthVWAP_CustomSound     = "";
         private string _prior3MonthVWAP_CustomSound     = "";
 
-        private List<double> _lastPlotValue             = new List<double>();
-        private List<double> _currentPlotValue          = new List<double>();
+        private List<double> list_1                     = new List<double>();
+        private List<double> list_2                     = new List<double>();
 
         private string versionInfo                      = "v 2.2  -  December 12, 2020";
         #endregion
@@ -515,11 +515,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         {
 			get
 			{
-				return genum3_0;
+				return sessionType;
 			}
 			set
 			{
-				genum3_0 = value;
+				sessionType = value;
 			}
         }
         /// <summary>
@@ -550,11 +550,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		{
 			get
 			{
-				return ltDataInputVWAPM_0;
+				return dataInput;
 			}
 			set
 			{
-                ltDataInputVWAPM_0 = value;
+                dataInput          = value;
 			}
 		}
         /// <summary>

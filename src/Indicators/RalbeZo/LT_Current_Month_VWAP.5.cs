@@ -555,14 +555,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         }
         /// <summary>
         /// XmlIgnore keeps the version out of saved settings, so loading an old setup never changes
-        /// it. The setter discards any value, so the getter always returns string_69 whatever the
+        /// it. The setter discards any value, so the getter always returns versionInfo whatever the
         /// grid or code assigns.
         /// </summary>
         [Display(ResourceType = typeof(Custom.Resource), Name = "Release and date", Description = "Release and date", Order = 0, GroupName = "Version")]
         [XmlIgnore]
         public string VersionString
         {
-            get { return string_69; }
+            get { return versionInfo; }
             set { }
         }
     }

@@ -16,7 +16,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			// throwing.
 			try
 			{
-				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(GetCurrentTime(), true, true))
+				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(method_3(), true, true))
 				{
 					return true;
 				}
@@ -28,9 +28,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			}
 		}
 
-		private DateTime GetCurrentTime()
+		private DateTime method_3()
 		{
-			DateTime now = this.BarsArray[0].Instrument.GetMarketDataConnection().Options.Provider == Cbi.Provider.Databento ? Bars.Instrument.GetMarketDataConnection().Now : DateTime.Now;
+			DateTime now = this.BarsArray[0].Instrument.GetMarketDataConnection().Options.Provider == Cbi.Provider.Playback ? Bars.Instrument.GetMarketDataConnection().Now : DateTime.Now;
 			if (now.Millisecond > 0)
 			{
 				// Truncates to whole seconds, so 10:15:30.750 becomes 10:15:30.
@@ -48,7 +48,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime.AddDays(-1.0);
 		}
 
-		private DateTime GetTradingDay(DateTime time)
+		private DateTime method_4(DateTime time)
 		{
 			sessionIterator_0.CalculateTradingDay(time, this.bool_30);
 			dateTime_0 = sessionIterator_0.ActualTradingDayExchange;
@@ -56,7 +56,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			// Checks all four entries. The flag is true if any date matches.
 			for (int i = 0; i < 4; i++)
 			{
-				if (dateTime_18[i].Date == dateTime_0)
+				if (holidays[i].Date == dateTime_0)
 				{
 					bool_28 = true;
 				}
@@ -64,7 +64,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_0;
 		}
 
-		private DateTime GetMonthEnd(DateTime time)
+		private DateTime method_5(DateTime time)
 		{
 			sessionIterator_1.CalculateTradingDay(time, bool_30);
 			dateTime_1 = sessionIterator_1.ActualTradingDayExchange;
@@ -75,7 +75,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				bool_26 = false;
 				for (int i = 0; i < 4; i++)
 				{
-					if (dateTime_18[i].Date == dateTime_3)
+					if (holidays[i].Date == dateTime_3)
 					{
 						bool_26 = true;
 					}
@@ -106,14 +106,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_4;
 		}
 
-		private DateTime GetSecondaryTradingDay(DateTime time)
+		private DateTime method_6(DateTime time)
 		{
 			sessionIterator_2.CalculateTradingDay(time, bool_31);
 			dateTime_6 = sessionIterator_2.ActualTradingDayExchange;
 			bool_29 = false;
 			for (int i = 0; i < 4; i++)
 			{
-				if (dateTime_18[i].Date == dateTime_6)
+				if (holidays[i].Date == dateTime_6)
 				{
 					bool_29 = true;
 				}
@@ -121,7 +121,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_6;
 		}
 
-		private DateTime GetSecondaryMonthEnd(DateTime time)
+		private DateTime method_7(DateTime time)
 		{
 			sessionIterator_3.CalculateTradingDay(time, bool_31);
 			dateTime_7 = sessionIterator_3.ActualTradingDayExchange;
@@ -177,8 +177,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			{
 				try
 				{
-					brush_26 = brush_0.ToDxBrush(RenderTarget);
-					brush_27 = brush_1.ToDxBrush(RenderTarget);
+					brush_26 = upBrushVWAP.ToDxBrush(RenderTarget);
+					brush_27 = downBrushVWAP.ToDxBrush(RenderTarget);
 					brush_28 = brush_18.ToDxBrush(RenderTarget);
 					brush_29 = brush_19.ToDxBrush(RenderTarget);
 					brush_30 = brush_20.ToDxBrush(RenderTarget);

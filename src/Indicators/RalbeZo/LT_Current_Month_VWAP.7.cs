@@ -124,7 +124,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             Vector2[] arrPlotAACoord = new Vector2[2 * (Math.Max(0, firstBarDataSeriesIndex - minimumStartBarDataSeriesIndex + int_3) + 1)];
             Vector2[] arrPlotMDCoord = new Vector2[2 * (Math.Max(0, firstBarDataSeriesIndex - minimumStartBarDataSeriesIndex + int_3) + 1)];
 
-            // When neither Values[0] nor Values[13] has a value at the rightmost bar, string_8 is
+            // When neither Values[0] nor Values[13] has a value at the rightmost bar, errorInsufficientData is
             // shown instead of the plots. It sits at the bottom-right of the panel, 5 px from the
             // right edge, in a layout capped at 1000 x 20 px.
             if (!(Values[0].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo)) && !(Values[13].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo)))
@@ -135,7 +135,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         using (SharpDX.DirectWrite.TextFormat tf3 = new SharpDX.DirectWrite.TextFormat(NinjaTrader.Core.Globals.DirectWriteFactory, "Arial", 20f))
                         {
-                            using (SharpDX.DirectWrite.TextLayout noDataLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, string_8, tf3, 1000f, 20f))
+                            using (SharpDX.DirectWrite.TextLayout noDataLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, errorInsufficientData, tf3, 1000f, 20f))
                             {
                                 Vector2 startPoint = new Vector2(ChartPanel.W - noDataLayout.Metrics.Width - 5f, ChartPanel.Y + (ChartPanel.H - noDataLayout.Metrics.Height));
                                 RenderTarget.DrawTextLayout(startPoint, noDataLayout, DxBrush3, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
@@ -340,7 +340,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     // Fills between UpperBand1 and LowerBand1 with brush_28. Bar i is drawn with
                     // the value from bar i - int_3, so the band is drawn int_3 bars to the right
                     // of its data.
-                    if (bool_1 && umIryikyRn > 0)
+                    if (bool_1 && innerAreaOpacity > 0)
                     {
                         using (PathGeometry pathGeometry1 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -485,7 +485,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // The third ring, UpperBand3 to UpperBand2 and LowerBand2 to LowerBand3, is
                     // filled with brush_30. It likewise sits outside the second ring.
-                    if (bool_1 && int_20 > 0)
+                    if (bool_1 && outerAreaOpacity > 0)
                     {
                         using (PathGeometry pathGeometry1 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {

@@ -53,7 +53,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         public class TradingHoursClass
         {
 			#region Properties
-			public enum GEnum2 
+			public enum TimeZones 
 			{
 		    US_Eastern_Standard_Time,
 		    US_Central_Standard_Time,
@@ -84,10 +84,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			// Split keeps spaces and empty entries, so "ES, NQ" gives "ES" and " NQ".
 			set { SymbolArray = value.Split(',');}
 			}
-			GEnum2 _dtz;
+			TimeZones _dtz;
 			
 			[Display(ResourceType = typeof(Custom.Resource), Name = "Select time zone", Description = "Enter time zone for the exchange", Order = 1)]
-			public  GEnum2 DefaultTZSelector
+			public  TimeZones DefaultTZSelector
 			{
 			get { return _dtz; }
 			set { _dtz = value; }
@@ -187,7 +187,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			{
 				// One empty symbol, so S_SymbolArray reads back as an empty string.
 				SymbolArray = new string[]{""};
-				DefaultTZSelector = GEnum2.US_Central_Standard_Time;			
+				DefaultTZSelector = TimeZones.US_Central_Standard_Time;			
 				ElectronicOpen		= new TimeSpan(00, 00, 00);			
 				ElectronicClose		= new TimeSpan(00, 00, 00);
 				RegularOpen			= new TimeSpan(00, 00, 00);			

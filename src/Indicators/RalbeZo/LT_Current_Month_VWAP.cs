@@ -163,11 +163,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private int int_11;
 
-		private bool bool_5;
+		private bool bool_9 = true;
 
-		private bool bool_9;
-
-		private bool bool_10;
+		private bool showParameters;
 
 		private bool bool_11;
 
@@ -177,7 +175,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_14;
 
-		private bool bool_15;
+		private bool bool_15 = true;
 
 		private bool bool_16;
 
@@ -229,13 +227,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_46;
 
-		private ltSessionTypeVWAPM genum3_0;
+		private ltSessionTypeVWAPM sessionType;
 
 		private ltBandTypeVWAPM ltBandTypeVWAPM_0;
 
 		private ltTimeZonesVWAPM ltTimeZonesVWAPM_0;
 
-		private ltDataInputVWAPM ltDataInputVWAPM_0;
+		private ltDataInputVWAPM dataInput;
 
 		private ltCalcModeVWAPM ltCalcModeVWAPM_0;
 
@@ -303,9 +301,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private SimpleFont simpleFont_0;
 
-		private int int_19;
+		private int int_19 = 60;
 
-		private int int_22;
+		private int int_22 = 60;
 
 		private DashStyleHelper dashStyleHelper_1;
 
@@ -363,9 +361,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_68;
 
-		private bool bool_71;
+		private bool bool_71 = true;
 
-		private bool bool_74;
+		private bool bool_74 = true;
 
 		/// <summary>
 		/// A Series&lt;T&gt; holds one value per bar of its host series and is indexed bars-ago
@@ -475,5 +473,189 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		private TradingHoursClass tradingHoursClass_18;
 
 		private TradingHoursClass tradingHoursClass_19;
+
+		private bool bool_8 = true;
+
+		private bool useSecondarySeries;
+
+		private bool bool_19;
+
+		private bool bool_30;
+
+		private bool bool_31;
+
+		private bool bool_69 = true;
+
+		private bool bool_70 = true;
+
+		private bool bool_72 = true;
+
+		private bool bool_73 = true;
+
+		private bool bool_75 = true;
+
+		private bool bool_76 = true;
+
+		private bool nameIsQuoted;
+
+		private bool inputIsPriceSeries;
+
+		private bool resetsOnNewTradingDay = true;
+
+		private bool instrumentFound;
+
+		private bool instrumentGlobexHolidays;
+
+		private bool instrumentEarlyOpen;
+
+		private bool applyGlobexHolidays;
+
+		private bool isCalculated;
+
+		private bool alertTriggered;
+
+		private bool alertRearmed;
+
+		private int sessionIndex;
+
+		private int monthIndex;
+
+		private int innerAreaOpacity = 60;
+
+		private int outerAreaOpacity = 60;
+
+		private int int_21 = 60;
+
+		private int int_23 = 12;
+
+		private int shiftLabelOffset = 10;
+
+		private int int_24 = 1;
+
+		private int int_25 = 60;
+
+		private int plot20Width = 2;
+
+		private PlotStyle vwapPlotStyle;
+
+		private PlotStyle bandPlotStyle;
+
+		private PlotStyle quarterBandPlotStyle;
+
+		private PlotStyle priorVwapPlotStyle;
+
+		private PlotStyle priorBandPlotStyle;
+
+		private PlotStyle olderVwapPlotStyle;
+
+		private DashStyleHelper dash0Style;
+
+		private DashStyleHelper dash1Style;
+
+		private DashStyleHelper dash7Style;
+
+		private DashStyleHelper dash13Style;
+
+		private DashStyleHelper dash14Style;
+
+		private DashStyleHelper dash20Style;
+
+		private double double_11;
+
+		private double double_12;
+
+		private double double_13;
+
+		private string string_48;
+
+		private string string_49;
+
+		private string string_50;
+
+		private string string_51;
+
+		private string string_52;
+
+		private string string_53;
+
+		private string string_54;
+
+		private string string_55;
+
+		private string string_56;
+
+		private string string_57;
+
+		private string string_58;
+
+		private string string_59;
+
+		private string string_60;
+
+		private string string_61;
+
+		private string string_62;
+
+		private string string_63;
+
+		private string string_64;
+
+		private string string_65;
+
+		private string string_66;
+
+		private string string_67;
+
+		private string string_68;
+
+		private string egftbEgyJy;
+
+		private System.Windows.Media.Brush upBrushVWAP = System.Windows.Media.Brushes.Blue;
+
+		private System.Windows.Media.Brush downBrushVWAP = System.Windows.Media.Brushes.Red;
+
+		private System.Windows.Media.Brush innerMidbandBrush = System.Windows.Media.Brushes.Gray;
+
+		private System.Windows.Media.Brush centralMidbandBrush = System.Windows.Media.Brushes.Gray;
+
+		private System.Windows.Media.Brush outerMidbandBrush = System.Windows.Media.Brushes.Gray;
+
+		private System.Windows.Media.Brush priorMonthDev1Brush = System.Windows.Media.Brushes.Red;
+
+		private System.Windows.Media.Brush priorMonthDev2Brush = System.Windows.Media.Brushes.DarkRed;
+
+		private System.Windows.Media.Brush priorMonthDev3Brush = System.Windows.Media.Brushes.Maroon;
+
+		private System.Windows.Media.Brush prior2VWAPBrush = System.Windows.Media.Brushes.Purple;
+
+		private System.Windows.Media.Brush prior3VWAPBrush = System.Windows.Media.Brushes.Indigo;
+
+		private System.Windows.Media.Brush innerAreaBrushS = System.Windows.Media.Brushes.PeachPuff;
+
+		private System.Windows.Media.Brush centralAreaBrushS = System.Windows.Media.Brushes.SandyBrown;
+
+		private System.Windows.Media.Brush outerAreaBrushS = System.Windows.Media.Brushes.DarkSlateGray;
+
+		private System.Windows.Media.Brush priorValueAreaBrush = System.Windows.Media.Brushes.Gray;
+
+		private System.Windows.Media.Brush brush_17 = System.Windows.Media.Brushes.Blue;
+
+		private TimeSpan timeSpan_4;
+
+		private TimeSpan zZbqlebTuC;
+
+		private TimeSpan timeSpan_5;
+
+		private TimeSpan timeSpan_6;
+
+		private TimeSpan instrumentOpen;
+
+		private TimeSpan instrumentClose;
+
+		private TimeZoneInfo customTimeZoneInfo;
+
+		private TimeZoneInfo instrumentTimeZoneInfo;
+
+		private TradingHoursClass.TimeZones instrumentTimeZone;
 	}
 }

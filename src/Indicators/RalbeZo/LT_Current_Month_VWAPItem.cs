@@ -52,7 +52,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// 17:00 to 16:00 the next day is 23 hours.
 				TradingHoursObject0 = new TradingHoursClass
 				{
-					SymbolArray = symbolList0,
+					SymbolArray = Symbols_Index,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Central_Standard_Time,
 					ElectronicOpen = new TimeSpan(17, 0, 0),
 					ElectronicClose = new TimeSpan(16, 0, 0),
@@ -63,7 +63,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject1 = new TradingHoursClass
 				{
-					SymbolArray = symbolList1,
+					SymbolArray = Symbols_Interest,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Central_Standard_Time,
 					ElectronicOpen = new TimeSpan(17, 0, 0),
 					ElectronicClose = new TimeSpan(16, 0, 0),
@@ -74,7 +74,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject2 = new TradingHoursClass
 				{
-					SymbolArray = symbolList2,
+					SymbolArray = Symbols_FX,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Central_Standard_Time,
 					ElectronicOpen = new TimeSpan(17, 0, 0),
 					ElectronicClose = new TimeSpan(16, 0, 0),
@@ -85,7 +85,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject3 = new TradingHoursClass
 				{
-					SymbolArray = symbolList3,
+					SymbolArray = Symbols_Energy,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(18, 0, 0),
 					ElectronicClose = new TimeSpan(17, 0, 0),
@@ -96,7 +96,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject4 = new TradingHoursClass
 				{
-					SymbolArray = symbolList4,
+					SymbolArray = Symbols_Gold,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(18, 0, 0),
 					ElectronicClose = new TimeSpan(17, 0, 0),
@@ -107,7 +107,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject5 = new TradingHoursClass
 				{
-					SymbolArray = symbolList5,
+					SymbolArray = Symbols_Silver,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(18, 0, 0),
 					ElectronicClose = new TimeSpan(17, 0, 0),
@@ -118,7 +118,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject6 = new TradingHoursClass
 				{
-					SymbolArray = symbolList6,
+					SymbolArray = Symbols_Copper,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(18, 0, 0),
 					ElectronicClose = new TimeSpan(17, 0, 0),
@@ -130,7 +130,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// In this group the electronic session ends at the regular close, 13:20.
 				TradingHoursObject7 = new TradingHoursClass
 				{
-					SymbolArray = symbolList7,
+					SymbolArray = Symbols_Grains,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Central_Standard_Time,
 					ElectronicOpen = new TimeSpan(19, 0, 0),
 					ElectronicClose = new TimeSpan(13, 20, 0),
@@ -142,7 +142,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// Both sessions open and close on the same day in Central European time.
 				TradingHoursObject8 = new TradingHoursClass
 				{
-					SymbolArray = symbolList8,
+					SymbolArray = Symbols_Stoxx,
 					DefaultTZSelector = TradingHoursClass.TimeZones.Central_European_Time,
 					ElectronicOpen = new TimeSpan(1, 15, 0),
 					ElectronicClose = new TimeSpan(22, 0, 0),
@@ -153,7 +153,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject9 = new TradingHoursClass
 				{
-					SymbolArray = symbolList9,
+					SymbolArray = Symbols_StoxxBonds,
 					DefaultTZSelector = TradingHoursClass.TimeZones.Central_European_Time,
 					ElectronicOpen = new TimeSpan(1, 15, 0),
 					ElectronicClose = new TimeSpan(22, 0, 0),
@@ -165,7 +165,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// Only these two groups set EarlyOpen, and it is read for electronic hours only.
 				TradingHoursObject10 = new TradingHoursClass
 				{
-					SymbolArray = symbolList10,
+					SymbolArray = Symbols_Nikkei,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(20, 0, 0),
 					ElectronicClose = new TimeSpan(18, 0, 0),
@@ -176,7 +176,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				};
 				TradingHoursObject11 = new TradingHoursClass
 				{
-					SymbolArray = symbolList11,
+					SymbolArray = Symbols_NikkeiYen,
 					DefaultTZSelector = TradingHoursClass.TimeZones.US_Eastern_Standard_Time,
 					ElectronicOpen = new TimeSpan(20, 0, 0),
 					ElectronicClose = new TimeSpan(18, 0, 0),
@@ -185,14 +185,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					RegularClose = new TimeSpan(14, 30, 0),
 					GlobexHolidays = false
 				};
-				TradingHoursObject12 = CreateStockHours(symbolList12);
-				TradingHoursObject13 = CreateStockHours(symbolList13);
-				TradingHoursObject14 = CreateStockHours(symbolList14);
-				TradingHoursObject15 = CreateStockHours(symbolList15);
-				TradingHoursObject16 = CreateStockHours(symbolList16);
-				TradingHoursObject17 = CreateStockHours(symbolList17);
-				TradingHoursObject18 = CreateStockHours(symbolList18);
-				TradingHoursObject19 = CreateStockHours(symbolList19);
+				TradingHoursObject12 = CreateStockHours(Symbols_EmptyLine0);
+				TradingHoursObject13 = CreateStockHours(Symbols_EmptyLine1);
+				TradingHoursObject14 = CreateStockHours(Symbols_EmptyLine2);
+				TradingHoursObject15 = CreateStockHours(Symbols_EmptyLine3);
+				TradingHoursObject16 = CreateStockHours(Symbols_EmptyLine4);
+				TradingHoursObject17 = CreateStockHours(Symbols_EmptyLine5);
+				TradingHoursObject18 = CreateStockHours(Symbols_EmptyLine6);
+				TradingHoursObject19 = CreateStockHours(Symbols_EmptyLine7);
 				return;
 			}
 			if (State == State.Configure)
@@ -203,15 +203,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				else
 					nameIsQuoted = false;
 
-				// Quoting follows omitQuotes. A name already in the wanted form is left alone, so
+				// Quoting follows showParameters. A name already in the wanted form is left alone, so
 				// repeated Configure passes don't stack quotes. TrimStart and TrimEnd remove every
 				// leading and trailing quote, not just one.
-				if (omitQuotes && nameIsQuoted)
+				if (showParameters && nameIsQuoted)
 				{
 					Name = Name.TrimStart('"');
 					Name = Name.TrimEnd('"');
 				}
-				else if (!omitQuotes && !nameIsQuoted)
+				else if (!showParameters && !nameIsQuoted)
 				{
 					Name = "\"" + Name + "\"";
 				}
@@ -230,7 +230,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 				else if (dataInput == global::ltDataInputVWAPM.Tick_Bars)
 				{
-					AddDataSeries(BarsPeriodType.Tick, tickBarSize);
+					AddDataSeries(BarsPeriodType.Tick, barPeriod);
 					useSecondarySeries = true;
 				}
 				else if (dataInput == global::ltDataInputVWAPM.Primary_Bars)
@@ -243,58 +243,58 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				if (Calculate == Calculate.OnPriceChange)
 					Calculate = Calculate.OnEachTick;
 
-				displacement = Displacement;
+				int_3 = Displacement;
 
 				// Each plot gets its own clone, so plots sharing a source brush can be changed
 				// independently and the source stays untouched.
-				Plots[1].Brush = band3Brush.Clone();
-				Plots[2].Brush = band2Brush.Clone();
-				Plots[3].Brush = band1Brush.Clone();
-				Plots[4].Brush = band1Brush.Clone();
-				Plots[5].Brush = band2Brush.Clone();
-				Plots[6].Brush = band3Brush.Clone();
-				Plots[7].Brush = band2x50Brush.Clone();
-				Plots[8].Brush = band1x50Brush.Clone();
-				Plots[9].Brush = band0x50Brush.Clone();
-				Plots[10].Brush = band0x50Brush.Clone();
-				Plots[11].Brush = band1x50Brush.Clone();
-				Plots[12].Brush = band2x50Brush.Clone();
-				Plots[13].Brush = priorVwapBrush.Clone();
-				Plots[14].Brush = priorValueAreaBrush.Clone();
-				Plots[15].Brush = priorValueAreaBrush.Clone();
-				Plots[16].Brush = priorOuterBandBrush.Clone();
-				Plots[17].Brush = priorInnerBandBrush.Clone();
-				Plots[18].Brush = priorInnerBandBrush.Clone();
-				Plots[19].Brush = priorOuterBandBrush.Clone();
-				Plots[20].Brush = priorVwap2Brush.Clone();
-				Plots[21].Brush = priorVwap3Brush.Clone();
+				Plots[1].Brush = outerBandBrush.Clone();
+				Plots[2].Brush = centralBandBrush.Clone();
+				Plots[3].Brush = innerBandBrush.Clone();
+				Plots[4].Brush = innerBandBrush.Clone();
+				Plots[5].Brush = centralBandBrush.Clone();
+				Plots[6].Brush = outerBandBrush.Clone();
+				Plots[7].Brush = outerMidbandBrush.Clone();
+				Plots[8].Brush = centralMidbandBrush.Clone();
+				Plots[9].Brush = innerMidbandBrush.Clone();
+				Plots[10].Brush = innerMidbandBrush.Clone();
+				Plots[11].Brush = centralMidbandBrush.Clone();
+				Plots[12].Brush = outerMidbandBrush.Clone();
+				Plots[13].Brush = priorMonthVWAPBrush.Clone();
+				Plots[14].Brush = priorMonthDev1Brush.Clone();
+				Plots[15].Brush = priorMonthDev1Brush.Clone();
+				Plots[16].Brush = priorMonthDev3Brush.Clone();
+				Plots[17].Brush = priorMonthDev2Brush.Clone();
+				Plots[18].Brush = priorMonthDev2Brush.Clone();
+				Plots[19].Brush = priorMonthDev3Brush.Clone();
+				Plots[20].Brush = prior2VWAPBrush.Clone();
+				Plots[21].Brush = prior3VWAPBrush.Clone();
 
-				SetPlotStyle(0, 0, vwapWidth, vwapPlotStyle, vwapDashStyle);
-				SetPlotStyle(1, 6, bandWidth, bandPlotStyle, bandDashStyle);
-				SetPlotStyle(7, 12, quarterBandWidth, quarterBandPlotStyle, quarterBandDashStyle);
-				SetPlotStyle(13, 13, priorVwapWidth, priorVwapPlotStyle, priorVwapDashStyle);
-				SetPlotStyle(14, 19, priorBandWidth, priorBandPlotStyle, priorBandDashStyle);
-				SetPlotStyle(20, 21, olderVwapWidth, olderVwapPlotStyle, olderVwapDashStyle);
+				SetPlotStyle(0, 0, plot0Width, vwapPlotStyle, dash0Style);
+				SetPlotStyle(1, 6, plot1Width, bandPlotStyle, dash1Style);
+				SetPlotStyle(7, 12, plot7Width, quarterBandPlotStyle, dash7Style);
+				SetPlotStyle(13, 13, plot13Width, priorVwapPlotStyle, dash13Style);
+				SetPlotStyle(14, 19, plot14Width, priorBandPlotStyle, dash14Style);
+				SetPlotStyle(20, 21, plot20Width, olderVwapPlotStyle, dash20Style);
 
 				// The renames give plots 16-19 a suffix for the band type. With a type not listed
 				// here, they keep the DEV names from SetDefaults.
-				if (bandType != global::ltBandTypeVWAPM.Standard_Deviation)
+				if (ltBandTypeVWAPM_0 != global::ltBandTypeVWAPM.Standard_Deviation)
 				{
-					if (bandType == global::ltBandTypeVWAPM.Res_Standard_Deviation)
+					if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Standard_Deviation)
 					{
 						Plots[16].Name = "PM+3RSD";
 						Plots[17].Name = "PM+2RSD";
 						Plots[18].Name = "PM-2RSD";
 						Plots[19].Name = "PM-3RSD";
 					}
-					else if (bandType == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
+					else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
 					{
 						Plots[16].Name = "PM+3MAD";
 						Plots[17].Name = "PM+2MAD";
 						Plots[18].Name = "PM-2MAD";
 						Plots[19].Name = "PM-3MAD";
 					}
-					else if (bandType == global::ltBandTypeVWAPM.Quarter_Range)
+					else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Quarter_Range)
 					{
 						Plots[16].Name = "PM+3QR";
 						Plots[17].Name = "PM+2QR";
@@ -312,106 +312,106 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 				// Frozen WPF brushes are immutable and can be read from threads other than the one
 				// that created them.
-				primaryBrush.Freeze();
-				secondaryBrush.Freeze();
+				upBrushVWAP.Freeze();
+				downBrushVWAP.Freeze();
 				// Opacity is given as a percentage: 40 gives 0.4.
-				areaFill1 = CreateAreaFill(areaBrush1, areaOpacity1);
-				areaFill2 = CreateAreaFill(areaBrush2, areaOpacity2);
-				areaFill3 = CreateAreaFill(areaBrush3, areaOpacity3);
-				areaFill4 = CreateAreaFill(areaBrush4, areaOpacity4);
-				areaFill5 = CreateAreaFill(areaBrush5, areaOpacity5);
-				dxBrushes = new SharpDX.Direct2D1.Brush[9];
+				brush_18 = CreateAreaFill(innerAreaBrushS, innerAreaOpacity);
+				brush_19 = CreateAreaFill(centralAreaBrushS, int_19);
+				brush_20 = CreateAreaFill(outerAreaBrushS, outerAreaOpacity);
+				brush_21 = CreateAreaFill(priorValueAreaBrush, int_21);
+				brush_22 = CreateAreaFill(brush_17, int_22);
+				brush_33 = new SharpDX.Direct2D1.Brush[9];
 				return;
 			}
 			if (State == State.DataLoaded)
 			{
 				// These series keep only 256 bars of history, so reading further back than that is
 				// invalid.
-				primaryDates1 = new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryDates2 = new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags1 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags2 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags3 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags4 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags5 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
-				primaryFlags6 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_0 = new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_1 = new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_7 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_9 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_12 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_13 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_14 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
+				series_15 = new Series<bool>(BarsArray[0], MaximumBarsLookBack.TwoHundredFiftySix);
 
 				// When a secondary series was added, the data series are bound to it, so their
 				// slots follow that series' bars rather than the chart's.
 				Bars dataBars = useSecondarySeries ? BarsArray[1] : BarsArray[0];
-				dataDates1 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataDates2 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataDates3 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataFlags1 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataDates4 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataDates5 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataFlags2 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataFlags3 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataCounts = new Series<int>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues1 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues2 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues3 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues4 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues5 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues6 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues7 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues8 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
-				dataValues9 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_2 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_3 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_4 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_8 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_5 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_6 = new Series<DateTime>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_10 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_11 = new Series<bool>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_16 = new Series<int>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_17 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_18 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_19 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_20 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_21 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_22 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_23 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_24 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
+				series_25 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
 
-				helperSeries1 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
-				helperSeries2 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
+				fhotSvHny4 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
+				series_26 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
 
-				primaryIsTimeBased = BarsArray[0].BarsType.IsTimeBased;
+				bool_30 = BarsArray[0].BarsType.IsTimeBased;
 				if (useSecondarySeries)
-					dataIsTimeBased = BarsArray[1].BarsType.IsTimeBased;
+					bool_31 = BarsArray[1].BarsType.IsTimeBased;
 				else
-					dataIsTimeBased = primaryIsTimeBased;
+					bool_31 = bool_30;
 
 				inputIsPriceSeries = Input is PriceSeries;
 
 				// Separate iterators keep independent positions, so advancing one doesn't move
 				// another.
-				primarySessionIterator1 = new SessionIterator(BarsArray[0]);
-				primarySessionIterator2 = new SessionIterator(BarsArray[0]);
-				dataSessionIterator1 = new SessionIterator(dataBars);
-				dataSessionIterator2 = new SessionIterator(dataBars);
-				chartSessionIterator = new SessionIterator(BarsArray[0]);
+				sessionIterator_0 = new SessionIterator(BarsArray[0]);
+				sessionIterator_1 = new SessionIterator(BarsArray[0]);
+				sessionIterator_2 = new SessionIterator(dataBars);
+				sessionIterator_3 = new SessionIterator(dataBars);
+				sessionIterator_4 = new SessionIterator(BarsArray[0]);
 				return;
 			}
 			if (State == State.Historical)
 			{
 				// With a band type not matched here, the multipliers keep their previous values.
-				if (bandType == global::ltBandTypeVWAPM.Standard_Deviation)
+				if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Standard_Deviation)
 				{
-					bandMultiplier1 = sdMultiplier1;
-					bandMultiplier2 = sdMultiplier2;
-					bandMultiplier3 = sdMultiplier3;
+					double_11 = multiplierSD_1;
+					double_12 = multiplierSD_2;
+					double_13 = multiplierSD_3;
 				}
-				else if (bandType == global::ltBandTypeVWAPM.Res_Standard_Deviation)
+				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Standard_Deviation)
 				{
-					bandMultiplier1 = rsdMultiplier1;
-					bandMultiplier2 = rsdMultiplier2;
-					bandMultiplier3 = rsdMultiplier3;
+					double_11 = multiplierRSD_1;
+					double_12 = multiplierRSD_2;
+					double_13 = multiplierRSD_3;
 				}
-				else if (bandType == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
+				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
 				{
-					bandMultiplier1 = madMultiplier1;
-					bandMultiplier2 = madMultiplier2;
-					bandMultiplier3 = madMultiplier3;
+					double_11 = multiplierRMAD_1;
+					double_12 = multiplierRMAD2;
+					double_13 = multiplierRMAD3;
 				}
-				else if (bandType == global::ltBandTypeVWAPM.Quarter_Range)
+				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Quarter_Range)
 				{
-					bandMultiplier1 = qrMultiplier1;
-					bandMultiplier2 = qrMultiplier2;
-					bandMultiplier3 = qrMultiplier3;
+					double_11 = multiplierQR1;
+					double_12 = multiplierQR2;
+					double_13 = multiplierQR3;
 				}
 
-				isCrypto = Instrument.MasterInstrument.InstrumentType == InstrumentType.CryptoCurrency;
+				bool_45 = Instrument.MasterInstrument.InstrumentType == InstrumentType.CryptoCurrency;
 
 				// These are Windows time zone IDs, and FindSystemTimeZoneById throws
 				// TimeZoneNotFoundException when an ID is not registered on the machine. Any other
 				// enum value leaves customTimeZoneInfo as it was.
-				switch (customTimeZone)
+				switch (ltTimeZonesVWAPM_0)
 				{
 					case global::ltTimeZonesVWAPM.Exchange_Time:
 						customTimeZoneInfo = Instrument.MasterInstrument.TradingHours.TimeZoneInfo;
@@ -540,23 +540,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 
 				// Without a table match, electronic hours do not use a custom session and
-				// earlyOpen stays off.
+				// bool_40 stays off.
 				if (sessionType == ltSessionTypeVWAPM.Electronic_Trading_Hours)
 				{
 					if (!instrumentFound)
 					{
 						applyGlobexHolidays = instrumentGlobexHolidays;
-						useCustomSession = false;
-						earlyOpen = false;
+						bool_38 = false;
+						bool_40 = false;
 					}
 					else
 					{
 						applyGlobexHolidays = instrumentGlobexHolidays;
-						useCustomSession = true;
-						sessionTimeZoneInfo = instrumentTimeZoneInfo;
-						sessionOpen = instrumentOpen;
-						sessionClose = instrumentClose;
-						earlyOpen = instrumentEarlyOpen;
+						bool_38 = true;
+						timeZoneInfo_3 = instrumentTimeZoneInfo;
+						timeSpan_4 = instrumentOpen;
+						zZbqlebTuC = instrumentClose;
+						bool_40 = instrumentEarlyOpen;
 					}
 				}
 				else if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours)
@@ -564,21 +564,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					if (instrumentFound)
 					{
 						applyGlobexHolidays = false;
-						useCustomSession = true;
-						sessionTimeZoneInfo = instrumentTimeZoneInfo;
-						sessionOpen = instrumentOpen;
-						sessionClose = instrumentClose;
-						earlyOpen = false;
+						bool_38 = true;
+						timeZoneInfo_3 = instrumentTimeZoneInfo;
+						timeSpan_4 = instrumentOpen;
+						zZbqlebTuC = instrumentClose;
+						bool_40 = false;
 					}
 				}
 				else if (sessionType == ltSessionTypeVWAPM.Custom_Hours)
 				{
 					applyGlobexHolidays = false;
-					useCustomSession = true;
-					sessionTimeZoneInfo = customTimeZoneInfo;
-					sessionOpen = customOpen;
-					sessionClose = customClose;
-					earlyOpen = false;
+					bool_38 = true;
+					timeZoneInfo_3 = customTimeZoneInfo;
+					timeSpan_4 = customSessionStart;
+					zZbqlebTuC = customSessionEnd;
+					bool_40 = false;
 				}
 
 				// 1 January 1900 serves as a date on which no trading session falls, so no holiday
@@ -590,108 +590,109 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 				else
 				{
-					holidays[0] = globexHoliday1;
-					holidays[1] = globexHoliday2;
-					holidays[2] = globexHoliday3;
+					holidays[0] = dateTime_14;
+					holidays[1] = dateTime_15;
+					holidays[2] = dateTime_16;
+					holidays[3] = dateTime_17;
 				}
 
 				// This run state is reset each time the indicator enters historical processing.
 				sessionIndex = -1;
 				monthIndex = -1;
-				isFirstRun = true;
+				bool_19 = true;
 				isCalculated = false;
-				// Each buffer gets bufferSize + 1 zero slots; with periods of 20 and 50 that is
+				// Each buffer gets int_2 + 1 zero slots; with periods of 20 and 50 that is
 				// 51.
-				bufferSize = Math.Max(period1, period2);
-				for (int i = 0; i <= bufferSize; i++)
+				int_2 = Math.Max(int_0, int_1);
+				for (int i = 0; i <= int_2; i++)
 				{
-					buffer1.Add(0d);
-					buffer2.Add(0d);
+					list_1.Add(0d);
+					list_2.Add(0d);
 				}
-				bufferStart = 0;
-				bufferStep = 1;
-				remaining1 = period1;
-				remaining2 = period2;
+				int_4 = 0;
+				int_5 = 1;
+				int_6 = int_0;
+				int_7 = int_1;
 				// The offset is converted from ticks to price: 4 ticks at a tick size of 0.25
 				// gives 1.0.
-				labelOffset = labelOffsetTicks * BarsArray[0].Instrument.MasterInstrument.TickSize;
+				double_58 = int_24 * BarsArray[0].Instrument.MasterInstrument.TickSize;
 
 				// ChartBars is null when the indicator is not on a chart. In that case the error
 				// brush and font are not created here and resetsOnNewTradingDay is not read.
 				if (ChartBars != null)
 				{
 					resetsOnNewTradingDay = ChartBars.Bars.IsResetOnNewTradingDay;
-					axisBrush = ChartControl.Properties.AxisPen.Brush;
-					axisBrush.Freeze();
-					errorFont = new SimpleFont("Arial", 24);
+					brush_25 = ChartControl.Properties.AxisPen.Brush;
+					brush_25.Freeze();
+					simpleFont_0 = new SimpleFont("Arial", 24);
 				}
 
-				playSounds = alertsOn && soundAlertsOn;
-				writeLog = alertsOn && logAlertsOn;
+				bool_17 = bool_13 && bool_14;
+				bool_16 = bool_13 && bool_15;
 				// TimeSpan normalises the seconds, so a value of 90 gives one minute thirty.
-				rearmInterval = new TimeSpan(0, 0, rearmSeconds);
+				timeSpan_6 = new TimeSpan(0, 0, int_25);
 
 				// The format places "sounds\" directly after InstallDir, so it expects InstallDir
 				// to end with a separator.
-				soundPath1 = GetSoundPath(soundFile1);
-				soundPath2 = GetSoundPath(soundFile2);
-				soundPath3 = GetSoundPath(soundFile3);
-				soundPath4 = GetSoundPath(soundFile4);
-				soundPath5 = GetSoundPath(soundFile5);
-				soundPath6 = GetSoundPath(soundFile6);
-				soundPath7 = GetSoundPath(soundFile7);
-				soundPath8 = GetSoundPath(soundFile8);
-				soundPath9 = GetSoundPath(soundFile9);
-				soundPath10 = GetSoundPath(soundFile10);
-				soundPath11 = GetSoundPath(soundFile11);
-				soundPath12 = GetSoundPath(soundFile12);
-				soundPath13 = GetSoundPath(soundFile13);
-				soundPath14 = GetSoundPath(soundFile14);
-				soundPath15 = GetSoundPath(soundFile15);
-				soundPath16 = GetSoundPath(soundFile16);
-				soundPath17 = GetSoundPath(soundFile17);
-				soundPath18 = GetSoundPath(soundFile18);
-				soundPath19 = GetSoundPath(soundFile19);
-				soundPath20 = GetSoundPath(soundFile20);
-				soundPath21 = GetSoundPath(soundFile21);
-				soundPath22 = GetSoundPath(soundFile22);
+				string_48 = GetSoundPath(string_28);
+				string_49 = GetSoundPath(string_29);
+				string_50 = GetSoundPath(string_30);
+				string_51 = GetSoundPath(string_31);
+				string_52 = GetSoundPath(string_32);
+				string_53 = GetSoundPath(string_33);
+				string_54 = GetSoundPath(string_34);
+				string_55 = GetSoundPath(string_35);
+				string_56 = GetSoundPath(string_36);
+				string_57 = GetSoundPath(string_37);
+				string_58 = GetSoundPath(string_38);
+				string_59 = GetSoundPath(string_39);
+				string_60 = GetSoundPath(string_40);
+				string_61 = GetSoundPath(string_41);
+				string_62 = GetSoundPath(string_42);
+				string_63 = GetSoundPath(string_43);
+				string_64 = GetSoundPath(fuXtafjpln);
+				string_65 = GetSoundPath(string_44);
+				string_66 = GetSoundPath(string_45);
+				string_67 = GetSoundPath(string_46);
+				string_68 = GetSoundPath(string_47);
+				egftbEgyJy = GetSoundPath(HdOtymbsYf);
 
 				// The checks run in order and only the first failure is drawn. A negative
 				// displacement is error 3, bars that don't reset on each trading day are error 5,
 				// and regular hours for an instrument missing from the table are error 6.
-				isInvalid = false;
-				errorDisplayed = false;
+				bool_42 = false;
+				bool_43 = false;
 				if (!inputIsPriceSeries)
 				{
-					ShowError("error text 1", errorMessage1);
+					ShowError("error text 1", errorPriceData);
 				}
 				else if (!BarsArray[0].BarsType.IsIntraday)
 				{
-					ShowError("error text 2", errorMessage2);
+					ShowError("error text 2", errorIntraday);
 				}
-				else if (displacement >= 0)
+				else if (int_3 >= 0)
 				{
 					// On a chart, a non-zero displacement is refused for brick and
 					// equidistant-multi bar spacing.
 					if (ChartBars != null
 						&& (ChartControl.BarSpacingType == BarSpacingType.BrickChart || ChartControl.BarSpacingType == BarSpacingType.EquidistantMulti)
-						&& displacement != 0)
+						&& int_3 != 0)
 					{
-						ShowError("error text 4", errorMessage4);
+						ShowError("error text 4", errorDisplacement);
 					}
 					else if (resetsOnNewTradingDay)
 					{
 						if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours && !instrumentFound)
-							ShowError("error text 6", errorMessage6);
+							ShowError("error text 6", errorSessionRTH);
 					}
 					else
 					{
-						ShowError("error text 5", errorMessage5);
+						ShowError("error text 5", errorBreakEOD);
 					}
 				}
 				else
 				{
-					ShowError("error text 3", errorMessage3);
+					ShowError("error text 3", errorNegativeDisplacement);
 				}
 				alertTriggered = false;
 				alertRearmed = false;
@@ -754,9 +755,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		/// </summary>
 		private void ShowError(string tag, string message)
 		{
-			Draw.TextFixed(this, tag, message, TextPosition.Center, axisBrush, errorFont, Brushes.Transparent, Brushes.Transparent, 0);
-			errorDisplayed = true;
-			isInvalid = true;
+			Draw.TextFixed(this, tag, message, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+			bool_43 = true;
+			bool_42 = true;
 		}
 	}
 }
