@@ -388,35 +388,35 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				plotDisplacement = Displacement;
 				// Each plot gets its own clone, so a plot never holds the property brush instance
 				// itself.
-				Plots[1].Brush 			= brushYVWAP.Clone();
-				Plots[2].Brush 			= brushYVAH.Clone();
-				Plots[3].Brush 			= brushYVALUE.Clone();
+				Plots[1].Brush 			= brush_4.Clone();
+				Plots[2].Brush 			= brush_3.Clone();
+				Plots[3].Brush 			= brush_2.Clone();
 				
-				Plots[4].Brush 			= brushYVALUE.Clone();
-				Plots[5].Brush 			= brushYVAH.Clone();
-				Plots[6].Brush 			= brushYVWAP.Clone();
+				Plots[4].Brush 			= brush_2.Clone();
+				Plots[5].Brush 			= brush_3.Clone();
+				Plots[6].Brush 			= brush_4.Clone();
 				
-				Plots[7].Brush 			= brushDEV3.Clone();
-				Plots[8].Brush 			= brushDEV2.Clone();
-				Plots[9].Brush 			= brushDEV1.Clone();
-				Plots[10].Brush 			= brushDEV1.Clone();
-				Plots[11].Brush 			= brushDEV2.Clone();
-				Plots[12].Brush 			= brushDEV3.Clone();
+				Plots[7].Brush 			= brush_6.Clone();
+				Plots[8].Brush 			= eYmBkurRjj.Clone();
+				Plots[9].Brush 			= brush_5.Clone();
+				Plots[10].Brush 			= brush_5.Clone();
+				Plots[11].Brush 			= eYmBkurRjj.Clone();
+				Plots[12].Brush 			= brush_6.Clone();
 				
-				Plots[13].Brush 			= brushYesterdayVWAP.Clone();
-				Plots[14].Brush 			= brushYesterdayValueArea.Clone();
-				Plots[15].Brush 			= brushYesterdayValueArea.Clone();
-				Plots[16].Brush 			= brushYesterdayDEV3.Clone();
-				Plots[17].Brush 			= brushYesterdayDEV2.Clone();
-				Plots[18].Brush 			= brushYesterdayDEV2.Clone();
-				Plots[19].Brush 			= brushYesterdayDEV3.Clone();
+				Plots[13].Brush 			= brush_7.Clone();
+				Plots[14].Brush 			= brush_8.Clone();
+				Plots[15].Brush 			= brush_8.Clone();
+				Plots[16].Brush 			= brush_10.Clone();
+				Plots[17].Brush 			= brush_9.Clone();
+				Plots[18].Brush 			= brush_9.Clone();
+				Plots[19].Brush 			= brush_10.Clone();
 	
-				Plots[20].Brush 			= brushPriorVWAP2.Clone();
-				Plots[21].Brush 			= brushPriorVWAP3.Clone();
+				Plots[20].Brush 			= brush_11.Clone();
+				Plots[21].Brush 			= brush_12.Clone();
 				
-				Plots[0].Width 		 		= lineWidthVWAP;
+				Plots[0].Width 		 		= int_13;
 				Plots[0].PlotStyle			= plotStyleVWAP;
-				Plots[0].DashStyleHelper 		= lineStyleVWAP;
+				Plots[0].DashStyleHelper 		= dashStyleHelper_0;
 				
 				Plots[1].Width 		 		= lineWidthYVWAP;
 				Plots[1].PlotStyle			= plotStyleYVWAP;
@@ -467,9 +467,9 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				Plots[12].PlotStyle			= plotStyleYBand;
 				Plots[12].DashStyleHelper 		= lineStyleYBand;
 				
-				Plots[13].Width 		 		= lineWidthYDRES;
+				Plots[13].Width 		 		= int_16;
 				Plots[13].PlotStyle			= plotStyleYDRES;
-				Plots[13].DashStyleHelper 		= lineStyleYDRES;
+				Plots[13].DashStyleHelper 		= dashStyleHelper_3;
 				
 				Plots[14].Width 		 		= lineWidthYRES;
 				Plots[14].PlotStyle			= plotStyleYRES;
@@ -495,13 +495,13 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				Plots[19].PlotStyle			= plotStyleYRES;
 				Plots[19].DashStyleHelper 		= lineStyleYRES;
 				
-				Plots[20].Width 		 		= lineWidthPriorVWAP;
+				Plots[20].Width 		 		= int_18;
 				Plots[20].PlotStyle			= plotStylePriorVWAP;
-				Plots[20].DashStyleHelper 		= lineStylePriorVWAP;
+				Plots[20].DashStyleHelper 		= dashStyleHelper_5;
 				
-				Plots[21].Width 		 		= lineWidthPriorVWAP;
+				Plots[21].Width 		 		= int_18;
 				Plots[21].PlotStyle			= plotStylePriorVWAP;
-				Plots[21].DashStyleHelper 		= lineStylePriorVWAP;
+				Plots[21].DashStyleHelper 		= dashStyleHelper_5;
 				
 				// Plots 16–19 are renamed to match the chosen band type. Any other band value
 				// keeps the DEV names given in SetDefaults.
@@ -535,8 +535,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				}
 
 				//freeze the brushes
-				brushBase1.Freeze();
-				brushBase2.Freeze();
+				brush_0.Freeze();
+				brush_1.Freeze();
 				
 				// The cast to double avoids integer division. For example, opacity 40 gives 0.4,
 				// whereas 40/100 in int would give 0.
@@ -561,7 +561,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				brushAreaDEVRES10Fill.Freeze();	
 				
 				// There are nine Direct2D brush slots.
-				d3d_ArrowBrushes = new SharpDX.Direct2D1.Brush[9];
+				brush_33 = new SharpDX.Direct2D1.Brush[9];
 			}
 			else if (State == State.DataLoaded)
 			{
@@ -648,19 +648,19 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				else
 					inputIsPriceSeries = false;
 				
-				// sessIter and sess iterate the chart bars, while sessIterPrimary follows the
+				// sessionIterator_1 and sessionIterator_2 iterate the chart bars, while sessionIterator_0 follows the
 				// calculation series chosen above.
-				sessIter = new SessionIterator(BarsArray[0]);
+				sessionIterator_1 = new SessionIterator(BarsArray[0]);
 				
 				if (!addDataSeriesAvail)
 				{
-					sessIterPrimary = new SessionIterator(BarsArray[0]);
+					sessionIterator_0 = new SessionIterator(BarsArray[0]);
 				}
 				else
 				{
-					sessIterPrimary = new SessionIterator(BarsArray[1]);
+					sessionIterator_0 = new SessionIterator(BarsArray[1]);
 				}				
-				sess = new SessionIterator(BarsArray[0]);
+				sessionIterator_2 = new SessionIterator(BarsArray[0]);
 			}
 			else if (State == State.Historical)
 			{
@@ -668,27 +668,27 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// none of the four cases, the find_ fields keep whatever they held before.
 				if (band == ltBandTypeVWAPD.Standard_Deviation)
 				{
-					find_YRES_Plus 	= y_sdPlus;
-					find_YRES_Plus10 	= y_sdPlus10;
-					find_YRES_Minus 	= y_sdMinus;
+					find_YRES_Plus 	= double_0;
+					find_YRES_Plus10 	= double_1;
+					find_YRES_Minus 	= double_2;
 				}
 				else if (band == ltBandTypeVWAPD.Res_Standard_Deviation)
 				{
-					find_YRES_Plus 	= y_rsdPlus;
-					find_YRES_Plus10	 = y_rsdPlus10;
-					find_YRES_Minus	 = y_rsdMinus;
+					find_YRES_Plus 	= double_3;
+					find_YRES_Plus10	 = double_4;
+					find_YRES_Minus	 = double_5;
 				}				
 				else if (band == ltBandTypeVWAPD.Res_Mean_Abs_Deviation)
 				{
-					find_YRES_Plus 	= y_madPlus;
-					find_YRES_Plus10	 = y_madPlus10;
-					find_YRES_Minus	 = y_madMinus;
+					find_YRES_Plus 	= double_6;
+					find_YRES_Plus10	 = double_7;
+					find_YRES_Minus	 = double_8;
 				}
 				else if (band == ltBandTypeVWAPD.Quarter_Range)
 				{
-					find_YRES_Plus 	= y_qrPlus;
-					find_YRES_Plus10	 = y_qrPlus10;
-					find_YRES_Minus 	= y_qrMinus;
+					find_YRES_Plus 	= double_9;
+					find_YRES_Plus10	 = double_10;
+					find_YRES_Minus 	= double_11;
 				}
 				
 				MasterInstrument instType 	= base.Instrument.MasterInstrument;
@@ -878,8 +878,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 					hasGlobexHolidaysOverride = false;
 					useCustomTZO = true;
 					userTimeZoneOverride = userTimeZone;
-					newOpenTimeOverride = newOpenTime;
-					newCloseTimeOverride = newCloseTime;
+					newOpenTimeOverride = timeSpan_0;
+					newCloseTimeOverride = timeSpan_1;
 					earlyOpenOverride = false;
 				}
 				
@@ -959,7 +959,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 					dtPrevTradingHoursDayEnd[68] = globexHolidayDate68;
 					dtPrevTradingHoursDayEnd[69] = globexHolidayDate69;
 					dtPrevTradingHoursDayEnd[70] = globexHolidayDate70;
-					dtPrevTradingHoursDayEnd[71] = globexHolidayDate71;
+					dtPrevTradingHoursDayEnd[71] = dateTime_80;
 				}
 				else
 				{
@@ -978,7 +978,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				
 				// The lists get maxBars + 1 zeros so that index maxBars is valid. For example,
 				// lookbacks of 5 and 8 give 9 entries, indexed 0 to 8.
-				maxBars 		= Math.Max(validLookBackTwo, validLookBackThree);
+				maxBars 		= Math.Max(int_1, int_2);
 				for (int i = 0; i <= maxBars; i++)
 				{
 					List1.Add(0);
@@ -988,8 +988,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				useBarsAgoVolThrusters = false;
 				atrCalcBarsAgo = 0;
 				atrCalcBarsAgoUpdate = 1;
-				myVolThrustersBarsAgo1 = validLookBackTwo;
-				myVolThrustersBarsAgo2 = validLookBackThree;
+				myVolThrustersBarsAgo1 = int_1;
+				myVolThrustersBarsAgo2 = int_2;
 				
 				// This converts a tick count into a price distance. For example, 4 ticks × 0.25
 				// tick size gives 1.0.

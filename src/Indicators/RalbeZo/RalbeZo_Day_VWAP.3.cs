@@ -563,31 +563,31 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dash style dev.bands", Description = "Sets the dash style for the volatility bands", GroupName = "Plot Parameters", Order = 2)]
 		public DashStyleHelper Dash1Style
 		{
-			get { return dashStyleHelper_1; }
-			set { dashStyleHelper_1 = value; }
+			get { return lineStyleYVWAP; }
+			set { lineStyleYVWAP = value; }
 		}
 
 		[Range(1, int.MaxValue)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Plot width dev.bands", Description = "Sets the plot width for the volatility bands", GroupName = "Plot Parameters", Order = 3)]
 		public int Plot1Width
 		{
-			get { return int_14; }
-			set { int_14 = value; }
+			get { return lineWidthYVWAP; }
+			set { lineWidthYVWAP = value; }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dash style midbands", Description = "Sets the dash style for the volatility midbands", GroupName = "Plot Parameters", Order = 4)]
 		public DashStyleHelper Dash7Style
 		{
-			get { return dashStyleHelper_2; }
-			set { dashStyleHelper_2 = value; }
+			get { return lineStyleYBand; }
+			set { lineStyleYBand = value; }
 		}
 
 		[Range(1, int.MaxValue)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Plot width midbands", Description = "Sets the plot width for the volatility midbands", GroupName = "Plot Parameters", Order = 5)]
 		public int Plot7Width
 		{
-			get { return int_15; }
-			set { int_15 = value; }
+			get { return lineWidthYBand; }
+			set { lineWidthYBand = value; }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dash style prior VWAP", Description = "Sets the dash style for the prior day VWAP", GroupName = "Plot Parameters", Order = 6)]
@@ -608,16 +608,16 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dash style prior bands", Description = "Sets the dash style for the prior day deviation bands", GroupName = "Plot Parameters", Order = 8)]
 		public DashStyleHelper Dash14Style
 		{
-			get { return dashStyleHelper_4; }
-			set { dashStyleHelper_4 = value; }
+			get { return lineStyleYRES; }
+			set { lineStyleYRES = value; }
 		}
 
 		[Range(1, int.MaxValue)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Plot width prior bands", Description = "Sets the plot width for the prior day deviation bands", GroupName = "Plot Parameters", Order = 9)]
 		public int Plot14Width
 		{
-			get { return int_17; }
-			set { int_17 = value; }
+			get { return lineWidthYRES; }
+			set { lineWidthYRES = value; }
 		}
 
 		/// <summary>

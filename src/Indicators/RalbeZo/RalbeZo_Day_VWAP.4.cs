@@ -80,7 +80,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
         private DateTime GetPrimaryTradingDay(DateTime time)
         {
-            sessionIterator_1.CalculateTradingDay(time, bool_28);
+            sessionIterator_1.CalculateTradingDay(time, barsIsTimeBased);
             dateTime_0 = sessionIterator_1.ActualTradingDayExchange;
             if (dateTime_0 != dateTime_1)
             {
@@ -89,7 +89,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 {
                     // This tests the trading day that just ended (dateTime_1), not the new one,
                     // against all 72 holiday entries.
-                    if (dateTime_81[i].Date == dateTime_1)
+                    if (dtPrevTradingHoursDayEnd[i].Date == dateTime_1)
                         bool_26 = true;
                 }
                 // A new session start is recorded only when the previous trading day was not a
@@ -109,14 +109,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
         private DateTime GetSecondaryTradingDay(DateTime time)
         {
-            sessionIterator_0.CalculateTradingDay(time, bool_29);
+            sessionIterator_0.CalculateTradingDay(time, barsIsTimeBasedPrimary);
             dateTime_2 = sessionIterator_0.ActualTradingDayExchange;
             if (dateTime_2 != dateTime_3)
             {
                 bool_27 = false;
                 for (int i = 0; i < 72; i++)
                 {
-                    if (dateTime_81[i].Date == dateTime_3)
+                    if (dtPrevTradingHoursDayEnd[i].Date == dateTime_3)
                         bool_27 = true;
                 }
                 dateTime_3 = dateTime_2;
@@ -164,11 +164,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 {
                     brush_26 = brush_0.ToDxBrush(RenderTarget);
                     brush_27 = brush_1.ToDxBrush(RenderTarget);
-                    brush_28 = brush_18.ToDxBrush(RenderTarget);
-                    brush_29 = brush_19.ToDxBrush(RenderTarget);
-                    brush_30 = brush_20.ToDxBrush(RenderTarget);
-                    brush_31 = brush_21.ToDxBrush(RenderTarget);
-                    brush_32 = brush_22.ToDxBrush(RenderTarget);
+                    brush_28 = brushAreaDEV1Fill.ToDxBrush(RenderTarget);
+                    brush_29 = brushAreaDEV2Fill.ToDxBrush(RenderTarget);
+                    brush_30 = brushAreaDEV3Fill.ToDxBrush(RenderTarget);
+                    brush_31 = brushAreaDEVRESFill.ToDxBrush(RenderTarget);
+                    brush_32 = brushAreaDEVRES10Fill.ToDxBrush(RenderTarget);
                     solidColorBrush_0 = new SharpDX.Direct2D1.SolidColorBrush(RenderTarget, SharpDX.Color.Transparent);
                     // The nine slots take the brushes of plots 13 through 21.
                     for (int i = 0; i < 9; i++)

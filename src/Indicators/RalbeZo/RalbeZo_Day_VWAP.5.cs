@@ -31,7 +31,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			/// <summary>
 			/// XmlSerializer writes enum member names, so renaming a member breaks saved settings.
 			/// </summary>
-			public enum ExchangeTimeZone
+			public enum TimeZoneSelection
 			{
 				US_Eastern_Standard_Time = 0,
 				US_Central_Standard_Time = 1,
@@ -47,7 +47,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 			private string[] symbolArray;
 
-			private ExchangeTimeZone timeZone;
+			private TimeZoneSelection timeZone;
 
 			private bool globexHolidays;
 
@@ -97,7 +97,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			}
 
 			[Display(ResourceType = typeof(Custom.Resource), Name = "Select time zone", Description = "Enter time zone for the exchange", Order = 1)]
-			public ExchangeTimeZone DefaultTZSelector
+			public TimeZoneSelection DefaultTZSelector
 			{
 				get
 				{
@@ -259,7 +259,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			{
 				// Every time starts at 00:00, and EarlyOpen starts false.
 				SymbolArray = new string[1] { "" };
-				DefaultTZSelector = ExchangeTimeZone.US_Central_Standard_Time;
+				DefaultTZSelector = TimeZoneSelection.US_Central_Standard_Time;
 				ElectronicOpen = new TimeSpan(0, 0, 0);
 				ElectronicClose = new TimeSpan(0, 0, 0);
 				RegularOpen = new TimeSpan(0, 0, 0);

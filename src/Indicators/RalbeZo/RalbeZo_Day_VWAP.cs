@@ -78,15 +78,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private double double_57;
         private double double_58;
         private double double_59;
-        private double double_60;
-        private int int_3;
-        private int int_4;
-        private int int_5;
-        private int int_6;
-        private int int_7;
-        private int int_8;
-        private int int_9;
-        private int int_10;
+        private double tickIncrement;
+        private int maxBars;
+        private int plotDisplacement;
+        private int atrCalcBarsAgo;
+        private int atrCalcBarsAgoUpdate;
+        private int myVolThrustersBarsAgo1;
+        private int myVolThrustersBarsAgo2;
+        private int prevTimestampPrimary;
+        private int prevTimestampCalc;
         private int int_11;
         private int int_12;
         private bool bool_5;
@@ -94,15 +94,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private bool bool_10;
         private bool bool_11;
         private bool bool_12;
-        private bool bool_13;
-        private bool bool_14;
-        private bool bool_15;
-        private bool bool_16;
-        private bool bool_17;
-        private bool bool_20;
-        private bool bool_21;
+        private bool showSoundAlert_hBand;
+        private bool showSoundAlertMidTouch_hBand;
+        private bool showSoundAlertBreakout_hBand;
+        private bool showSoundAlertHBandBrkDsp;
+        private bool showSoundAlertHBandMTDsp;
+        private bool barUpdateOnce;
+        private bool flashFalse;
         private bool bool_22;
-        private bool bool_23;
+        private bool newBar;
         private bool bool_24;
         private bool bool_25;
         private bool bool_26;
@@ -111,20 +111,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private bool bool_33;
         private bool bool_34;
         private bool bool_35;
-        private bool bool_36;
+        private bool useCustomTZO;
         private bool bool_37;
-        private bool bool_38;
+        private bool earlyOpenOverride;
         private bool bool_39;
-        private bool bool_40;
-        private bool cYkBuOlwUO;
+        private bool blockOuter;
+        private bool useBackupSession;
         private bool bool_41;
-        private bool bool_42;
+        private bool instrumentIsForex;
         private bool bool_43;
-        private global::ltSessionTypeVWAPD genum1_0;
-        private global::ltBandTypeVWAPD cMjBeaCypQ;
-        private global::ltTimeZonesVWAPD ltTimeZonesVWAPD_0;
+        private global::ltSessionTypeVWAPD tradingHours;
+        private global::ltBandTypeVWAPD band;
+        private global::ltTimeZonesVWAPD timeZone;
 
-        private global::ltDataInputVWAPD ltDataInputVWAPD_0;
+        private global::ltDataInputVWAPD selInput;
 
         private global::ltCalcModeVWAPD ltCalcModeVWAPD_0;
 
@@ -142,17 +142,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// WPF media brushes are device-independent and can outlive any render target. Using one in
         /// Direct2D drawing requires converting it to a SharpDX brush first.
         /// </summary>
-        private System.Windows.Media.Brush brush_18;
+        private System.Windows.Media.Brush brushAreaDEV1Fill;
 
-        private System.Windows.Media.Brush brush_19;
+        private System.Windows.Media.Brush brushAreaDEV2Fill;
 
-        private System.Windows.Media.Brush brush_20;
+        private System.Windows.Media.Brush brushAreaDEV3Fill;
 
-        private System.Windows.Media.Brush brush_21;
+        private System.Windows.Media.Brush brushAreaDEVRESFill;
 
-        private System.Windows.Media.Brush brush_22;
+        private System.Windows.Media.Brush brushAreaDEVRES10Fill;
 
-        private System.Windows.Media.Brush brush_25;
+        private System.Windows.Media.Brush brush25;
 
         /// <summary>
         /// These SharpDX Direct2D brushes are device resources tied to the render target that
@@ -185,23 +185,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// </summary>
         private SharpDX.Direct2D1.Brush[] brush_33;
 
-        private Gui.Tools.SimpleFont simpleFont_0;
+        private Gui.Tools.SimpleFont txtFont;
 
-        private int int_21;
+        private int opacityDEV2;
 
-        private int int_24;
+        private int opacityDEVRES10;
 
-        private Gui.DashStyleHelper dashStyleHelper_1;
+        private Gui.DashStyleHelper lineStyleYVWAP;
 
         /// <summary>
         /// Zones with daylight saving give some wall-clock times no match and others two matches.
         /// Conversions through these zones have to allow for both cases.
         /// </summary>
-        private TimeZoneInfo timeZoneInfo_1;
+        private TimeZoneInfo userTimeZone;
 
-        private TimeZoneInfo timeZoneInfo_2;
+        private TimeZoneInfo userTimeZoneTrading;
 
-        private TimeZoneInfo timeZoneInfo_3;
+        private TimeZoneInfo userTimeZoneOverride;
 
         private bool bool_44;
 
@@ -255,53 +255,53 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// Each Series&lt;T&gt; keeps one value per bar and is read by bars-ago index. An index
         /// beyond the bars loaded so far fails, so reads have to stay within the current bar count.
         /// </summary>
-        private Series<DateTime> series_0;
+        private Series<DateTime> dtSessStart;
 
-        private Series<DateTime> series_1;
+        private Series<DateTime> dtSessEnd;
 
-        private Series<DateTime> series_2;
+        private Series<DateTime> dtTradingDayStart;
 
-        private Series<DateTime> series_3;
+        private Series<DateTime> dtTradingDayEnd;
 
-        private Series<DateTime> series_4;
+        private Series<DateTime> dtSessPrevEnd;
 
-        private Series<bool> series_5;
+        private Series<bool> done;
 
-        private Series<bool> series_6;
+        private Series<bool> drawOnce;
 
-        private Series<bool> series_7;
+        private Series<bool> erase;
 
-        private Series<bool> series_8;
+        private Series<bool> drawn;
 
-        private Series<bool> series_9;
+        private Series<bool> sessionBreak;
 
-        private Series<bool> series_10;
+        private Series<bool> sessionActive;
 
-        private Series<bool> series_11;
+        private Series<bool> sessionStarted;
 
-        private Series<int> series_12;
+        private Series<int> barsAgo;
 
-        private Series<double> series_13;
+        private Series<double> sumVolume;
 
-        private Series<double> series_14;
+        private Series<double> sumVolumePrice;
 
-        private Series<double> series_15;
+        private Series<double> sumVolumePrice2;
 
-        private Series<double> series_16;
+        private Series<double> sumVolDiffMeanSquared;
 
-        private Series<double> series_17;
+        private Series<double> sessionHigh;
 
-        private Series<double> series_18;
+        private Series<double> sessionLow;
 
-        private Series<double> series_19;
+        private Series<double> s_d_MAD;
 
-        private Series<double> series_20;
+        private Series<double> s_d_RES;
 
-        private Series<double> series_21;
+        private Series<double> s_d_SD;
 
-        private Series<double> series_22;
+        private Series<double> tpVol;
 
-        private Series<double> series_23;
+        private Series<double> plotVol;
 
         /// <summary>
         /// Reference fields such as these start as null. Each one has to be assigned before any

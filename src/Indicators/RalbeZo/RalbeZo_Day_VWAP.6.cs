@@ -1,0 +1,819 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Windows.Media;
+using System.Xml.Serialization;
+using NinjaTrader.Core;
+using NinjaTrader.Gui;
+using NinjaTrader.Gui.Chart;
+using NinjaTrader.NinjaScript;
+
+namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
+{
+    public partial class RalbeZo_Day_VWAP : Indicator
+    {
+        #region Private variables
+        // Backings of the properties in .3 and .4 and of the settings below; the starting values
+        // are those of the twin LT_Current_Month_VWAP (.3), since SetDefaults assigns none.
+        private double double_0                         = 1.0;          // SD multiplier 1
+        private double double_1                         = 2.0;
+        private double double_2                         = 3.0;
+        private double double_3                         = 1.25;         // RSD multiplier 1
+        private double double_4                         = 2.50;
+        private double double_5                         = 3.75;
+        private double double_6                         = 1.25;         // RMAD multiplier 1
+        private double double_7                         = 2.50;
+        private double double_8                         = 3.75;
+        private double double_9                         = 1.0;          // QR multiplier 1
+        private double double_10                        = 2.0;
+        private double double_11                        = 3.0;
+        /// <summary>
+        /// The multipliers of the chosen band type, copied in State.Historical: band 1, 2 and 3.
+        /// </summary>
+        private double find_YRES_Plus;
+        private double find_YRES_Plus10;
+        private double find_YRES_Minus;
+        private int int_1                               = 2;            // RangePeriod2
+        private int int_2                               = 3;            // RangePeriod3
+        private int barsSizeTick                        = 100;          // BarPeriod
+        private bool bool_0                             = true;         // ShowVWAP
+        private bool bool_1                             = true;         // ShowDevBands
+        private bool bool_2                             = true;         // ShowMidbands
+        private bool bool_3                             = true;         // ShowPriorDayVWAP
+        private bool bool_4                             = true;         // ShowPriorValueArea
+        private bool bool_6                             = true;         // ShowPrior2VWAP
+        private bool bool_7                             = true;         // ShowPrior3VWAP
+        private bool bool_8                             = true;         // ShowLabels
+        private bool bool_64                            = true;         // SelectVWAPAlerts
+        private bool bool_65                            = true;         // SelectDevBandAlerts
+        private bool bool_67                            = true;         // SelectPriorDayVWAPAlerts
+        private bool bool_68                            = true;         // SelectPriorValueAreaAlerts
+        private bool bool_70                            = true;         // SelectPrior2VWAPAlerts
+        private bool bool_71                            = true;         // SelectPrior3VWAPAlerts
+
+        private Brush brush_0                           = Brushes.Blue;             // UpBrush
+        private Brush brush_1                           = Brushes.Red;              // DownBrush
+        private Brush brush_2                           = Brushes.Maroon;           // InnerBandBrush
+        private Brush brush_3                           = Brushes.Maroon;           // CentralBandBrush
+        private Brush brush_4                           = Brushes.Maroon;           // OuterBandBrush
+        private Brush brush_5                           = Brushes.DarkSlateGray;    // InnerMidbandBrush
+        private Brush eYmBkurRjj                        = Brushes.DarkSlateGray;    // CentralMidbandBrush
+        private Brush brush_6                           = Brushes.DarkSlateGray;    // OuterMidbandBrush
+        private Brush brush_7                           = Brushes.Red;              // PriorDayVWAPBrush
+        private Brush brush_8                           = Brushes.DarkRed;          // PriorDayDev1Brush
+        private Brush brush_9                           = Brushes.DarkSlateGray;    // PriorDayDev2Brush
+        private Brush brush_10                          = Brushes.DarkSlateBlue;    // PriorDayDev3Brush
+        private Brush brush_11                          = Brushes.Purple;           // Prior2VWAPBrush
+        private Brush brush_12                          = Brushes.Indigo;           // Prior3VWAPBrush
+        private Brush brush_23                          = Brushes.Red;              // alert foreground
+        private Brush brush_24                          = Brushes.Black;            // alert background
+        private Brush brushAreaDEV1                     = Brushes.SandyBrown;       // inner band area
+        private Brush brushAreaDEV2                     = Brushes.PeachPuff;        // central band area
+        private Brush brushAreaDEV3                     = Brushes.PeachPuff;        // outer band area
+        private Brush brushAreaDEVRES                   = Brushes.Gray;             // prior value area
+        private Brush brushAreaDEVRES10                 = Brushes.Gray;             // range of prior VWAPs 2 and 3
+        private int opacityDEV1                         = 60;
+        private int opacityDEV3                         = 60;
+        private int opacityDEVRES                       = 60;
+
+        private int int_13                              = 3;            // Plot0Width
+        private int lineWidthYVWAP                      = 1;            // Plot1Width
+        private int lineWidthYBand                      = 1;            // Plot7Width
+        private int int_16                              = 2;            // Plot13Width
+        private int lineWidthYRES                       = 2;            // Plot14Width
+        private int int_18                              = 2;            // Plot20Width
+        private DashStyleHelper dashStyleHelper_0       = DashStyleHelper.Solid;
+        private DashStyleHelper lineStyleYBand          = DashStyleHelper.Dash;
+        private DashStyleHelper dashStyleHelper_3       = DashStyleHelper.Solid;
+        private DashStyleHelper lineStyleYRES           = DashStyleHelper.DashDot;
+        private DashStyleHelper dashStyleHelper_5       = DashStyleHelper.Solid;
+        private PlotStyle plotStyleVWAP                 = PlotStyle.Line;
+        private PlotStyle plotStyleYVWAP                = PlotStyle.Line;
+        private PlotStyle plotStyleYBand                = PlotStyle.Line;
+        private PlotStyle plotStyleYDRES                = PlotStyle.Line;
+        private PlotStyle plotStyleYRES                 = PlotStyle.Line;
+        private PlotStyle plotStylePriorVWAP            = PlotStyle.Line;
+
+        /// <summary>
+        /// The custom session, 08:30 to 15:15 as in the columns. CustomSessionStart has no
+        /// property of its own; S_CustomSessionStart reads and writes timeSpan_0.
+        /// </summary>
+        private TimeSpan timeSpan_0                     = new TimeSpan(08, 30, 00);
+        private TimeSpan timeSpan_1                     = new TimeSpan(15, 15, 00);
+
+        // OnStateChange state: which series the calculation follows, the session table and the
+        // session it gives, and the setup checks.
+        private bool quoteCharDetected;
+        private bool addDataSeriesAvail;
+        private bool barsIsTimeBased;
+        private bool barsIsTimeBasedPrimary;
+        private bool inputIsPriceSeries;
+        /// <summary>
+        /// Read from the chart bars in State.Historical; without a chart (a column or a strategy
+        /// hosting the indicator) it keeps this value, so the bar-reset check passes.
+        /// </summary>
+        private bool barReset                           = true;
+        private TradingHoursClass[] tradingHoursClassArray   = new TradingHoursClass[20];
+        private bool hasMatchedSymbol;
+        private TradingHoursClass.TimeZoneSelection tzSelector;
+        private TimeSpan newOpenTimeUserZoneTrading;
+        private TimeSpan newCloseTimeUserZoneTrading;
+        private bool hasGlobexHolidays;
+        private bool earlyOpen;
+        private bool hasGlobexHolidaysOverride;
+        private TimeSpan newOpenTimeOverride;
+        private TimeSpan newCloseTimeOverride;
+        private string txtError1;
+        private string txtError2;
+        private string txtError3;
+        private string txtError4;
+        private string txtError5;
+        private string txtError6;
+
+        /// <summary>
+        /// Holiday dates 1 to 71; the 72nd is dateTime_80 behind PublicHoliday71. A date left at
+        /// default(DateTime) falls on no trading day. dtPrevTradingHoursDayEnd holds the 72 that
+        /// apply, or the 1900 sentinel.
+        /// </summary>
+        private DateTime globexHolidayDate0;
+        private DateTime globexHolidayDate1;
+        private DateTime globexHolidayDate2;
+        private DateTime globexHolidayDate3;
+        private DateTime globexHolidayDate4;
+        private DateTime globexHolidayDate5;
+        private DateTime globexHolidayDate6;
+        private DateTime globexHolidayDate7;
+        private DateTime globexHolidayDate8;
+        private DateTime globexHolidayDate9;
+        private DateTime globexHolidayDate10;
+        private DateTime globexHolidayDate11;
+        private DateTime globexHolidayDate12;
+        private DateTime globexHolidayDate13;
+        private DateTime globexHolidayDate14;
+        private DateTime globexHolidayDate15;
+        private DateTime globexHolidayDate16;
+        private DateTime globexHolidayDate17;
+        private DateTime globexHolidayDate18;
+        private DateTime globexHolidayDate19;
+        private DateTime globexHolidayDate20;
+        private DateTime globexHolidayDate21;
+        private DateTime globexHolidayDate22;
+        private DateTime globexHolidayDate23;
+        private DateTime globexHolidayDate24;
+        private DateTime globexHolidayDate25;
+        private DateTime globexHolidayDate26;
+        private DateTime globexHolidayDate27;
+        private DateTime globexHolidayDate28;
+        private DateTime globexHolidayDate29;
+        private DateTime globexHolidayDate30;
+        private DateTime globexHolidayDate31;
+        private DateTime globexHolidayDate32;
+        private DateTime globexHolidayDate33;
+        private DateTime globexHolidayDate34;
+        private DateTime globexHolidayDate35;
+        private DateTime globexHolidayDate36;
+        private DateTime globexHolidayDate37;
+        private DateTime globexHolidayDate38;
+        private DateTime globexHolidayDate39;
+        private DateTime globexHolidayDate40;
+        private DateTime globexHolidayDate41;
+        private DateTime globexHolidayDate42;
+        private DateTime globexHolidayDate43;
+        private DateTime globexHolidayDate44;
+        private DateTime globexHolidayDate45;
+        private DateTime globexHolidayDate46;
+        private DateTime globexHolidayDate47;
+        private DateTime globexHolidayDate48;
+        private DateTime globexHolidayDate49;
+        private DateTime globexHolidayDate50;
+        private DateTime globexHolidayDate51;
+        private DateTime globexHolidayDate52;
+        private DateTime globexHolidayDate53;
+        private DateTime globexHolidayDate54;
+        private DateTime globexHolidayDate55;
+        private DateTime globexHolidayDate56;
+        private DateTime globexHolidayDate57;
+        private DateTime globexHolidayDate58;
+        private DateTime globexHolidayDate59;
+        private DateTime globexHolidayDate60;
+        private DateTime globexHolidayDate61;
+        private DateTime globexHolidayDate62;
+        private DateTime globexHolidayDate63;
+        private DateTime globexHolidayDate64;
+        private DateTime globexHolidayDate65;
+        private DateTime globexHolidayDate66;
+        private DateTime globexHolidayDate67;
+        private DateTime globexHolidayDate68;
+        private DateTime globexHolidayDate69;
+        private DateTime globexHolidayDate70;
+        private DateTime dateTime_80;
+        private DateTime[] dtPrevTradingHoursDayEnd           = new DateTime[72];
+        private string string_71;
+
+        // Helpers (.4): the trading days last seen on the chart and on the calculation series, and
+        // the chart bar indexes where a new trading day starts (OnRender's regions).
+        private DateTime dateTime_0;
+        private DateTime dateTime_1;
+        private DateTime dateTime_2;
+        private DateTime dateTime_3;
+        private List<int> list_0                        = new List<int>();
+        /// <summary>
+        /// dateTime_4 is the last trading day rolled into the history, dateTime_5 the last one for
+        /// which the plot groups' visibility was set.
+        /// </summary>
+        private DateTime dateTime_4                     = Globals.MinDate;
+        private DateTime dateTime_5                     = Globals.MinDate;
+
+        /// <summary>
+        /// Volume (List1) and VWAP (List2) of the ended days: index 1 is yesterday, index maxBars the
+        /// oldest kept, index 0 is not used.
+        /// </summary>
+        private List<double> List1                      = new List<double>();
+        private List<double> List2                      = new List<double>();
+        private bool useBarsAgoVolThrusters;
+
+        // Alerts: offset in ticks (TicksForAlert), rearm seconds (RearmSeconds), and the 22 sound
+        // files in plot order: VWAP, upper 3, 2, 1, lower 1, 2, 3, midbands 2.5, 1.5, 0.5, -0.5,
+        // -1.5, -2.5, prior day VWAP, VAH, VAL, +3, +2, -2, -3, 2nd and 3rd prior VWAP.
+        private int intVolThrusterTicks                 = 4;
+        private int secForVolThrusterConfirm            = 60;
+        private TimeSpan timeSpanConfirm;
+        private DateTime[] soundRearmTimes              = new DateTime[22];
+        private string userDefinedAlert_Vol01;
+        private string userDefinedAlert_Vol02;
+        private string userDefinedAlert_Vol05;
+        private string userDefinedAlert_deltaS;
+        private string userDefinedAlert_deltaS1;
+        private string userDefinedAlert_deltaS2;
+        private string userDefinedAlert_deltaS3;
+        private string userDefinedAlert_deltaS4;
+        private string userDefinedAlert_deltaS5;
+        private string userDefinedAlert_deltaS6;
+        private string userDefinedAlert_deltaS7;
+        private string userDefinedAlert_deltaS8;
+        private string userDefinedAlert_deltaS9;
+        private string userDefinedAlert_deltaS10;
+        private string userDefinedAlert_deltaS11;
+        private string userDefinedAlert_deltaS12;
+        private string userDefinedAlert_deltaS13;
+        private string userDefinedAlert_deltaS14;
+        private string userDefinedAlert_deltaS15;
+        private string userDefinedAlert_deltaS16;
+        private string userDefinedAlert_deltaS17;
+        private string userDefinedAlert_deltaS18;
+        private string userSoundAlert_Vol01;
+        private string userSoundAlert_Vol02;
+        private string userSoundAlert_Vol05;
+        private string userSoundAlert_deltaS;
+        private string userSoundAlert_deltaS1;
+        private string userSoundAlert_deltaS2;
+        private string userSoundAlert_deltaS3;
+        private string userSoundAlert_deltaS4;
+        private string userSoundAlert_deltaS5;
+        private string userSoundAlert_deltaS6;
+        private string userSoundAlert_deltaS7;
+        private string userSoundAlert_deltaS8;
+        private string userSoundAlert_deltaS9;
+        private string userSoundAlert_deltaS10;
+        private string userSoundAlert_deltaS11;
+        private string userSoundAlert_deltaS12;
+        private string userSoundAlert_deltaS13;
+        private string userSoundAlert_deltaS14;
+        private string userSoundAlert_deltaS15;
+        private string userSoundAlert_deltaS16;
+        private string userSoundAlert_deltaS17;
+        private string userSoundAlert_deltaS18;
+
+        // The symbol lists of the twenty session tables, as in LT_Current_Month_VWAP (.3).
+        private string[] symbolsTradingHours0 = { "ES","NQ","RTY","YM","EMD","MES","MNQ","M2K","MYM" };
+        private string[] symbolsTradingHours1 = { "UB","ZB","ZN","ZF","ZT" };
+        private string[] symbolsTradingHours2 = { "6A","6B","6C","6E","6J","6L","6M","6N","6S" };
+        private string[] symbolsTradingHours3 = { "CL","RB","HO","NG" };
+        private string[] symbolsTradingHours4 = { "GC" };
+        private string[] symbolsTradingHours5 = { "SI" };
+        private string[] symbolsTradingHours6 = { "HG" };
+        private string[] symbolsTradingHours7 = { "ZC","ZL","ZM","ZS","ZW" };
+        private string[] symbolsTradingHours8 = { "FDAX","FESX","FSMI" };
+        private string[] symbolsTradingHours9 = { "FGBL","FGBM" };
+        private string[] symbolsTradingHours10 = { "TF" };
+        private string[] symbolsTradingHours11 = { "B" };
+        private string[] symbolsTradingHours12 = { "" };
+        private string[] symbolsTradingHours13 = { "" };
+        private string[] symbolsTradingHours14 = { "" };
+        private string[] symbolsTradingHours15 = { "" };
+        private string[] symbolsTradingHours16 = { "" };
+        private string[] symbolsTradingHours17 = { "" };
+        private string[] symbolsTradingHours18 = { "" };
+        private string[] symbolsTradingHours19 = { "" };
+        #endregion
+
+        #region Algorithmic Options
+        [RefreshProperties(RefreshProperties.All)]
+        [NinjaScriptProperty]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Select session", Description = "Select session - ETH, RTH or Custom - for calculating the VWAP", Order = 0, GroupName = "Algorithmic Options")]
+        public ltSessionTypeVWAPD SessionType
+        {
+            get { return tradingHours; }
+            set { tradingHours = value; }
+        }
+
+        [NinjaScriptProperty]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Band type", Description = "Select formula for calculating volatility bands", Order = 1, GroupName = "Algorithmic Options")]
+        [RefreshProperties(RefreshProperties.All)]
+        public ltBandTypeVWAPD BandType
+        {
+            get { return band; }
+            set { band = value; }
+        }
+
+        [NinjaScriptProperty]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Data input", Description = "Select data input for calculating VWAP and bands", Order = 2, GroupName = "Algorithmic Options")]
+        [RefreshProperties(RefreshProperties.All)]
+        public ltDataInputVWAPD DataInput
+        {
+            get { return selInput; }
+            set { selInput = value; }
+        }
+
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Bar period", Description = "Select bar period for tick bars", Order = 3, GroupName = "Algorithmic Options")]
+        [NinjaScriptProperty]
+        [Range(1, int.MaxValue)]
+        public int BarPeriod
+        {
+            get { return barsSizeTick; }
+            set { barsSizeTick = value; }
+        }
+
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Prior VWAPs", Description = "Select calculation mode for prior VWAPs", Order = 4, GroupName = "Algorithmic Options")]
+        [NinjaScriptProperty]
+        [RefreshProperties(RefreshProperties.All)]
+        public ltCalcModeVWAPD CalcMode
+        {
+            get { return ltCalcModeVWAPD_0; }
+            set { ltCalcModeVWAPD_0 = value; }
+        }
+        #endregion
+
+        #region Custom Session
+        [NinjaScriptProperty]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Select time zone", Description = "Enter time zone for custom session", Order = 0, GroupName = "Custom Session")]
+        public ltTimeZonesVWAPD CustomTZSelector
+        {
+            get { return timeZone; }
+            set { timeZone = value; }
+        }
+
+        /// <summary>
+        /// The "HH:mm" twin of S_CustomSessionEnd (.3): only hours and minutes are kept, and a value
+        /// without a colon throws.
+        /// </summary>
+        [NinjaScriptProperty]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Custom start time (+ h:min)", Description = "Enter start time for VWAP calculation in time zone of exchange", GroupName = "Custom Session", Order = 1)]
+        public string S_CustomSessionStart
+        {
+            get { return string.Format("{0:D2}:{1:D2}", timeSpan_0.Hours, timeSpan_0.Minutes); }
+            set
+            {
+                char[] delimiterChars = { ':' };
+                string[] parts = value.Split(delimiterChars);
+                timeSpan_0 = new TimeSpan(Convert.ToInt16(parts[0]), Convert.ToInt16(parts[1]), 0);
+            }
+        }
+        #endregion
+
+        #region Alerts
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alerts", Description = "Shows alerts and alert settings", Order = 0, GroupName = "Alerts")]
+        public bool ActivateAlerts
+        {
+            get { return showSoundAlert_hBand; }
+            set { showSoundAlert_hBand = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "VWAP", Description = "Activates alerts for current VWAP being touched from above or below", Order = 0, GroupName = "Alert Categories")]
+        public bool SelectVWAPAlerts
+        {
+            get { return bool_64; }
+            set { bool_64 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Deviation bands", Description = "Activates alerts for deviation bands being touched from above or below", Order = 1, GroupName = "Alert Categories")]
+        public bool SelectDevBandAlerts
+        {
+            get { return bool_65; }
+            set { bool_65 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Midbands", Description = "Activates alerts for midbands being touched from above or below", Order = 2, GroupName = "Alert Categories")]
+        public bool SelectMidBandAlerts
+        {
+            get { return bool_66; }
+            set { bool_66 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Prior day VWAP", Description = "Activates alerts for prior day VWAP being touched from above or below", Order = 3, GroupName = "Alert Categories")]
+        public bool SelectPriorDayVWAPAlerts
+        {
+            get { return bool_67; }
+            set { bool_67 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Prior value area", Description = "Activates alerts for prior day value area high or low being touched from above or below", Order = 4, GroupName = "Alert Categories")]
+        public bool SelectPriorValueAreaAlerts
+        {
+            get { return bool_68; }
+            set { bool_68 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Prior dev.bands", Description = "Activates alerts for prior day deviation bands being touched from above or below", Order = 5, GroupName = "Alert Categories")]
+        public bool SelectPriorDevBandAlerts
+        {
+            get { return bool_69; }
+            set { bool_69 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "2nd prior VWAP", Description = "Activates alerts for second prior day VWAP being touched from above or below", Order = 6, GroupName = "Alert Categories")]
+        public bool SelectPrior2VWAPAlerts
+        {
+            get { return bool_70; }
+            set { bool_70 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "3rd prior VWAP", Description = "Activates alerts for third prior day VWAP being touched from above or below", Order = 7, GroupName = "Alert Categories")]
+        public bool SelectPrior3VWAPAlerts
+        {
+            get { return bool_71; }
+            set { bool_71 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alert log", Description = "Activates visual alerts on the alert log", Order = 0, GroupName = "Alerts Log")]
+        public bool VisualAlerts
+        {
+            get { return showSoundAlertBreakout_hBand; }
+            set { showSoundAlertBreakout_hBand = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Activate sounds", Description = "Activates sound alerts for real-time data", Order = 0, GroupName = "Sound Alerts")]
+        public bool SoundAlerts
+        {
+            get { return showSoundAlertMidTouch_hBand; }
+            set { showSoundAlertMidTouch_hBand = value; }
+        }
+        #endregion
+
+        #region Trading Instruments
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Show trading hours", Description = "Select to show preset trading hours for futures", Order = 0, GroupName = "Trading Instruments")]
+        public bool ShowTradingHours
+        {
+            get { return bool_11; }
+            set { bool_11 = value; }
+        }
+
+        [Display(Name = "CME Equity Index Futures", GroupName = "Trading Instruments", Order = 1)]
+        public TradingHoursClass TradingHoursObject0
+        {
+            get { return tradingHoursClass_1; }
+            set { tradingHoursClass_1 = value; }
+        }
+
+        [Display(Name = "CME Interest Rate Futures", GroupName = "Trading Instruments", Order = 2)]
+        public TradingHoursClass TradingHoursObject1
+        {
+            get { return tradingHoursClass_2; }
+            set { tradingHoursClass_2 = value; }
+        }
+
+        [Display(Name = "CME FOREX Futures", GroupName = "Trading Instruments", Order = 3)]
+        public TradingHoursClass TradingHoursObject2
+        {
+            get { return tradingHoursClass_3; }
+            set { tradingHoursClass_3 = value; }
+        }
+
+        [Display(Name = "NYMEX Energy Futures", GroupName = "Trading Instruments", Order = 4)]
+        public TradingHoursClass TradingHoursObject3
+        {
+            get { return tradingHoursClass_4; }
+            set { tradingHoursClass_4 = value; }
+        }
+
+        [Display(Name = "NYMEX Gold Futures", GroupName = "Trading Instruments", Order = 5)]
+        public TradingHoursClass TradingHoursObject4
+        {
+            get { return tradingHoursClass_5; }
+            set { tradingHoursClass_5 = value; }
+        }
+
+        [Display(Name = "NYMEX Silver Futures", GroupName = "Trading Instruments", Order = 6)]
+        public TradingHoursClass TradingHoursObject5
+        {
+            get { return tradingHoursClass_6; }
+            set { tradingHoursClass_6 = value; }
+        }
+
+        [Display(Name = "NYMEX Copper Futures", GroupName = "Trading Instruments", Order = 7)]
+        public TradingHoursClass TradingHoursObject6
+        {
+            get { return tradingHoursClass_7; }
+            set { tradingHoursClass_7 = value; }
+        }
+
+        [Display(Name = "CBOT Agricultural Futures", GroupName = "Trading Instruments", Order = 8)]
+        public TradingHoursClass TradingHoursObject7
+        {
+            get { return tradingHoursClass_8; }
+            set { tradingHoursClass_8 = value; }
+        }
+
+        [Display(Name = "EUREX Equity Index Futures", GroupName = "Trading Instruments", Order = 9)]
+        public TradingHoursClass TradingHoursObject8
+        {
+            get { return tradingHoursClass_9; }
+            set { tradingHoursClass_9 = value; }
+        }
+
+        [Display(Name = "EUREX Interest Rate Futures", GroupName = "Trading Instruments", Order = 10)]
+        public TradingHoursClass TradingHoursObject9
+        {
+            get { return tradingHoursClass_10; }
+            set { tradingHoursClass_10 = value; }
+        }
+
+        [Display(Name = "ICE Russel 2000 Futures", GroupName = "Trading Instruments", Order = 11)]
+        public TradingHoursClass TradingHoursObject10
+        {
+            get { return tradingHoursClass_11; }
+            set { tradingHoursClass_11 = value; }
+        }
+
+        [Display(Name = "ICE Brent Crude Futures", GroupName = "Trading Instruments", Order = 12)]
+        public TradingHoursClass TradingHoursObject11
+        {
+            get { return tradingHoursClass_12; }
+            set { tradingHoursClass_12 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 1", GroupName = "Trading Instruments", Order = 13)]
+        public TradingHoursClass TradingHoursObject12
+        {
+            get { return vePnrQtlsv; }
+            set { vePnrQtlsv = value; }
+        }
+
+        [Display(Name = "Custom Instruments 2", GroupName = "Trading Instruments", Order = 14)]
+        public TradingHoursClass TradingHoursObject13
+        {
+            get { return tradingHoursClass_13; }
+            set { tradingHoursClass_13 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 3", GroupName = "Trading Instruments", Order = 15)]
+        public TradingHoursClass TradingHoursObject14
+        {
+            get { return tradingHoursClass_14; }
+            set { tradingHoursClass_14 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 4", GroupName = "Trading Instruments", Order = 16)]
+        public TradingHoursClass TradingHoursObject15
+        {
+            get { return ioSnKotCmB; }
+            set { ioSnKotCmB = value; }
+        }
+
+        [Display(Name = "Custom Instruments 5", GroupName = "Trading Instruments", Order = 17)]
+        public TradingHoursClass TradingHoursObject16
+        {
+            get { return tradingHoursClass_15; }
+            set { tradingHoursClass_15 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 6", GroupName = "Trading Instruments", Order = 18)]
+        public TradingHoursClass TradingHoursObject17
+        {
+            get { return tradingHoursClass_16; }
+            set { tradingHoursClass_16 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 7", GroupName = "Trading Instruments", Order = 19)]
+        public TradingHoursClass TradingHoursObject18
+        {
+            get { return tradingHoursClass_17; }
+            set { tradingHoursClass_17 = value; }
+        }
+
+        [Display(Name = "Custom Instruments 8", GroupName = "Trading Instruments", Order = 20)]
+        public TradingHoursClass TradingHoursObject19
+        {
+            get { return tradingHoursClass_18; }
+            set { tradingHoursClass_18 = value; }
+        }
+
+        [RefreshProperties(RefreshProperties.All)]
+        [Display(ResourceType = typeof(Custom.Resource), Name = "Show GLOBEX holidays", Description = "Select to show all holiday dates", Order = 21, GroupName = "Trading Instruments")]
+        public bool ShowHolidayDates
+        {
+            get { return bool_12; }
+            set { bool_12 = value; }
+        }
+        #endregion
+
+        #region Plots
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> SessionVWAP
+        {
+            get { return Values[0]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand3
+        {
+            get { return Values[1]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand2
+        {
+            get { return Values[2]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand1
+        {
+            get { return Values[3]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand1
+        {
+            get { return Values[4]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand2
+        {
+            get { return Values[5]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand3
+        {
+            get { return Values[6]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand25
+        {
+            get { return Values[7]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand15
+        {
+            get { return Values[8]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> UpperBand05
+        {
+            get { return Values[9]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand05
+        {
+            get { return Values[10]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand15
+        {
+            get { return Values[11]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> LowerBand25
+        {
+            get { return Values[12]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayVWAP
+        {
+            get { return Values[13]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayVAH
+        {
+            get { return Values[14]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayVAL
+        {
+            get { return Values[15]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayUpperDev3
+        {
+            get { return Values[16]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayUpperDev2
+        {
+            get { return Values[17]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayLowerDev2
+        {
+            get { return Values[18]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> PriorDayLowerDev3
+        {
+            get { return Values[19]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> Prior2VWAP
+        {
+            get { return Values[20]; }
+        }
+
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> Prior3VWAP
+        {
+            get { return Values[21]; }
+        }
+
+        /// <summary>
+        /// +1 while the VWAP rises, -1 while it falls, the last direction while it is flat and 0
+        /// when the VWAP is hidden; read by LT_Daily_VWAP_Trend.
+        /// </summary>
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> Trend
+        {
+            get
+            {
+                Update();
+                return tpVol;
+            }
+        }
+
+        /// <summary>
+        /// The distance of the close from the VWAP in units of the band spread; read by
+        /// LT_Daily_VWAP_ZScore.
+        /// </summary>
+        [Browsable(false)]
+        [XmlIgnore()]
+        public Series<double> ZScore
+        {
+            get
+            {
+                Update();
+                return plotVol;
+            }
+        }
+        #endregion
+    }
+}
