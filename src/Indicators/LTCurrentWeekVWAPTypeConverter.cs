@@ -74,7 +74,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             foreach (PropertyDescriptor p in baseProps)
             {
                 // hide custom session props for these session types
-                if (sessionType == ltSessionTypeVWAPW.Custom ||
+                if (sessionType == ltSessionTypeVWAPW.Electronic_Trading_Hours ||
                     sessionType == ltSessionTypeVWAPW.Regular_Trading_Hours)
                 {
                     if (p.Name == "CustomTZSelector" || p.Name == "S_CustomSessionStart" || p.Name == "S_CustomSessionEnd")

@@ -73,13 +73,13 @@ public static class Program
 		foreach (string setting in settings)
 		{
 			string name = setting.Substring(0, setting.IndexOf('=')), text = setting.Substring(setting.IndexOf('=') + 1);
-			PropertyInfo property = type.GetProperty(name);
-			if (property == null || !property.CanWrite)
+			PropertyDescriptor property = TypeDescriptor.GetProperties(type)[name];
+			if (property == null || property.IsReadOnly)
 			{
 				output.WriteLine(scriptName + " has no setting named " + name + ".");
 				return 2;
 			}
-			property.SetValue(script, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(text));
+			property.SetValue(script, property.Converter.ConvertFromInvariantString(text));
 		}
 
 		ScriptRunner runner = new ScriptRunner(instrument, ReadBars(barsFile), new BarsPeriod { BarsPeriodType = BarsPeriodType.Minute, Value = int.Parse(options["minutes"]) }, int.Parse(options["realtime"]));

@@ -5,6 +5,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 {
 	public partial class LT_Current_Month_VWAP : Indicator
 	{
+		/// <summary>Names the period in a text the user sees (alerts, labels); the month names its own.</summary>
+		protected virtual string NamePeriod(string text)
+		{
+			return text;
+		}
+
+		private new void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, System.Windows.Media.Brush backBrush, System.Windows.Media.Brush foreBrush)
+		{
+			base.Alert(id, priority, NamePeriod(message), soundLocation, rearmSeconds, backBrush, foreBrush);
+		}
+
 		public override string FormatPriceMarker(double price)
 		{
 			return Instrument.MasterInstrument.FormatPrice(Instrument.MasterInstrument.RoundToTickSize(price), true);
@@ -39,7 +50,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return now;
 		}
 
-		private DateTime GetLastDayOfMonth(DateTime time)
+		/// <summary>
+		/// The last day of the period holding the trading day: the month here; the weekly and
+		/// N-monthly VWAPs end their periods elsewhere.
+		/// </summary>
+		protected virtual DateTime GetLastDayOfMonth(DateTime time)
 		{
 			DateTime dateTime = new DateTime(time.Year, time.Month, 1);
 			dateTime = dateTime.AddMonths(1);

@@ -640,8 +640,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Slots 7 and 8 take their text from int_0 and int_1, not from plot names. For
                     // example, an int_0 of 2 gives "2M-VWAP".
-                    arrStr[7] = int_0 + "M-VWAP";
-                    arrStr[8] = int_1 + "M-VWAP";
+                    arrStr[7] = NamePeriod(int_0 + "M-VWAP");
+                    arrStr[8] = NamePeriod(int_1 + "M-VWAP");
 
                     // When label 8 lies within fontSize px of another shown label, the other text
                     // is prefixed onto label 8. The other label is blanked and given
@@ -655,7 +655,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         // on label 8.
                         if ((Math.Abs(yByValue4RM - yByValue4SD) < fontSize) && bool_6)
                         {
-                            arrStr[8] = (int_0 + "M&" + int_1 + "M-VWAP");
+                            arrStr[8] = NamePeriod(int_0 + "M&" + int_1 + "M-VWAP");
                             arrStr[7] = "";
                             brush_33[7] = solidColorBrush_0;
                         }
