@@ -46,7 +46,7 @@ public static class Program
 	public static int Run(string scriptName, string barsFile, Dictionary<string, string> options, List<string> settings, TextWriter output)
 	{
 		Assembly addOns = typeof(NinjaScriptBase).Assembly;
-		Type type = addOns.GetTypes().FirstOrDefault(t => t.Name == scriptName && typeof(NinjaScriptBase).IsAssignableFrom(t) && !t.IsAbstract);
+		Type type = addOns.GetTypes().Concat(typeof(Program).Assembly.GetTypes()).FirstOrDefault(t => t.Name == scriptName && typeof(NinjaScriptBase).IsAssignableFrom(t) && !t.IsAbstract);
 		if (type == null)
 		{
 			output.WriteLine("No script named " + scriptName + " is in this build yet.");
