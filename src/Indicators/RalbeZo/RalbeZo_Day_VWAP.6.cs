@@ -124,12 +124,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private bool hasGlobexHolidaysOverride;
         private TimeSpan newOpenTimeOverride;
         private TimeSpan newCloseTimeOverride;
-        private string txtError1;
-        private string txtError2;
-        private string txtError3;
-        private string txtError4;
-        private string txtError5;
-        private string txtError6;
+        private string txtError1 = "The RalbeZo_Day_VWAP only works on price data.";
+        private string txtError2 = "The RalbeZo_Day_VWAP can only be displayed on intraday charts.";
+        private string txtError3 = "The RalbeZo_Day_VWAP cannot be used with a negative displacement.";
+        private string txtError4 = "The RalbeZo_Day_VWAP cannot be used with a displacement on non-equidistant chart bars.";
+        private string txtError5 = "The RalbeZo_Day_VWAP cannot be used when the Break EOD data series property is unselected.";
+        private string txtError6 = "RalbeZo_Day_VWAP: You may only select the regular trading session for instruments with preset trading hours.";
 
         /// <summary>
         /// Holiday dates 1 to 71; the 72nd is dateTime_80 behind PublicHoliday71. A date left at
