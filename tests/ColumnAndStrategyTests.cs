@@ -44,6 +44,14 @@ public class ColumnAndStrategyTests
 	}
 
 	[Fact]
+	public void AColumnsIsDataSeriesRequiredReachesItsHiddenIndicator()
+	{
+		MarketAnalyzerColumn column = new LT_Monthly_VWAP_Trend();
+		column.IsDataSeriesRequired = true;
+		Assert.True(((NinjaScriptBase)column.NinjaScripts.Single()).IsDataSeriesRequired);
+	}
+
+	[Fact]
 	public void TheStartRefusesAColumnForItsLicence()
 	{
 		StringWriter output = new StringWriter();

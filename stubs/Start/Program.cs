@@ -100,16 +100,18 @@ public static class Program
 		return 0;
 	}
 
-	/// <summary>Each plot's value at each session's last bar and at the last bar.</summary>
+	/// <summary>Each plot's value, and each other series the indicator shows (such as Trend), at each session's last bar and at the last bar.</summary>
 	private static void PrintPlots(IndicatorRenderBase indicator, TextWriter output)
 	{
 		Bars bars = indicator.BarsArray[0];
-		output.WriteLine("time\t" + string.Join("\t", indicator.Plots.Select(plot => plot.Name)));
+		PropertyInfo[] others = indicator.GetType().GetProperties().Where(p => p.PropertyType == typeof(Series<double>) && p.GetIndexParameters().Length == 0 && !indicator.Values.Contains(p.GetValue(indicator))).ToArray();
+		List<Series<double>> series = indicator.Values.Concat(others.Select(p => (Series<double>)p.GetValue(indicator))).ToList();
+		output.WriteLine("time\t" + string.Join("\t", indicator.Plots.Select(plot => plot.Name).Concat(others.Select(p => p.Name))));
 		for (int i = 0; i < bars.Count; i++)
 		{
 			if (i + 1 < bars.Count && !bars.IsFirstBarOfSessionByIndex(i + 1))
 				continue;
-			IEnumerable<string> values = indicator.Values.Select(series => series.IsValidDataPointAt(i) ? series.GetValueAt(i).ToString("F4", CultureInfo.InvariantCulture) : "-");
+			IEnumerable<string> values = series.Select(s => s.IsValidDataPointAt(i) ? s.GetValueAt(i).ToString("F4", CultureInfo.InvariantCulture) : "-");
 			output.WriteLine(bars.GetTime(i).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + "\t" + string.Join("\t", values));
 		}
 	}
