@@ -4,6 +4,10 @@ using NinjaTrader.Cbi;
 using NinjaTrader.Core;
 using NinjaTrader.Data;
 using NinjaTrader.NinjaScript;
+using Xunit;
+
+// The platform's globals (time zone, type registry) are shared by all tests: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Bars and a runner on the stand-in, as the start sets them up.</summary>
 static class TestBars
