@@ -5,7 +5,7 @@ using NinjaTrader.Data;
 
 namespace NinjaTrader.Cbi
 {
-	public enum InstrumentType { Future, Stock, Index, Forex, Cfd, CryptoCurrency, Option }
+	public enum InstrumentType { Future, Forex, CryptoCurrency }
 
 	public class MasterInstrument
 	{
@@ -35,8 +35,8 @@ namespace NinjaTrader.Cbi
 		public Connection GetMarketDataConnection() { return Connection; }
 	}
 
-	public enum ConnectionStatus { Disconnected, Connecting, Connected, ConnectionLost }
-	public enum Provider { Playback, Simulator, Databento }
+	public enum ConnectionStatus { Disconnected, Connected }
+	public enum Provider { Playback, Databento }
 
 	public class ConnectionOptions
 	{

@@ -5,8 +5,8 @@ using NinjaTrader.Data;
 
 namespace NinjaTrader.Gui.Chart
 {
-	public enum PlotStyle { Line, Bar, Dot, Hash, Square }
-	public enum BarSpacingType { TimeBased, Equidistant, EquidistantMulti, BrickChart, PlotWidth, Strict }
+	public enum PlotStyle { Line }
+	public enum BarSpacingType { TimeBased, EquidistantMulti, BrickChart, PlotWidth, Strict }
 
 	public class Pen
 	{

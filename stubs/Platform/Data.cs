@@ -6,7 +6,7 @@ using NinjaTrader.Cbi;
 
 namespace NinjaTrader.Data
 {
-	public enum BarsPeriodType { Tick, Volume, Range, Second, Minute, Day, Week, Month, Year }
+	public enum BarsPeriodType { Tick, Minute }
 
 	public class BarsPeriod
 	{
@@ -19,8 +19,9 @@ namespace NinjaTrader.Data
 	{
 		public BarsType(BarsPeriod barsPeriod) { BarsPeriod = barsPeriod; }
 		public BarsPeriod BarsPeriod { get; }
-		public bool IsIntraday { get { return BarsPeriod.BarsPeriodType < BarsPeriodType.Day; } }
-		public bool IsTimeBased { get { return BarsPeriod.BarsPeriodType >= BarsPeriodType.Second; } }
+		/// <summary>The stand-in builds minute and tick bars only, both intraday.</summary>
+		public bool IsIntraday { get { return true; } }
+		public bool IsTimeBased { get { return BarsPeriod.BarsPeriodType == BarsPeriodType.Minute; } }
 	}
 
 	/// <summary>One bar: its time is the bar's end, in the platform's time zone.</summary>
@@ -188,14 +189,12 @@ namespace NinjaTrader.Data
 		}
 	}
 
-	public enum MarketDataType { Ask, Bid, Last, DailyHigh, DailyLow, DailyVolume, LastClose, Opening, OpenInterest, Settlement, Unknown }
+	public enum MarketDataType { Ask, Bid, Last }
 
 	public class MarketDataEventArgs : EventArgs
 	{
 		public MarketDataType MarketDataType { get; set; }
 		public double Price { get; set; }
-		public long Volume { get; set; }
 		public DateTime Time { get; set; }
-		public Instrument Instrument { get; set; }
 	}
 }

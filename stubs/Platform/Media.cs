@@ -24,7 +24,6 @@ namespace System.Windows.Media
 		public byte A, R, G, B;
 
 		public static Color FromArgb(byte a, byte r, byte g, byte b) { return new Color { A = a, R = r, G = g, B = b }; }
-		public static Color FromRgb(byte r, byte g, byte b) { return FromArgb(255, r, g, b); }
 		public override string ToString() { return "#" + A.ToString("X2") + R.ToString("X2") + G.ToString("X2") + B.ToString("X2"); }
 	}
 

@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace NinjaTrader.NinjaScript
 {
-	public enum State { SetDefaults, Configure, Active, DataLoaded, Historical, Transition, Realtime, Terminated, Finalized }
+	public enum State { SetDefaults, Configure, DataLoaded, Historical, Transition, Realtime, Terminated }
 
 	public abstract class NinjaScript : ICloneable
 	{

@@ -196,7 +196,7 @@ namespace NinjaTrader.NinjaScript
 						target.CurrentBar = target.Count - 1;
 						Dispatch(target, isNew, s => s.Calculate != Calculate.OnBarClose);
 					}
-					MarketDataEventArgs tick = new MarketDataEventArgs { MarketDataType = MarketDataType.Last, Price = prices[k], Volume = volume, Time = time, Instrument = instrument };
+					MarketDataEventArgs tick = new MarketDataEventArgs { MarketDataType = MarketDataType.Last, Price = prices[k], Time = time };
 					foreach (MarketAnalyzerColumnBase column in scripts.OfType<MarketAnalyzerColumnBase>().Where(c => c.LicenseError == null).ToList())
 						column.MarketData(tick);
 					if (Tick != null)

@@ -14,8 +14,7 @@ using NinjaTrader.Gui.Chart;
 namespace NinjaTrader.NinjaScript
 {
 	public enum Calculate { OnBarClose, OnEachTick, OnPriceChange }
-	public enum Priority { Low, Medium, High }
-	public enum ScaleJustification { Left, Right, Overlay }
+	public enum Priority { Low }
 
 	/// <summary>An alert the script raised, as the platform's alerts window would list it.</summary>
 	public class AlertEvent
@@ -123,10 +122,6 @@ namespace NinjaTrader.NinjaScript
 		public bool IsOverlay { get; set; }
 		public bool IsAutoScale { get; set; }
 		public bool ArePlotsConfigurable { get; set; }
-		public bool DisplayInDataBox { get; set; }
-		public bool DrawOnPricePanel { get; set; }
-		public bool PaintPriceMarkers { get; set; }
-		public ScaleJustification ScaleJustification { get; set; }
 		public int ZOrder { get; private set; }
 		private readonly List<Plot> plots = new List<Plot>();
 		public Plot[] Plots { get { return plots.ToArray(); } }

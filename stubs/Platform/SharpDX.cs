@@ -27,10 +27,10 @@ namespace SharpDX
 
 namespace SharpDX.Direct2D1
 {
-	public enum AntialiasMode { PerPrimitive, Aliased }
-	public enum FigureBegin { Filled, Hollow }
+	public enum AntialiasMode { PerPrimitive }
+	public enum FigureBegin { Filled }
 	public enum FigureEnd { Open, Closed }
-	public enum DrawTextOptions { None, NoSnap, Clip }
+	public enum DrawTextOptions { None, NoSnap }
 
 	public class Factory : IDisposable
 	{
@@ -52,10 +52,8 @@ namespace SharpDX.Direct2D1
 
 	public class GeometrySink : IDisposable
 	{
-		internal int Figures;
-		public void BeginFigure(Vector2 startPoint, FigureBegin figureBegin) { Figures++; }
+		public void BeginFigure(Vector2 startPoint, FigureBegin figureBegin) { }
 		public void AddLine(Vector2 point) { }
-		public void AddLines(Vector2[] points) { }
 		public void EndFigure(FigureEnd figureEnd) { }
 		public void Close() { }
 		public void Dispose() { }
@@ -66,7 +64,6 @@ namespace SharpDX.Direct2D1
 		private readonly GeometrySink sink = new GeometrySink();
 		public PathGeometry(Factory factory) { }
 		public GeometrySink Open() { return sink; }
-		public int FigureCount { get { return sink.Figures; } }
 		public void Dispose() { }
 	}
 
