@@ -145,7 +145,6 @@ namespace NinjaTrader.NinjaScript
 		}
 
 		public void AddPlot(Stroke stroke, PlotStyle plotStyle, string name) { plots.Add(new Plot(stroke, plotStyle, name)); }
-		public void AddPlot(Brush brush, string name) { AddPlot(new Stroke(brush, 1f), PlotStyle.Line, name); }
 		public void SetZOrder(int zOrder) { ZOrder = zOrder; }
 
 		/// <summary>

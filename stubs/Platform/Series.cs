@@ -29,9 +29,6 @@ namespace NinjaTrader.NinjaScript
 			MaximumBarsLookBack = maximumBarsLookBack;
 		}
 
-		public Series(NinjaScriptBase owner, MaximumBarsLookBack maximumBarsLookBack = MaximumBarsLookBack.TwoHundredFiftySix)
-			: this(owner.BarsArray[0], maximumBarsLookBack) { }
-
 		public Bars Bars { get; }
 		public MaximumBarsLookBack MaximumBarsLookBack { get; }
 		public int Count { get { return Bars.Count; } }
