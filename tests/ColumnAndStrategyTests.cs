@@ -55,9 +55,8 @@ public class ColumnAndStrategyTests
 	public void TheStartRefusesAColumnForItsLicence()
 	{
 		StringWriter output = new StringWriter();
-		Dictionary<string, string> options = new Dictionary<string, string> { { "instrument", "ES 06-26" }, { "tick", "0.25" }, { "session", "CME US Index Futures ETH" }, { "minutes", "60" }, { "realtime", "8" } };
 
-		Assert.Equal(3, Program.Run("LT_Weekly_VWAP_ZScore", "unread.csv", options, new List<string>(), output));
+		Assert.Equal(3, TestBars.Start("LT_Weekly_VWAP_ZScore", "CME US Index Futures ETH", output));
 		Assert.Contains("licence", output.ToString());
 	}
 

@@ -38,6 +38,19 @@ public class DayVwapTests
 	}
 
 	[Fact]
+	public void TheDefaultTickInputGivesThePrimaryBarsVwapAtEachHistoricalBar()
+	{
+		List<Bar> bars = TestBars.Hourly(Monday, 60, Price, Volume, 1);
+		RalbeZo_Day_VWAP primary = Day(), ticks = Day();
+		ticks.DataInput = ltDataInputVWAPD.Default;
+		TestBars.Run(primary, bars);
+		TestBars.Run(ticks, bars);
+
+		Func<RalbeZo_Day_VWAP, IEnumerable<double>> vwaps = indicator => Enumerable.Range(0, bars.Count).Select(i => indicator.Values[0].IsValidDataPointAt(i) ? indicator.Values[0].GetValueAt(i) : double.NaN);
+		Assert.Equal(vwaps(primary), vwaps(ticks));
+	}
+
+	[Fact]
 	public void TheVwapRestartsAtANewTradingDayAndThePriorDayValuesAreTheEndedDays()
 	{
 		List<Bar> bars = TestBars.Hourly(Monday, 60, Price, Volume);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using NinjaTrader.Data;
 using NinjaTrader.NinjaScript;
@@ -73,6 +74,16 @@ public class MonthVwapTests
 			Assert.Equal(band.Value, indicator.Values[3].GetValueAt(190) - indicator.Values[0].GetValueAt(190), 6);
 			Assert.Equal(band.Value, indicator.Values[0].GetValueAt(190) - indicator.Values[4].GetValueAt(190), 6);
 		}
+	}
+
+	[Fact]
+	public void ANegativeDisplacementComputesNothingAndTheStartPrintsTheText()
+	{
+		StringWriter output = new StringWriter();
+
+		Assert.Equal(0, TestBars.Start("LT_Current_Month_VWAP", "CME US Index Futures ETH", output, "Displacement=-1"));
+		Assert.Contains("2026-03-31 16:00\t-\t", output.ToString());
+		Assert.Contains("Text error text 3: The RalbeZo_Month_VWAP cannot be used with a negative displacement.", output.ToString());
 	}
 
 	[Fact]

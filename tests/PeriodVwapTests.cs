@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using NinjaTrader.Data;
 using NinjaTrader.NinjaScript;
@@ -54,6 +55,18 @@ public class PeriodVwapTests
 		int last = bars.Count - 1;
 		Assert.Equal(5, bars[last].Time.Month);
 		Assert.Equal(Vwap(bars.Where(b => b.Time > new DateTime(2026, 3, 31, 17, 0, 0))), indicator.Values[0].GetValueAt(last), 9);
+	}
+
+	[Fact]
+	public void TheWeekVwapsSetupTextsNameTheWeekVwap()
+	{
+		StringWriter output = new StringWriter();
+
+		// Around the clock the template has Sunday sessions and its times are UTC.
+		Assert.Equal(0, TestBars.Start("LT_Current_Week_VWAP", "Default 24 x 7", output));
+		Assert.Equal(0, TestBars.Start("LT_Current_Week_VWAP", "CME US Index Futures ETH", output, "Displacement=-1"));
+		Assert.Contains("Text error text 8: RalbeZo_Week_VWAP: Mismatch", output.ToString());
+		Assert.Contains("Text error text 3: The RalbeZo_Week_VWAP cannot be used with a negative displacement.", output.ToString());
 	}
 
 	[Fact]

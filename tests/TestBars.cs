@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using NinjaTrader.Cbi;
 using NinjaTrader.Core;
 using NinjaTrader.Data;
@@ -38,5 +40,12 @@ static class TestBars
 		ScriptRunner runner = new ScriptRunner(Instrument(session), bars, new BarsPeriod { BarsPeriodType = BarsPeriodType.Minute, Value = 60 }, realtimeBars);
 		runner.Run(script);
 		return runner;
+	}
+
+	/// <summary>Runs the start on its sample bars, as the README does; its exit code.</summary>
+	public static int Start(string script, string session, TextWriter output, params string[] settings)
+	{
+		Dictionary<string, string> options = new Dictionary<string, string> { { "instrument", "ES 06-26" }, { "tick", "0.25" }, { "session", session }, { "minutes", "60" }, { "realtime", "8" } };
+		return Program.Run(script, "sample-bars.csv", options, settings.ToList(), output);
 	}
 }

@@ -138,13 +138,14 @@ namespace NinjaTrader.Data
 		/// <summary>The end of that trading day's session, in the platform's zone.</summary>
 		public DateTime ActualTradingDayEndLocal { get { return ActualSessionEnd; } }
 
-		private static DateTime ToLocal(DateTime exchange, TimeZoneInfo zone) { return TimeZoneInfo.ConvertTime(exchange, zone, Core.Globals.GeneralOptions.TimeZoneInfo); }
+		/// <summary>A time converted between zones, of unspecified kind as the platform's times are (a UTC zone would mark it Utc).</summary>
+		private static DateTime Convert(DateTime time, TimeZoneInfo from, TimeZoneInfo to) { return DateTime.SpecifyKind(TimeZoneInfo.ConvertTime(DateTime.SpecifyKind(time, DateTimeKind.Unspecified), from, to), DateTimeKind.Unspecified); }
 
 		/// <summary>The session (begin, end) in the exchange's zone that holds the time, or else the next one after it.</summary>
 		private bool Find(DateTime time, bool includesEndTimeStamp, out DateTime begin, out DateTime end)
 		{
 			TimeZoneInfo zone = tradingHours.TimeZoneInfo;
-			DateTime exchange = TimeZoneInfo.ConvertTime(DateTime.SpecifyKind(time, DateTimeKind.Unspecified), Core.Globals.GeneralOptions.TimeZoneInfo, zone);
+			DateTime exchange = Convert(time, Core.Globals.GeneralOptions.TimeZoneInfo, zone);
 			begin = end = DateTime.MaxValue;
 			for (DateTime day = exchange.Date.AddDays(-7); day <= exchange.Date.AddDays(7); day = day.AddDays(1))
 				foreach (Session session in tradingHours.Sessions)
@@ -171,8 +172,8 @@ namespace NinjaTrader.Data
 			DateTime begin, end;
 			if (!Find(time, includesEndTimeStamp, out begin, out end))
 				return false;
-			ActualSessionBegin = ToLocal(begin, tradingHours.TimeZoneInfo);
-			ActualSessionEnd = ToLocal(end, tradingHours.TimeZoneInfo);
+			ActualSessionBegin = Convert(begin, tradingHours.TimeZoneInfo, Core.Globals.GeneralOptions.TimeZoneInfo);
+			ActualSessionEnd = Convert(end, tradingHours.TimeZoneInfo, Core.Globals.GeneralOptions.TimeZoneInfo);
 			ActualTradingDayExchange = end.TimeOfDay == TimeSpan.Zero ? end.Date.AddDays(-1) : end.Date;
 			return true;
 		}
@@ -184,7 +185,7 @@ namespace NinjaTrader.Data
 			DateTime begin, end;
 			if (!Find(time, includesEndTimeStamp, out begin, out end))
 				return false;
-			DateTime exchange = TimeZoneInfo.ConvertTime(DateTime.SpecifyKind(time, DateTimeKind.Unspecified), Core.Globals.GeneralOptions.TimeZoneInfo, tradingHours.TimeZoneInfo);
+			DateTime exchange = Convert(time, Core.Globals.GeneralOptions.TimeZoneInfo, tradingHours.TimeZoneInfo);
 			return includesEndTimeStamp ? exchange > begin : exchange >= begin;
 		}
 	}

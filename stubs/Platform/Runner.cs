@@ -18,6 +18,8 @@ namespace NinjaTrader.NinjaScript
 		private readonly List<Bar> data;
 		private readonly int historicalCount;
 		private readonly BarsPeriod primaryPeriod;
+		/// <summary>How long one of the given bars lasts.</summary>
+		private readonly TimeSpan barLength;
 		private readonly List<Bars> bars = new List<Bars>();
 		private readonly List<NinjaScriptBase> scripts = new List<NinjaScriptBase>();
 		private State state = State.Configure;
@@ -31,6 +33,7 @@ namespace NinjaTrader.NinjaScript
 			this.data = data.ToList();
 			this.primaryPeriod = primaryPeriod;
 			historicalCount = Math.Max(0, this.data.Count - realtimeBars);
+			barLength = primaryPeriod.BarsPeriodType == BarsPeriodType.Minute ? TimeSpan.FromMinutes(primaryPeriod.Value) : TimeSpan.FromSeconds(4);
 		}
 
 		/// <summary>Called after each tick is handed on in real time, with the tick.</summary>
@@ -91,7 +94,8 @@ namespace NinjaTrader.NinjaScript
 
 		private static string Key(BarsPeriod period) { return period.BarsPeriodType + " " + period.Value; }
 
-		/// <summary>The bars of a period, built once from the historical part of the data.</summary>
+		/// <summary>The bars of a period, built once from the historical part of the data; a tick series' bar is
+		/// stamped halfway through its bar of the data, where its trades were, so it runs before that bar.</summary>
 		private Bars BarsFor(BarsPeriod period)
 		{
 			Bars found = bars.FirstOrDefault(b => Key(b.BarsPeriod) == Key(period));
@@ -101,8 +105,9 @@ namespace NinjaTrader.NinjaScript
 				throw new NotSupportedException("the stand-in builds minute and tick series only, not " + period);
 			found = new Bars(instrument, period, instrument.MasterInstrument.TradingHours);
 			bars.Add(found);
+			TimeSpan inside = period.BarsPeriodType == BarsPeriodType.Tick ? TimeSpan.FromTicks(barLength.Ticks / 2) : TimeSpan.Zero;
 			for (int i = 0; i < historicalCount; i++)
-				AddOrUpdate(found, data[i].Time, data[i].Open, data[i].High, data[i].Low, data[i].Close, data[i].Volume);
+				AddOrUpdate(found, data[i].Time - inside, data[i].Open, data[i].High, data[i].Low, data[i].Close, data[i].Volume);
 			return found;
 		}
 
@@ -175,14 +180,13 @@ namespace NinjaTrader.NinjaScript
 			SetState(State.Transition);
 			SetState(State.Realtime);
 			instrument.Connection.PriceStatus = ConnectionStatus.Connected;
-			TimeSpan length = primaryPeriod.BarsPeriodType == BarsPeriodType.Minute ? TimeSpan.FromMinutes(primaryPeriod.Value) : TimeSpan.FromSeconds(4);
 			for (int i = historicalCount; i < data.Count; i++)
 			{
 				Bar bar = data[i];
 				double[] prices = { bar.Open, bar.High, bar.Low, bar.Close };
 				for (int k = 0; k < 4; k++)
 				{
-					DateTime time = bar.Time - TimeSpan.FromTicks(length.Ticks * (3 - k) / 4);
+					DateTime time = bar.Time - TimeSpan.FromTicks(barLength.Ticks * (3 - k) / 4);
 					long volume = k < 3 ? bar.Volume / 4 : bar.Volume - 3 * (bar.Volume / 4);
 					instrument.Connection.Now = time;
 					foreach (Bars target in bars.ToList())

@@ -1,6 +1,7 @@
 // The console start: does the platform's part for one script. It reads bars from a CSV file, creates the
 // script named by its class name with the settings given as Name=Value, drives it through its states on
-// the historical bars, replays the last bars as real-time ticks, and prints what the script computed.
+// the historical bars, replays the last bars as real-time ticks, and prints what the script computed
+// and the texts it left drawn.
 // Not the platform.
 using System;
 using System.Collections.Generic;
@@ -92,6 +93,8 @@ public static class Program
 		if (indicator != null)
 		{
 			PrintPlots(indicator, output);
+			foreach (NinjaTrader.NinjaScript.DrawingTools.TextFixed text in indicator.DrawObjects.Values)
+				output.WriteLine("Text " + text.Tag + ": " + text.Text);
 			foreach (AlertEvent alert in indicator.Alerts)
 				output.WriteLine("Alert " + alert.Id + ": " + alert.Message);
 			output.WriteLine("OnRender: " + runner.Render(indicator).DrawCalls + " draw calls on the stand-in chart");

@@ -59,7 +59,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // chart at a time.
                 if (bool_44)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", errorSundaySession, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", NameIndicator(errorSundaySession), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
                     RemoveDrawObject("error text 8");
                     return;
                 }
@@ -67,7 +67,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // stays on the chart on every later first tick.
                 if (bool_46)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", errorSessionMismatch, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", NameIndicator(errorSessionMismatch), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
                     return;
                 }
             }

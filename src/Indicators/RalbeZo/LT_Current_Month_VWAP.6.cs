@@ -11,6 +11,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return text;
 		}
 
+		/// <summary>A setup error text, naming the indicator that shows it (the texts name the month's).</summary>
+		private string NameIndicator(string text)
+		{
+			return text.Replace("RalbeZo_Month_VWAP", Name.Trim('"'));
+		}
+
 		private new void Alert(string id, Priority priority, string message, string soundLocation, int rearmSeconds, System.Windows.Media.Brush backBrush, System.Windows.Media.Brush foreBrush)
 		{
 			base.Alert(id, priority, NamePeriod(message), soundLocation, rearmSeconds, backBrush, foreBrush);

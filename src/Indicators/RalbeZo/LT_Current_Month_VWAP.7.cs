@@ -135,7 +135,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         using (SharpDX.DirectWrite.TextFormat tf3 = new SharpDX.DirectWrite.TextFormat(NinjaTrader.Core.Globals.DirectWriteFactory, "Arial", 20f))
                         {
-                            using (SharpDX.DirectWrite.TextLayout noDataLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, errorInsufficientData, tf3, 1000f, 20f))
+                            using (SharpDX.DirectWrite.TextLayout noDataLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, NameIndicator(errorInsufficientData), tf3, 1000f, 20f))
                             {
                                 Vector2 startPoint = new Vector2(ChartPanel.W - noDataLayout.Metrics.Width - 5f, ChartPanel.Y + (ChartPanel.H - noDataLayout.Metrics.Height));
                                 RenderTarget.DrawTextLayout(startPoint, noDataLayout, DxBrush3, SharpDX.Direct2D1.DrawTextOptions.NoSnap);

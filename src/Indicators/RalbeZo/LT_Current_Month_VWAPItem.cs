@@ -755,7 +755,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		/// </summary>
 		private void ShowError(string tag, string message)
 		{
-			Draw.TextFixed(this, tag, message, TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+			Draw.TextFixed(this, tag, NameIndicator(message), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
 			bool_43 = true;
 			bool_42 = true;
 		}
