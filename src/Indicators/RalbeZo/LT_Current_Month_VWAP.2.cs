@@ -1508,7 +1508,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 series_2[0] = method_6(base.Times[0][0]);
                 series_3[0] = method_7(base.Times[0][0]);
-                dateTime_8 = series_2[0];
+                dateTime_8 = series_3[0];
                 series_4[0] = sessionIterator_2.ActualSessionBegin;
                 if (bool_38)
                 {

@@ -187,12 +187,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			{
 				solidColorBrush_0.Dispose();
 			}
+			// brush_33 only borrows the plots' own brushes (or solidColorBrush_0), so its
+			// references are dropped, not disposed.
 			for (int i = 0; i < 9; i++)
 			{
-				if (brush_33[i] != null)
-				{
-					brush_33[i].Dispose();
-				}
+				brush_33[i] = null;
 			}
 			if (RenderTarget != null)
 			{

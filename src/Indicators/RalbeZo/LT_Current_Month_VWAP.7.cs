@@ -264,7 +264,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Shades between Values[14] and Values[15] with brush_31, using the same top
                     // and bottom ordering as above.
-                    if (bool_4 && int_21 > 0 && Values[14].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo - int_3))
+                    if (bool_4 && int_21 > 0 && Values[14].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo) && Values[15].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo))
                     {
                         regionHighL                         = Values[14].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         regionLowL                          = Values[15].GetValueAt(lastBarDataSeriesIndexToPaintTo);

@@ -151,10 +151,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             if (solidColorBrush_0 != null)
                 solidColorBrush_0.Dispose();
 
+            // brush_33 only borrows the plots' own brushes, so its references are dropped, not
+            // disposed.
             for (int i = 0; i < 9; i++)
             {
-                if (brush_33[i] != null)
-                    brush_33[i].Dispose();
+                brush_33[i] = null;
             }
 
             // Without a render target the released brushes are not rebuilt.

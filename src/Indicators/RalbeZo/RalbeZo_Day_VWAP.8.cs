@@ -58,7 +58,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // value area, as rectangles across the day.
                 if (bool_6 && bool_7 && opacityDEVRES10 > 0 && Values[20].IsValidDataPointAt(regionEndBarIndex) && Values[21].IsValidDataPointAt(regionEndBarIndex))
                     FillLevels(regionBarStartX, regionBarEndX, Values[20].GetValueAt(regionEndBarIndex), Values[21].GetValueAt(regionEndBarIndex), chartScale, brush_32);
-                if (bool_4 && opacityDEVRES > 0 && Values[14].IsValidDataPointAt(regionEndBarIndex))
+                if (bool_4 && opacityDEVRES > 0 && Values[14].IsValidDataPointAt(regionEndBarIndex) && Values[15].IsValidDataPointAt(regionEndBarIndex))
                     FillLevels(regionBarStartX, regionBarEndX, Values[14].GetValueAt(regionEndBarIndex), Values[15].GetValueAt(regionEndBarIndex), chartScale, brush_31);
 
                 // Band areas: the inner band, then the rings between bands 1 and 2 and 2 and 3.
