@@ -14,8 +14,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
     public partial class RalbeZo_Day_VWAP : Indicator
     {
         #region Private variables
-        // Backings of the properties in .3 and .4 and of the settings below; the starting values
-        // are those of the twin LT_Current_Month_VWAP (.3), since SetDefaults assigns none.
+        // Backings of the properties in DisplayProperties and Helpers and of the settings below; the starting values
+        // are those of the twin LT_Current_Month_VWAP.PlotsAndOptions, since SetDefaults assigns none.
         private double double_0                         = 1.0;          // SD multiplier 1
         private double double_1                         = 2.0;
         private double double_2                         = 3.0;
@@ -211,7 +211,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private DateTime[] dtPrevTradingHoursDayEnd           = new DateTime[72];
         private string string_71;
 
-        // Helpers (.4): the trading days last seen on the chart and on the calculation series, and
+        // Helpers: the trading days last seen on the chart and on the calculation series, and
         // the chart bar indexes where a new trading day starts (OnRender's regions).
         private DateTime dateTime_0;
         private DateTime dateTime_1;
@@ -285,7 +285,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private string userSoundAlert_deltaS17;
         private string userSoundAlert_deltaS18;
 
-        // The symbol lists of the twenty session tables, as in LT_Current_Month_VWAP (.3).
+        // The symbol lists of the twenty session tables, as in LT_Current_Month_VWAP.PlotsAndOptions.
         private string[] symbolsTradingHours0 = { "ES","NQ","RTY","YM","EMD","MES","MNQ","M2K","MYM" };
         private string[] symbolsTradingHours1 = { "UB","ZB","ZN","ZF","ZT" };
         private string[] symbolsTradingHours2 = { "6A","6B","6C","6E","6J","6L","6M","6N","6S" };
@@ -365,7 +365,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         }
 
         /// <summary>
-        /// The "HH:mm" twin of S_CustomSessionEnd (.3): only hours and minutes are kept, and a value
+        /// The "HH:mm" twin of S_CustomSessionEnd (DisplayProperties): only hours and minutes are kept, and a value
         /// without a colon throws.
         /// </summary>
         [NinjaScriptProperty]

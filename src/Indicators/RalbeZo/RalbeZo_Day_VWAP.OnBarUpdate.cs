@@ -10,7 +10,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
     public partial class RalbeZo_Day_VWAP : Indicator
     {
         /// <summary>
-        /// The session VWAP with the maths of LT_Current_Month_VWAP (.2), the trading day being the
+        /// The session VWAP with the maths of LT_Current_Month_VWAP.OnBarUpdate, the trading day being the
         /// period: the calculation series (BarsArray[1] with an added series, else the chart bars)
         /// builds the day's volume-weighted sums relative to an anchor price; the chart series
         /// writes the plots, Trend and ZScore and raises the touch alerts in real time. A day that

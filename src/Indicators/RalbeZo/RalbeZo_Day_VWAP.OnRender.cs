@@ -12,7 +12,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
     {
         /// <summary>
         /// Paints the trading days from the right edge leftward, one region per day as list_0 marks
-        /// their first chart bars, in the layers of LT_Current_Month_VWAP (.7): the prior value area
+        /// their first chart bars, in the layers of LT_Current_Month_VWAP.OnRender: the prior value area
         /// and the range of the 2nd and 3rd prior VWAPs, the band areas, the prior-day levels with
         /// their labels (the rightmost day only, unless ShowPriorLabels), then the bands and the
         /// VWAP coloured by its direction. Plots are shifted right by plotDisplacement bars.
