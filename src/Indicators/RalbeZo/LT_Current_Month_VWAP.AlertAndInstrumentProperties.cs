@@ -321,8 +321,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior upper band 3.0", Description = "Sound file played when price approaches the prior month third deviation band", Order = 15, GroupName = "Sound Alerts")]
         public string PriorMonthUD3Alert
         {
-            get { return fuXtafjpln; }
-            set { fuXtafjpln = value; }
+            get { return priorMonthUD3Sound; }
+            set { priorMonthUD3Sound = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior upper band 2.0", Description = "Sound file played when price approaches the prior month second deviation band", Order = 16, GroupName = "Sound Alerts")]
         public string PriorMonthUD2Alert
@@ -363,8 +363,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "3rd prior VWAP", Description = "Sound file played when price approaches the third selected prior VWAP", Order = 22, GroupName = "Sound Alerts")]
         public string Prior3VWAPAlert
         {
-            get { return HdOtymbsYf; }
-            set { HdOtymbsYf = value; }
+            get { return prior3VWAPSound; }
+            set { prior3VWAPSound = value; }
         }
         /// <summary>
         /// This flag is refreshed like the alert flags, so settings tied to trading hours are

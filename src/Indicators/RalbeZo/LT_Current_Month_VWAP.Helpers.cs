@@ -33,7 +33,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			// throwing.
 			try
 			{
-				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(method_3(), true, true))
+				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(GetCurrentTime(), true, true))
 				{
 					return true;
 				}
@@ -45,7 +45,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			}
 		}
 
-		private DateTime method_3()
+		private DateTime GetCurrentTime()
 		{
 			DateTime now = this.BarsArray[0].Instrument.GetMarketDataConnection().Options.Provider == Cbi.Provider.Playback ? Bars.Instrument.GetMarketDataConnection().Now : DateTime.Now;
 			if (now.Millisecond > 0)
@@ -69,7 +69,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime.AddDays(-1.0);
 		}
 
-		private DateTime method_4(DateTime time)
+		private DateTime GetTradingDay(DateTime time)
 		{
 			sessionIterator_0.CalculateTradingDay(time, this.bool_30);
 			dateTime_0 = sessionIterator_0.ActualTradingDayExchange;
@@ -85,7 +85,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_0;
 		}
 
-		private DateTime method_5(DateTime time)
+		private DateTime GetMonthEnd(DateTime time)
 		{
 			sessionIterator_1.CalculateTradingDay(time, bool_30);
 			dateTime_1 = sessionIterator_1.ActualTradingDayExchange;
@@ -127,7 +127,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_4;
 		}
 
-		private DateTime method_6(DateTime time)
+		private DateTime GetSecondaryTradingDay(DateTime time)
 		{
 			sessionIterator_2.CalculateTradingDay(time, bool_31);
 			dateTime_6 = sessionIterator_2.ActualTradingDayExchange;
@@ -142,7 +142,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			return dateTime_6;
 		}
 
-		private DateTime method_7(DateTime time)
+		private DateTime GetSecondaryMonthEnd(DateTime time)
 		{
 			sessionIterator_3.CalculateTradingDay(time, bool_31);
 			dateTime_7 = sessionIterator_3.ActualTradingDayExchange;

@@ -90,8 +90,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         // including calls made for the chart series, then skip the accumulation,
                         // so no bar's volume is added twice.
                         int_9 = base.CurrentBars[1];
-                        series_2[0] = method_6(base.Times[1][0]);
-                        series_3[0] = method_7(base.Times[1][0]);
+                        series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
+                        series_3[0] = GetSecondaryMonthEnd(base.Times[1][0]);
                         dateTime_8 = series_3[0];
                         // Window times start at MinDate, so no window crossing can be seen until
                         // the first session's real times are computed.
@@ -127,7 +127,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         // differs only at a boundary.
                         if (base.BarsArray[1].IsFirstBarOfSession)
                         {
-                            series_2[0] = method_6(base.Times[1][0]);
+                            series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
                             // A session date on a Sunday halts the calculation unless bool_45
                             // allows it. errorSundaySession is then shown on every later first tick.
                             if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
@@ -142,13 +142,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             if (bool_29)
                             {
                                 // With bool_29 the timestamp is moved three days ahead before
-                                // method_7 assigns the period. The period key can then change on a
+                                // GetSecondaryMonthEnd assigns the period. The period key can then change on a
                                 // different session than with the raw time.
-                                series_3[0] = method_7(base.Times[1][0].AddDays(3.0));
+                                series_3[0] = GetSecondaryMonthEnd(base.Times[1][0].AddDays(3.0));
                             }
                             else
                             {
-                                series_3[0] = method_7(base.Times[1][0]);
+                                series_3[0] = GetSecondaryMonthEnd(base.Times[1][0]);
                             }
                         }
                         else
@@ -211,14 +211,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_52 += list_1[i] * list_2[i];
                                 }
                                 double_55 = 0.0;
-                                xBgxarRyuw = 0.0;
+                                prior3VolumePriceSum = 0.0;
                                 for (int i = 1; i <= int_1; i++)
                                 {
                                     double_55 += list_1[i];
-                                    xBgxarRyuw += list_1[i] * list_2[i];
+                                    prior3VolumePriceSum += list_1[i] * list_2[i];
                                 }
                                 double_54 = double_52 / double_51;
-                                double_57 = xBgxarRyuw / double_55;
+                                double_57 = prior3VolumePriceSum / double_55;
                                 // These counters fall by one per new period. A plot group is shown
                                 // only after its counter drops below zero, so each group first
                                 // needs that many completed periods of history.
@@ -303,7 +303,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 // and includes the point 24 hours later. An end equal to the
                                 // session begin therefore means the end of that session, not its
                                 // start.
-                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(zZbqlebTuC), timeZoneInfo_3, timeZoneInfo_0);
+                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
                                 if (series_6[0] > series_4[0].AddHours(24.0))
                                 {
                                     series_6[0] = series_6[0].AddHours(-24.0);
@@ -365,13 +365,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_14 = base.Opens[1][0] - series_17[0];
                             double_15 = base.Highs[1][0] - series_17[0];
                             double_16 = base.Lows[1][0] - series_17[0];
-                            bAcqpYjoDJ = base.Closes[1][0] - series_17[0];
+                            closeOffset = base.Closes[1][0] - series_17[0];
                             // The bar's typical price is the mean of the high-low midpoint and the
                             // open-close midpoint, which equals (O + H + L + C) / 4. Example:
                             // offsets O 2, H 6, L 0, C 4 give midpoints 3 and 3 and a typical
                             // price of 3.
                             double_18 = 0.5 * (double_15 + double_16);
-                            double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                            double_19 = 0.5 * (double_14 + closeOffset);
                             double_17 = 0.5 * (double_18 + double_19);
                             // On the starting bar the totals are simply this bar's volume and
                             // typical price.
@@ -391,7 +391,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     // weights 1 + 1 + 1 + 1 + 2 + 2 = 8. Example: offsets 1, 3,
                                     // -1, 1 with both midpoints 1 give (1 + 9 + 1 + 1 + 2 + 2) / 8
                                     // = 2.
-                                    series_21[0] = base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    series_21[0] = base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     // Standard deviation is the root of mean square minus squared
                                     // mean. A total volume at or below 0.5 is treated as none and
                                     // gives 0, which avoids dividing by zero.
@@ -403,9 +403,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_24.Reset();
                                     // On the first bar the mean equals this bar's typical price,
                                     // so the residual is zero.
-                                    WiSqojwrqt = double_17 - series_19[0];
-                                    series_20[0] = WiSqojwrqt;
-                                    series_21[0] = base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    residual = double_17 - series_19[0];
+                                    series_20[0] = residual;
+                                    series_21[0] = base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     // The residual variant also removes the squared
                                     // volume-weighted mean of the residuals. A residual is a bar's
                                     // typical price minus the running average.
@@ -419,7 +419,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     // Volume times the mean absolute distance of the eight
                                     // weighted points from the current average. The sum is divided
                                     // by total volume below.
-                                    series_22[0] = base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                                    series_22[0] = base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? (series_22[0] / series_18[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Quarter_Range:
@@ -447,9 +447,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_14 = base.Opens[1][0] - series_17[0];
                             double_15 = base.Highs[1][0] - series_17[0];
                             double_16 = base.Lows[1][0] - series_17[0];
-                            bAcqpYjoDJ = base.Closes[1][0] - series_17[0];
+                            closeOffset = base.Closes[1][0] - series_17[0];
                             double_18 = 0.5 * (double_15 + double_16);
-                            double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                            double_19 = 0.5 * (double_14 + closeOffset);
                             double_17 = 0.5 * (double_18 + double_19);
                             series_18[0] = double_20 + base.Volumes[1][0];
                             // Running volume-weighted mean: (old volume × old mean + bar volume ×
@@ -465,7 +465,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_23.Reset();
                                     series_24.Reset();
                                     double_23 = series_21[1];
-                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Res_Standard_Deviation:
@@ -474,11 +474,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_24.Reset();
                                     double_22 = series_20[1];
                                     double_23 = series_21[1];
-                                    WiSqojwrqt = double_17 - series_19[0];
+                                    residual = double_17 - series_19[0];
                                     // The residual mean is updated with the same weighting as the
                                     // price mean above.
-                                    series_20[0] = ((series_18[0] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][0] * WiSqojwrqt) / series_18[0]) : WiSqojwrqt);
-                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    series_20[0] = ((series_18[0] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][0] * residual) / series_18[0]) : residual);
+                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0] - series_20[0] * series_20[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
@@ -490,7 +490,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     // Each bar's absolute deviations use the average as it stood
                                     // on that bar. Terms added on earlier bars are not recomputed
                                     // when the average moves.
-                                    series_22[0] = double_24 + base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                                    series_22[0] = double_24 + base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? (series_22[0] / series_18[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Quarter_Range:
@@ -514,9 +514,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_14 = base.Opens[1][0] - series_17[0];
                             double_15 = base.Highs[1][0] - series_17[0];
                             double_16 = base.Lows[1][0] - series_17[0];
-                            bAcqpYjoDJ = base.Closes[1][0] - series_17[0];
+                            closeOffset = base.Closes[1][0] - series_17[0];
                             double_18 = 0.5 * (double_15 + double_16);
-                            double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                            double_19 = 0.5 * (double_14 + closeOffset);
                             double_17 = 0.5 * (double_18 + double_19);
                             series_18[0] = double_20 + base.Volumes[1][0];
                             series_19[0] = ((series_18[0] <= 0.5) ? double_17 : ((double_20 * double_21 + base.Volumes[1][0] * double_17) / series_18[0]));
@@ -528,7 +528,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_23.Reset();
                                     series_24.Reset();
                                     double_23 = series_21[1];
-                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Res_Standard_Deviation:
@@ -537,9 +537,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_24.Reset();
                                     double_22 = series_20[1];
                                     double_23 = series_21[1];
-                                    WiSqojwrqt = double_17 - series_19[0];
-                                    series_20[0] = ((series_18[0] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][0] * WiSqojwrqt) / series_18[0]) : WiSqojwrqt);
-                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                    residual = double_17 - series_19[0];
+                                    series_20[0] = ((series_18[0] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][0] * residual) / series_18[0]) : residual);
+                                    series_21[0] = double_23 + base.Volumes[1][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                     series_25[0] = ((series_18[0] <= 0.5) ? 0.0 : Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0] - series_20[0] * series_20[0]));
                                     break;
                                 case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
@@ -548,7 +548,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     series_23.Reset();
                                     series_24.Reset();
                                     double_24 = series_22[1];
-                                    series_22[0] = double_24 + base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                                    series_22[0] = double_24 + base.Volumes[1][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                                     series_25[0] = ((series_18[0] > 0.5) ? (series_22[0] / series_18[0]) : 0.0);
                                     break;
                                 case ltBandTypeVWAPM.Quarter_Range:
@@ -631,8 +631,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         // Seeding for this path; series_8 also starts false here.
                         int_9 = base.CurrentBars[1];
-                        series_2[0] = method_6(base.Times[1][0]);
-                        series_3[0] = method_7(base.Times[1][0]);
+                        series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
+                        series_3[0] = GetSecondaryMonthEnd(base.Times[1][0]);
                         dateTime_8 = series_3[0];
                         if (bool_38)
                         {
@@ -661,7 +661,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                         else
                         {
-                            series_2[0] = method_6(base.Times[1][0]);
+                            series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
                             if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
                             {
                                 bool_44 = true;
@@ -671,11 +671,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             series_4[0] = sessionIterator_2.ActualSessionBegin;
                             if (bool_29)
                             {
-                                series_3[0] = method_7(base.Times[1][0].AddDays(3.0));
+                                series_3[0] = GetSecondaryMonthEnd(base.Times[1][0].AddDays(3.0));
                             }
                             else
                             {
-                                series_3[0] = method_7(base.Times[1][0]);
+                                series_3[0] = GetSecondaryMonthEnd(base.Times[1][0]);
                             }
                         }
                         if (series_3[0] != series_3[1])
@@ -710,14 +710,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_52 += list_1[i] * list_2[i];
                                 }
                                 double_55 = 0.0;
-                                xBgxarRyuw = 0.0;
+                                prior3VolumePriceSum = 0.0;
                                 for (int i = 1; i <= int_1; i++)
                                 {
                                     double_55 += list_1[i];
-                                    xBgxarRyuw += list_1[i] * list_2[i];
+                                    prior3VolumePriceSum += list_1[i] * list_2[i];
                                 }
                                 double_54 = double_52 / double_51;
-                                double_57 = xBgxarRyuw / double_55;
+                                double_57 = prior3VolumePriceSum / double_55;
                                 int_4--;
                                 int_5--;
                                 int_6--;
@@ -752,7 +752,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 {
                                     series_5[0] = series_5[0].AddHours(24.0);
                                 }
-                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(zZbqlebTuC), timeZoneInfo_3, timeZoneInfo_0);
+                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
                                 if (series_6[0] > series_4[0].AddHours(24.0))
                                 {
                                     series_6[0] = series_6[0].AddHours(-24.0);
@@ -804,7 +804,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         series_5[0] = series_5[0].AddHours(24.0);
                                     }
-                                    series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(zZbqlebTuC), timeZoneInfo_3, timeZoneInfo_0);
+                                    series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
                                     if (series_6[0] > series_4[0].AddHours(24.0))
                                     {
                                         series_6[0] = series_6[0].AddHours(-24.0);
@@ -872,9 +872,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_14 = base.Opens[1][1] - series_17[1];
                                     double_15 = base.Highs[1][1] - series_17[1];
                                     double_16 = base.Lows[1][1] - series_17[1];
-                                    bAcqpYjoDJ = base.Closes[1][1] - series_17[1];
+                                    closeOffset = base.Closes[1][1] - series_17[1];
                                     double_18 = 0.5 * (double_15 + double_16);
-                                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                                    double_19 = 0.5 * (double_14 + closeOffset);
                                     double_17 = 0.5 * (double_18 + double_19);
                                     // The first bar of an accumulation is written at index 1,
                                     // where the closed bar sits.
@@ -883,17 +883,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     switch (ltBandTypeVWAPM_0)
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
-                                            series_21[1] = base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            series_21[1] = base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Res_Standard_Deviation:
-                                            WiSqojwrqt = double_17 - series_19[1];
-                                            series_20[1] = WiSqojwrqt;
-                                            series_21[1] = base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            residual = double_17 - series_19[1];
+                                            series_20[1] = residual;
+                                            series_21[1] = base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1] - series_20[1] * series_20[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
-                                            series_22[1] = base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(bAcqpYjoDJ - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
+                                            series_22[1] = base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(closeOffset - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? (series_22[1] / series_18[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Quarter_Range:
@@ -912,9 +912,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_14 = base.Opens[1][1] - series_17[1];
                                     double_15 = base.Highs[1][1] - series_17[1];
                                     double_16 = base.Lows[1][1] - series_17[1];
-                                    bAcqpYjoDJ = base.Closes[1][1] - series_17[1];
+                                    closeOffset = base.Closes[1][1] - series_17[1];
                                     double_18 = 0.5 * (double_15 + double_16);
-                                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                                    double_19 = 0.5 * (double_14 + closeOffset);
                                     double_17 = 0.5 * (double_18 + double_19);
                                     series_18[1] = double_20 + base.Volumes[1][1];
                                     series_19[1] = ((series_18[1] > 0.5) ? ((double_20 * double_21 + base.Volumes[1][1] * double_17) / series_18[1]) : double_17);
@@ -922,20 +922,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
                                             double_23 = series_21[2];
-                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] <= 0.5) ? 0.0 : Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1]));
                                             break;
                                         case ltBandTypeVWAPM.Res_Standard_Deviation:
                                             double_22 = series_20[2];
                                             double_23 = series_21[2];
-                                            WiSqojwrqt = double_17 - series_19[1];
-                                            series_20[1] = ((series_18[1] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][1] * WiSqojwrqt) / series_18[1]) : WiSqojwrqt);
-                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            residual = double_17 - series_19[1];
+                                            series_20[1] = ((series_18[1] > 0.5) ? ((double_20 * double_22 + base.Volumes[1][1] * residual) / series_18[1]) : residual);
+                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] <= 0.5) ? 0.0 : Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1] - series_20[1] * series_20[1]));
                                             break;
                                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
                                             double_24 = series_22[2];
-                                            series_22[1] = double_24 + base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(bAcqpYjoDJ - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
+                                            series_22[1] = double_24 + base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(closeOffset - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? (series_22[1] / series_18[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Quarter_Range:
@@ -954,9 +954,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_14 = base.Opens[1][1] - series_17[1];
                                     double_15 = base.Highs[1][1] - series_17[1];
                                     double_16 = base.Lows[1][1] - series_17[1];
-                                    bAcqpYjoDJ = base.Closes[1][1] - series_17[1];
+                                    closeOffset = base.Closes[1][1] - series_17[1];
                                     double_18 = 0.5 * (double_15 + double_16);
-                                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                                    double_19 = 0.5 * (double_14 + closeOffset);
                                     double_17 = 0.5 * (double_18 + double_19);
                                     series_18[1] = double_20 + base.Volumes[1][1];
                                     series_19[1] = ((series_18[1] > 0.5) ? ((double_20 * double_21 + base.Volumes[1][1] * double_17) / series_18[1]) : double_17);
@@ -964,20 +964,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
                                             double_23 = series_21[2];
-                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] <= 0.5) ? 0.0 : Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1]));
                                             break;
                                         case ltBandTypeVWAPM.Res_Standard_Deviation:
                                             double_22 = series_20[2];
                                             double_23 = series_21[2];
-                                            WiSqojwrqt = double_17 - series_19[1];
-                                            series_20[1] = ((series_18[1] <= 0.5) ? WiSqojwrqt : ((double_20 * double_22 + base.Volumes[1][1] * WiSqojwrqt) / series_18[1]));
-                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                                            residual = double_17 - series_19[1];
+                                            series_20[1] = ((series_18[1] <= 0.5) ? residual : ((double_20 * double_22 + base.Volumes[1][1] * residual) / series_18[1]));
+                                            series_21[1] = double_23 + base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? Math.Sqrt(series_21[1] / series_18[1] - series_19[1] * series_19[1] - series_20[1] * series_20[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
                                             double_24 = series_22[2];
-                                            series_22[1] = double_24 + base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(bAcqpYjoDJ - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
+                                            series_22[1] = double_24 + base.Volumes[1][1] * (Math.Abs(double_14 - series_19[1]) + Math.Abs(double_15 - series_19[1]) + Math.Abs(double_16 - series_19[1]) + Math.Abs(closeOffset - series_19[1]) + 2.0 * Math.Abs(double_19 - series_19[1]) + 2.0 * Math.Abs(double_18 - series_19[1])) / 8.0;
                                             series_25[1] = ((series_18[1] > 0.5) ? (series_22[1] / series_18[1]) : 0.0);
                                             break;
                                         case ltBandTypeVWAPM.Quarter_Range:
@@ -1068,7 +1068,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                     else
                     {
-                        series_2[0] = method_6(base.Times[0][0]);
+                        series_2[0] = GetSecondaryTradingDay(base.Times[0][0]);
                         if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
                         {
                             bool_44 = true;
@@ -1078,11 +1078,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         series_4[0] = sessionIterator_2.ActualSessionBegin;
                         if (bool_29)
                         {
-                            series_3[0] = method_7(base.Times[0][0].AddDays(3.0));
+                            series_3[0] = GetSecondaryMonthEnd(base.Times[0][0].AddDays(3.0));
                         }
                         else
                         {
-                            series_3[0] = method_7(base.Times[0][0]);
+                            series_3[0] = GetSecondaryMonthEnd(base.Times[0][0]);
                         }
                     }
                     if (series_3[0] != series_3[1])
@@ -1119,14 +1119,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 double_52 += list_1[i] * list_2[i];
                             }
                             double_55 = 0.0;
-                            xBgxarRyuw = 0.0;
+                            prior3VolumePriceSum = 0.0;
                             for (int i = 1; i <= int_1; i++)
                             {
                                 double_55 += list_1[i];
-                                xBgxarRyuw += list_1[i] * list_2[i];
+                                prior3VolumePriceSum += list_1[i] * list_2[i];
                             }
                             double_54 = double_52 / double_51;
-                            double_57 = xBgxarRyuw / double_55;
+                            double_57 = prior3VolumePriceSum / double_55;
                             int_4--;
                             int_5--;
                             int_6--;
@@ -1183,7 +1183,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             {
                                 series_5[0] = series_5[0].AddHours(24.0);
                             }
-                            series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(zZbqlebTuC), timeZoneInfo_3, timeZoneInfo_0);
+                            series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
                             if (series_6[0] > series_4[0].AddHours(24.0))
                             {
                                 series_6[0] = series_6[0].AddHours(-24.0);
@@ -1245,9 +1245,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_14 = base.Opens[0][0] - series_17[0];
                     double_15 = base.Highs[0][0] - series_17[0];
                     double_16 = base.Lows[0][0] - series_17[0];
-                    bAcqpYjoDJ = base.Closes[0][0] - series_17[0];
+                    closeOffset = base.Closes[0][0] - series_17[0];
                     double_18 = 0.5 * (double_15 + double_16);
-                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                    double_19 = 0.5 * (double_14 + closeOffset);
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = base.Volumes[0][0];
                     series_19[0] = double_17;
@@ -1263,7 +1263,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_23.Reset();
                                 series_24.Reset();
                             }
-                            series_21[0] = base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            series_21[0] = base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] <= 0.5) ? 0.0 : Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0]));
                             break;
                         case ltBandTypeVWAPM.Res_Standard_Deviation:
@@ -1273,9 +1273,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_23.Reset();
                                 series_24.Reset();
                             }
-                            WiSqojwrqt = double_17 - series_19[0];
-                            series_20[0] = WiSqojwrqt;
-                            series_21[0] = base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            residual = double_17 - series_19[0];
+                            series_20[0] = residual;
+                            series_21[0] = base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0] - series_20[0] * series_20[0]) : 0.0);
                             break;
                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
@@ -1286,7 +1286,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_23.Reset();
                                 series_24.Reset();
                             }
-                            series_22[0] = base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                            series_22[0] = base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                             series_25[0] = ((series_18[0] <= 0.5) ? 0.0 : (series_22[0] / series_18[0]));
                             break;
                         case ltBandTypeVWAPM.Quarter_Range:
@@ -1314,9 +1314,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_14 = base.Opens[0][0] - series_17[0];
                     double_15 = base.Highs[0][0] - series_17[0];
                     double_16 = base.Lows[0][0] - series_17[0];
-                    bAcqpYjoDJ = base.Closes[0][0] - series_17[0];
+                    closeOffset = base.Closes[0][0] - series_17[0];
                     double_18 = 0.5 * (double_15 + double_16);
-                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                    double_19 = 0.5 * (double_14 + closeOffset);
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = double_20 + base.Volumes[0][0];
                     series_19[0] = ((series_18[0] <= 0.5) ? double_17 : ((double_20 * double_21 + base.Volumes[0][0] * double_17) / series_18[0]));
@@ -1334,7 +1334,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_24.Reset();
                                 double_23 = series_21[1];
                             }
-                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0]) : 0.0);
                             break;
                         case ltBandTypeVWAPM.Res_Standard_Deviation:
@@ -1346,9 +1346,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 double_22 = series_20[1];
                                 double_23 = series_21[1];
                             }
-                            WiSqojwrqt = double_17 - series_19[0];
-                            series_20[0] = ((series_18[0] <= 0.5) ? WiSqojwrqt : ((double_20 * double_22 + base.Volumes[0][0] * WiSqojwrqt) / series_18[0]));
-                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            residual = double_17 - series_19[0];
+                            series_20[0] = ((series_18[0] <= 0.5) ? residual : ((double_20 * double_22 + base.Volumes[0][0] * residual) / series_18[0]));
+                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] <= 0.5) ? 0.0 : Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0] - series_20[0] * series_20[0]));
                             break;
                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
@@ -1360,7 +1360,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_24.Reset();
                                 double_24 = series_22[1];
                             }
-                            series_22[0] = double_24 + base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                            series_22[0] = double_24 + base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                             series_25[0] = ((series_18[0] > 0.5) ? (series_22[0] / series_18[0]) : 0.0);
                             break;
                         case ltBandTypeVWAPM.Quarter_Range:
@@ -1395,9 +1395,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_14 = base.Opens[0][0] - series_17[0];
                     double_15 = base.Highs[0][0] - series_17[0];
                     double_16 = base.Lows[0][0] - series_17[0];
-                    bAcqpYjoDJ = base.Closes[0][0] - series_17[0];
+                    closeOffset = base.Closes[0][0] - series_17[0];
                     double_18 = 0.5 * (double_15 + double_16);
-                    double_19 = 0.5 * (double_14 + bAcqpYjoDJ);
+                    double_19 = 0.5 * (double_14 + closeOffset);
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = double_20 + base.Volumes[0][0];
                     series_19[0] = ((series_18[0] > 0.5) ? ((double_20 * double_21 + base.Volumes[0][0] * double_17) / series_18[0]) : double_17);
@@ -1412,7 +1412,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_24.Reset();
                                 double_23 = series_21[1];
                             }
-                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] > 0.5) ? Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0]) : 0.0);
                             break;
                         case ltBandTypeVWAPM.Res_Standard_Deviation:
@@ -1424,9 +1424,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 double_22 = series_20[1];
                                 double_23 = series_21[1];
                             }
-                            WiSqojwrqt = double_17 - series_19[0];
-                            series_20[0] = ((series_18[0] <= 0.5) ? WiSqojwrqt : ((double_20 * double_22 + base.Volumes[0][0] * WiSqojwrqt) / series_18[0]));
-                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + bAcqpYjoDJ * bAcqpYjoDJ + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
+                            residual = double_17 - series_19[0];
+                            series_20[0] = ((series_18[0] <= 0.5) ? residual : ((double_20 * double_22 + base.Volumes[0][0] * residual) / series_18[0]));
+                            series_21[0] = double_23 + base.Volumes[0][0] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
                             series_25[0] = ((series_18[0] <= 0.5) ? 0.0 : Math.Sqrt(series_21[0] / series_18[0] - series_19[0] * series_19[0] - series_20[0] * series_20[0]));
                             break;
                         case ltBandTypeVWAPM.Res_Mean_Abs_Deviation:
@@ -1438,7 +1438,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_24.Reset();
                                 double_24 = series_22[1];
                             }
-                            series_22[0] = double_24 + base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(bAcqpYjoDJ - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
+                            series_22[0] = double_24 + base.Volumes[0][0] * (Math.Abs(double_14 - series_19[0]) + Math.Abs(double_15 - series_19[0]) + Math.Abs(double_16 - series_19[0]) + Math.Abs(closeOffset - series_19[0]) + 2.0 * Math.Abs(double_19 - series_19[0]) + 2.0 * Math.Abs(double_18 - series_19[0])) / 8.0;
                             series_25[0] = ((series_18[0] > 0.5) ? (series_22[0] / series_18[0]) : 0.0);
                             break;
                         case ltBandTypeVWAPM.Quarter_Range:
@@ -1506,8 +1506,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             }
             else if (base.IsFirstTickOfBar)
             {
-                series_2[0] = method_6(base.Times[0][0]);
-                series_3[0] = method_7(base.Times[0][0]);
+                series_2[0] = GetSecondaryTradingDay(base.Times[0][0]);
+                series_3[0] = GetSecondaryMonthEnd(base.Times[0][0]);
                 dateTime_8 = series_3[0];
                 series_4[0] = sessionIterator_2.ActualSessionBegin;
                 if (bool_38)
@@ -1543,8 +1543,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (base.IsFirstTickOfBar)
                 {
                     int_8 = 0;
-                    series_0[0] = method_4(base.Times[0][0]);
-                    series_1[0] = method_5(base.Times[0][0]);
+                    series_0[0] = GetTradingDay(base.Times[0][0]);
+                    series_1[0] = GetMonthEnd(base.Times[0][0]);
                     dateTime_9 = series_1[0];
                     series_12[0] = false;
                     series_13[0] = false;
@@ -1569,22 +1569,22 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (base.BarsArray[0].IsFirstBarOfSession)
                 {
-                    series_0[0] = method_4(base.Times[0][0]);
+                    series_0[0] = GetTradingDay(base.Times[0][0]);
                     if (series_0[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
                     {
                         bool_44 = true;
                         bool_42 = true;
                         return;
                     }
-                    // bool_28 moves the timestamp three days ahead before method_5, in the same
-                    // way that bool_29 does before method_7.
+                    // bool_28 moves the timestamp three days ahead before GetMonthEnd, in the same
+                    // way that bool_29 does before GetSecondaryMonthEnd.
                     if (bool_28)
                     {
-                        series_1[0] = method_5(base.Times[0][0].AddDays(3.0));
+                        series_1[0] = GetMonthEnd(base.Times[0][0].AddDays(3.0));
                     }
                     else
                     {
-                        series_1[0] = method_5(base.Times[0][0]);
+                        series_1[0] = GetMonthEnd(base.Times[0][0]);
                     }
                 }
                 else
@@ -1592,7 +1592,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     series_0[0] = series_0[1];
                     series_1[0] = series_1[1];
                 }
-                // The plot section detects period changes with method_5. If the accumulation paths
+                // The plot section detects period changes with GetMonthEnd. If the accumulation paths
                 // have not yet rolled this period (dateTime_8 is older), the history is rolled
                 // here instead.
                 if (series_1[0] != series_1[1])
@@ -1626,14 +1626,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_52 += list_1[i] * list_2[i];
                         }
                         double_55 = 0.0;
-                        xBgxarRyuw = 0.0;
+                        prior3VolumePriceSum = 0.0;
                         for (int i = 1; i <= int_1; i++)
                         {
                             double_55 += list_1[i];
-                            xBgxarRyuw += list_1[i] * list_2[i];
+                            prior3VolumePriceSum += list_1[i] * list_2[i];
                         }
                         double_54 = double_52 / double_51;
-                        double_57 = xBgxarRyuw / double_55;
+                        double_57 = prior3VolumePriceSum / double_55;
                         int_4--;
                         int_5--;
                         int_6--;
@@ -2394,7 +2394,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 {
                     try
                     {
-                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + int_1 + " months ago", egftbEgyJy, int_25, brush_24, brush_23);
+                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + int_1 + " months ago", prior3VWAPSoundPath, int_25, brush_24, brush_23);
                     }
                     catch
                     {
@@ -2409,9 +2409,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     if (series_9[0])
                     {
                         // Each level has its own time gate, so a sound for one level does not hold
-                        // back another. After playing, a level stays quiet until method_3() passes
+                        // back another. After playing, a level stays quiet until GetCurrentTime() passes
                         // the current time plus timeSpan_6.
-                        if (bool_0 && bool_69 && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58 && method_3() > dateTime_19)
+                        if (bool_0 && bool_69 && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58 && GetCurrentTime() > dateTime_19)
                         {
                             try
                             {
@@ -2422,11 +2422,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             catch
                             {
                             }
-                            dateTime_19 = method_3().Add(timeSpan_6);
+                            dateTime_19 = GetCurrentTime().Add(timeSpan_6);
                         }
                         if (bool_1 && bool_70)
                         {
-                            if (!bool_48 && result >= double_32 - double_58 && result <= double_32 + double_58 && method_3() > dateTime_20)
+                            if (!bool_48 && result >= double_32 - double_58 && result <= double_32 + double_58 && GetCurrentTime() > dateTime_20)
                             {
                                 try
                                 {
@@ -2435,9 +2435,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_20 = method_3().Add(timeSpan_6);
+                                dateTime_20 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_49 && result >= double_33 - double_58 && result <= double_33 + double_58 && method_3() > dateTime_21)
+                            if (!bool_49 && result >= double_33 - double_58 && result <= double_33 + double_58 && GetCurrentTime() > dateTime_21)
                             {
                                 try
                                 {
@@ -2446,9 +2446,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_21 = method_3().Add(timeSpan_6);
+                                dateTime_21 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_50 && result >= double_34 - double_58 && result <= double_34 + double_58 && method_3() > dateTime_22)
+                            if (!bool_50 && result >= double_34 - double_58 && result <= double_34 + double_58 && GetCurrentTime() > dateTime_22)
                             {
                                 try
                                 {
@@ -2457,9 +2457,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_22 = method_3().Add(timeSpan_6);
+                                dateTime_22 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_51 && result >= double_35 - double_58 && result <= double_35 + double_58 && method_3() > dateTime_23)
+                            if (!bool_51 && result >= double_35 - double_58 && result <= double_35 + double_58 && GetCurrentTime() > dateTime_23)
                             {
                                 try
                                 {
@@ -2468,9 +2468,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_23 = method_3().Add(timeSpan_6);
+                                dateTime_23 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_52 && result >= double_36 - double_58 && result <= double_36 + double_58 && method_3() > yXirzjVjjm)
+                            if (!bool_52 && result >= double_36 - double_58 && result <= double_36 + double_58 && GetCurrentTime() > lowerDev2SoundRearmTime)
                             {
                                 try
                                 {
@@ -2479,9 +2479,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                yXirzjVjjm = method_3().Add(timeSpan_6);
+                                lowerDev2SoundRearmTime = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_53 && result >= double_37 - double_58 && result <= double_37 + double_58 && method_3() > dateTime_24)
+                            if (!bool_53 && result >= double_37 - double_58 && result <= double_37 + double_58 && GetCurrentTime() > dateTime_24)
                             {
                                 try
                                 {
@@ -2490,12 +2490,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_24 = method_3().Add(timeSpan_6);
+                                dateTime_24 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
                         if (bool_2 && bool_71)
                         {
-                            if (!bool_54 && result >= double_38 - double_58 && result <= double_38 + double_58 && method_3() > dateTime_25)
+                            if (!bool_54 && result >= double_38 - double_58 && result <= double_38 + double_58 && GetCurrentTime() > dateTime_25)
                             {
                                 try
                                 {
@@ -2504,9 +2504,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_25 = method_3().Add(timeSpan_6);
+                                dateTime_25 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_55 && result >= double_39 - double_58 && result <= double_39 + double_58 && method_3() > dateTime_26)
+                            if (!bool_55 && result >= double_39 - double_58 && result <= double_39 + double_58 && GetCurrentTime() > dateTime_26)
                             {
                                 try
                                 {
@@ -2515,9 +2515,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_26 = method_3().Add(timeSpan_6);
+                                dateTime_26 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_56 && result >= double_40 - double_58 && result <= double_40 + double_58 && method_3() > dateTime_27)
+                            if (!bool_56 && result >= double_40 - double_58 && result <= double_40 + double_58 && GetCurrentTime() > dateTime_27)
                             {
                                 try
                                 {
@@ -2526,9 +2526,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_27 = method_3().Add(timeSpan_6);
+                                dateTime_27 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_57 && result >= double_41 - double_58 && result <= double_41 + double_58 && method_3() > dateTime_28)
+                            if (!bool_57 && result >= double_41 - double_58 && result <= double_41 + double_58 && GetCurrentTime() > dateTime_28)
                             {
                                 try
                                 {
@@ -2537,9 +2537,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_28 = method_3().Add(timeSpan_6);
+                                dateTime_28 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_58 && result >= double_42 - double_58 && result <= double_42 + double_58 && method_3() > dateTime_29)
+                            if (!bool_58 && result >= double_42 - double_58 && result <= double_42 + double_58 && GetCurrentTime() > dateTime_29)
                             {
                                 try
                                 {
@@ -2548,9 +2548,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_29 = method_3().Add(timeSpan_6);
+                                dateTime_29 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_59 && result >= double_43 - double_58 && result <= double_43 + double_58 && method_3() > dateTime_30)
+                            if (!bool_59 && result >= double_43 - double_58 && result <= double_43 + double_58 && GetCurrentTime() > dateTime_30)
                             {
                                 try
                                 {
@@ -2559,13 +2559,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_30 = method_3().Add(timeSpan_6);
+                                dateTime_30 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
                     }
                     if (series_13[0])
                     {
-                        if (bool_3 && bool_72 && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58 && method_3() > dateTime_31)
+                        if (bool_3 && bool_72 && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58 && GetCurrentTime() > dateTime_31)
                         {
                             try
                             {
@@ -2574,11 +2574,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             catch
                             {
                             }
-                            dateTime_31 = method_3().Add(timeSpan_6);
+                            dateTime_31 = GetCurrentTime().Add(timeSpan_6);
                         }
                         if ((bool_4 & bool_73) || (bool_5 && bool_74))
                         {
-                            if (!bool_61 && result >= double_45 - double_58 && result <= double_45 + double_58 && method_3() > dateTime_32)
+                            if (!bool_61 && result >= double_45 - double_58 && result <= double_45 + double_58 && GetCurrentTime() > dateTime_32)
                             {
                                 try
                                 {
@@ -2587,9 +2587,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_32 = method_3().Add(timeSpan_6);
+                                dateTime_32 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_62 && result >= double_46 - double_58 && result <= double_46 + double_58 && method_3() > dateTime_33)
+                            if (!bool_62 && result >= double_46 - double_58 && result <= double_46 + double_58 && GetCurrentTime() > dateTime_33)
                             {
                                 try
                                 {
@@ -2598,12 +2598,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_33 = method_3().Add(timeSpan_6);
+                                dateTime_33 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
                         if (bool_5 && bool_74)
                         {
-                            if (!bool_63 && result >= double_47 - double_58 && result <= double_47 + double_58 && method_3() > dateTime_34)
+                            if (!bool_63 && result >= double_47 - double_58 && result <= double_47 + double_58 && GetCurrentTime() > dateTime_34)
                             {
                                 try
                                 {
@@ -2612,9 +2612,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_34 = method_3().Add(timeSpan_6);
+                                dateTime_34 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_64 && result >= double_48 - double_58 && result <= double_48 + double_58 && method_3() > dateTime_35)
+                            if (!bool_64 && result >= double_48 - double_58 && result <= double_48 + double_58 && GetCurrentTime() > dateTime_35)
                             {
                                 try
                                 {
@@ -2623,9 +2623,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_35 = method_3().Add(timeSpan_6);
+                                dateTime_35 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_65 && result >= double_49 - double_58 && result <= double_49 + double_58 && method_3() > dateTime_36)
+                            if (!bool_65 && result >= double_49 - double_58 && result <= double_49 + double_58 && GetCurrentTime() > dateTime_36)
                             {
                                 try
                                 {
@@ -2634,9 +2634,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_36 = method_3().Add(timeSpan_6);
+                                dateTime_36 = GetCurrentTime().Add(timeSpan_6);
                             }
-                            if (!bool_66 && result >= double_50 - double_58 && result <= double_50 + double_58 && method_3() > dateTime_37)
+                            if (!bool_66 && result >= double_50 - double_58 && result <= double_50 + double_58 && GetCurrentTime() > dateTime_37)
                             {
                                 try
                                 {
@@ -2645,11 +2645,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_37 = method_3().Add(timeSpan_6);
+                                dateTime_37 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
                     }
-                    if (bool_6 && series_14[0] && bool_75 && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58 && method_3() > dateTime_38)
+                    if (bool_6 && series_14[0] && bool_75 && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58 && GetCurrentTime() > dateTime_38)
                     {
                         try
                         {
@@ -2658,18 +2658,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         catch
                         {
                         }
-                        dateTime_38 = method_3().Add(timeSpan_6);
+                        dateTime_38 = GetCurrentTime().Add(timeSpan_6);
                     }
-                    if (bool_7 && series_15[0] && bool_76 && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58 && method_3() > dateTime_39)
+                    if (bool_7 && series_15[0] && bool_76 && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58 && GetCurrentTime() > dateTime_39)
                     {
                         try
                         {
-                            PlaySound(egftbEgyJy);
+                            PlaySound(prior3VWAPSoundPath);
                         }
                         catch
                         {
                         }
-                        dateTime_39 = method_3().Add(timeSpan_6);
+                        dateTime_39 = GetCurrentTime().Add(timeSpan_6);
                     }
                 }
             }

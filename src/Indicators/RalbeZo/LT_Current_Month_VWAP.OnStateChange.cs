@@ -358,7 +358,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				series_24 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
 				series_25 = new Series<double>(dataBars, MaximumBarsLookBack.TwoHundredFiftySix);
 
-				fhotSvHny4 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
+				trend = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
 				series_26 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
 
 				bool_30 = BarsArray[0].BarsType.IsTimeBased;
@@ -555,7 +555,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 						bool_38 = true;
 						timeZoneInfo_3 = instrumentTimeZoneInfo;
 						timeSpan_4 = instrumentOpen;
-						zZbqlebTuC = instrumentClose;
+						sessionClose = instrumentClose;
 						bool_40 = instrumentEarlyOpen;
 					}
 				}
@@ -567,7 +567,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 						bool_38 = true;
 						timeZoneInfo_3 = instrumentTimeZoneInfo;
 						timeSpan_4 = instrumentOpen;
-						zZbqlebTuC = instrumentClose;
+						sessionClose = instrumentClose;
 						bool_40 = false;
 					}
 				}
@@ -577,7 +577,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					bool_38 = true;
 					timeZoneInfo_3 = customTimeZoneInfo;
 					timeSpan_4 = customSessionStart;
-					zZbqlebTuC = customSessionEnd;
+					sessionClose = customSessionEnd;
 					bool_40 = false;
 				}
 
@@ -650,12 +650,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				string_61 = GetSoundPath(string_41);
 				string_62 = GetSoundPath(string_42);
 				string_63 = GetSoundPath(string_43);
-				string_64 = GetSoundPath(fuXtafjpln);
+				string_64 = GetSoundPath(priorMonthUD3Sound);
 				string_65 = GetSoundPath(string_44);
 				string_66 = GetSoundPath(string_45);
 				string_67 = GetSoundPath(string_46);
 				string_68 = GetSoundPath(string_47);
-				egftbEgyJy = GetSoundPath(HdOtymbsYf);
+				prior3VWAPSoundPath = GetSoundPath(prior3VWAPSound);
 
 				// The checks run in order and only the first failure is drawn. A negative
 				// displacement is error 3, bars that don't reset on each trading day are error 5,

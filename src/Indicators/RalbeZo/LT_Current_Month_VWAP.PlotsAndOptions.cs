@@ -231,7 +231,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private DateTime dateTime_21                    = Globals.MinDate;
         private DateTime dateTime_22                    = Globals.MinDate;
         private DateTime dateTime_23                    = Globals.MinDate;
-        private DateTime yXirzjVjjm                     = Globals.MinDate;
+        private DateTime lowerDev2SoundRearmTime                     = Globals.MinDate;
         private DateTime dateTime_24                    = Globals.MinDate;
         private DateTime dateTime_25                    = Globals.MinDate;
         private DateTime dateTime_26                    = Globals.MinDate;
@@ -274,12 +274,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private string string_41                        = "priorMonthVWAP.wav";
         private string string_42                        = "priorMonthVAH.wav";
         private string string_43                        = "priorMonthVAL.wav";
-        private string fuXtafjpln                       = "priorMonthUD30.wav";
+        private string priorMonthUD3Sound                       = "priorMonthUD30.wav";
         private string string_44                        = "priorMonthUD20.wav";
         private string string_45                        = "priorMonthLD20.wav";
         private string string_46                        = "priorMonthLD30.wav";
         private string string_47                        = "prior2MonthVWAP.wav";
-        private string HdOtymbsYf                       = "prior3MonthVWAP.wav";
+        private string prior3VWAPSound                       = "prior3MonthVWAP.wav";
 
         // Custom sound file names
         private string _currentMonthVWAP_CustomSound    = "";
@@ -482,7 +482,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// values for the current bar instead of stale ones. The call has to stay ahead of
 				// the return.
 				Update();
-				return fhotSvHny4;
+				return trend;
 			}
         }
         

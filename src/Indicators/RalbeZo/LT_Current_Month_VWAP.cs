@@ -53,7 +53,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private double double_16;
 
-		private double bAcqpYjoDJ;
+		private double closeOffset;
 
 		private double double_17;
 
@@ -61,7 +61,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private double double_19;
 
-		private double WiSqojwrqt;
+		private double residual;
 
 		private double double_20;
 
@@ -135,7 +135,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private double double_55;
 
-		private double xBgxarRyuw;
+		private double prior3VolumePriceSum;
 
 		private double double_56;
 
@@ -430,7 +430,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private Series<double> series_25;
 
-		private Series<double> fhotSvHny4;
+		private Series<double> trend;
 
 		private Series<double> series_26;
 
@@ -608,7 +608,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private string string_68;
 
-		private string egftbEgyJy;
+		private string prior3VWAPSoundPath;
 
 		private System.Windows.Media.Brush upBrushVWAP = System.Windows.Media.Brushes.Blue;
 
@@ -642,7 +642,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private TimeSpan timeSpan_4;
 
-		private TimeSpan zZbqlebTuC;
+		private TimeSpan sessionClose;
 
 		private TimeSpan timeSpan_5;
 

@@ -405,15 +405,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Midbands 1.5", Description = "Sets the color for the central midbands", GroupName = "Plot Colors", Order = 6)]
 		public Brush CentralMidbandBrush
 		{
-			get { return eYmBkurRjj; }
-			set { eYmBkurRjj = value; }
+			get { return centralMidbandBrush; }
+			set { centralMidbandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string CentralMidbandBrushSerializable
 		{
-			get { return Serialize.BrushToString(eYmBkurRjj); }
-			set { eYmBkurRjj = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(centralMidbandBrush); }
+			set { centralMidbandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>

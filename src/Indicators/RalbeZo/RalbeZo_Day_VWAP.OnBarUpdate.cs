@@ -170,8 +170,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             case ltBandTypeVWAPD.Res_Standard_Deviation:
                                 // The residual is the typical price minus the running mean; its
                                 // volume-weighted mean squared is taken off the variance too.
-                                jGuuMtRuoO = double_19 - sumVolumePrice[0];
-                                s_d_RES[0] = sumVolume[0] > 0.5 ? (double_22 * double_24 + Volumes[c][0] * jGuuMtRuoO) / sumVolume[0] : jGuuMtRuoO;
+                                residual = double_19 - sumVolumePrice[0];
+                                s_d_RES[0] = sumVolume[0] > 0.5 ? (double_22 * double_24 + Volumes[c][0] * residual) / sumVolume[0] : residual;
                                 sumVolumePrice2[0] = double_25 + Volumes[c][0] * (double_15 * double_15 + double_16 * double_16 + double_17 * double_17 + double_18 * double_18 + 2.0 * double_21 * double_21 + 2.0 * double_20 * double_20) / 8.0;
                                 s_d_SD[0] = sumVolume[0] > 0.5 ? Math.Sqrt(sumVolumePrice2[0] / sumVolume[0] - sumVolumePrice[0] * sumVolumePrice[0] - s_d_RES[0] * s_d_RES[0]) : 0.0;
                                 break;
@@ -208,17 +208,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_30 = sumVolume[0];
                     double_31 = sumVolumePrice[0] + sumVolDiffMeanSquared[0];
                     double_33 = s_d_SD[0];
-                    double_34 = double_31 + find_YRES_Minus * double_33;
-                    double_35 = double_31 + find_YRES_Plus10 * double_33;
-                    double_36 = double_31 + find_YRES_Plus * double_33;
-                    SkmumyKcLu = double_31 - find_YRES_Plus * double_33;
-                    double_37 = double_31 - find_YRES_Plus10 * double_33;
-                    double_38 = double_31 - find_YRES_Minus * double_33;
+                    double_34 = double_31 + multiplier3 * double_33;
+                    double_35 = double_31 + multiplier2 * double_33;
+                    double_36 = double_31 + multiplier1 * double_33;
+                    lowerBand1Level = double_31 - multiplier1 * double_33;
+                    double_37 = double_31 - multiplier2 * double_33;
+                    double_38 = double_31 - multiplier3 * double_33;
                     double_39 = (double_34 + double_35) / 2.0;
                     double_40 = (double_35 + double_36) / 2.0;
                     double_41 = (double_36 + double_31) / 2.0;
-                    double_42 = (double_31 + SkmumyKcLu) / 2.0;
-                    double_43 = (SkmumyKcLu + double_37) / 2.0;
+                    double_42 = (double_31 + lowerBand1Level) / 2.0;
+                    double_43 = (lowerBand1Level + double_37) / 2.0;
                     double_44 = (double_37 + double_38) / 2.0;
                 }
             }
@@ -315,7 +315,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     UpperBand3[0] = double_34;
                     UpperBand2[0] = double_35;
                     UpperBand1[0] = double_36;
-                    LowerBand1[0] = SkmumyKcLu;
+                    LowerBand1[0] = lowerBand1Level;
                     LowerBand2[0] = double_37;
                     LowerBand3[0] = double_38;
                     UpperBand25[0] = double_39;
@@ -393,7 +393,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         bool_45 = Touches(result, double_34);
                         bool_46 = Touches(result, double_35);
                         bool_47 = Touches(result, double_36);
-                        bool_48 = Touches(result, SkmumyKcLu);
+                        bool_48 = Touches(result, lowerBand1Level);
                         bool_49 = Touches(result, double_37);
                         bool_50 = Touches(result, double_38);
                     }
@@ -413,11 +413,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     if (bool_4 || bool_5)
                     {
                         bool_58 = Touches(result, double_46);
-                        wjNejfsvhx = Touches(result, double_47);
+                        touchedPriorDayVAL = Touches(result, double_47);
                     }
                     if (bool_5)
                     {
-                        wjteDoreTg = Touches(result, double_48);
+                        touchedPriorDayUD3 = Touches(result, double_48);
                         bool_59 = Touches(result, double_49);
                         bool_60 = Touches(result, double_50);
                         bool_61 = Touches(result, double_51);
@@ -436,7 +436,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 TouchAlert(bool_1 && bool_65, bool_45, double_34, 1, "UpperDev3D", "Daily Upper Band 3.0", userSoundAlert_Vol02);
                 TouchAlert(bool_1 && bool_65, bool_46, double_35, 2, "UpperDev2D", "Daily Upper Band 2.0", userSoundAlert_Vol05);
                 TouchAlert(bool_1 && bool_65, bool_47, double_36, 3, "UpperDev1D", "Daily Upper Band 1.0", userSoundAlert_deltaS);
-                TouchAlert(bool_1 && bool_65, bool_48, SkmumyKcLu, 4, "LowerDev1D", "Daily Lower Band 1.0", userSoundAlert_deltaS1);
+                TouchAlert(bool_1 && bool_65, bool_48, lowerBand1Level, 4, "LowerDev1D", "Daily Lower Band 1.0", userSoundAlert_deltaS1);
                 TouchAlert(bool_1 && bool_65, bool_49, double_37, 5, "LowerDev2D", "Daily Lower Band 2.0", userSoundAlert_deltaS2);
                 TouchAlert(bool_1 && bool_65, bool_50, double_38, 6, "LowerDev3D", "Daily Lower Band 3.0", userSoundAlert_deltaS3);
                 TouchAlert(bool_2 && bool_66, bool_51, double_39, 7, "UpperDev25D", "Daily Upper Band 2.5", userSoundAlert_deltaS4);
@@ -450,8 +450,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 TouchAlert(bool_3 && bool_67, bool_57, double_45, 13, "PriorDayVWAP", "Prior Day VWAP", userSoundAlert_deltaS10);
                 TouchAlert((bool_4 && bool_68) || (bool_5 && bool_69), bool_58, double_46, 14, "PriorDayVAH", "Prior Day VAH", userSoundAlert_deltaS11);
-                TouchAlert((bool_4 && bool_68) || (bool_5 && bool_69), wjNejfsvhx, double_47, 15, "PriorDayVAL", "Prior Day VAL", userSoundAlert_deltaS12);
-                TouchAlert(bool_5 && bool_69, wjteDoreTg, double_48, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", userSoundAlert_deltaS13);
+                TouchAlert((bool_4 && bool_68) || (bool_5 && bool_69), touchedPriorDayVAL, double_47, 15, "PriorDayVAL", "Prior Day VAL", userSoundAlert_deltaS12);
+                TouchAlert(bool_5 && bool_69, touchedPriorDayUD3, double_48, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", userSoundAlert_deltaS13);
                 TouchAlert(bool_5 && bool_69, bool_59, double_49, 17, "PriorDayUD2", "Prior Day Upper Band 2.0", userSoundAlert_deltaS14);
                 TouchAlert(bool_5 && bool_69, bool_60, double_50, 18, "PriorDayLD2", "Prior Day Lower Band 2.0", userSoundAlert_deltaS15);
                 TouchAlert(bool_5 && bool_69, bool_61, double_51, 19, "PriorDayLD3", "Prior Day Lower Band 3.0", userSoundAlert_deltaS16);
@@ -476,7 +476,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             List2[1] = double_31;
             double_45 = double_31;
             double_46 = double_36;
-            double_47 = SkmumyKcLu;
+            double_47 = lowerBand1Level;
             double_48 = double_34;
             double_49 = double_35;
             double_50 = double_37;

@@ -397,10 +397,10 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				Plots[6].Brush 			= brush_4.Clone();
 				
 				Plots[7].Brush 			= brush_6.Clone();
-				Plots[8].Brush 			= eYmBkurRjj.Clone();
+				Plots[8].Brush 			= centralMidbandBrush.Clone();
 				Plots[9].Brush 			= brush_5.Clone();
 				Plots[10].Brush 			= brush_5.Clone();
-				Plots[11].Brush 			= eYmBkurRjj.Clone();
+				Plots[11].Brush 			= centralMidbandBrush.Clone();
 				Plots[12].Brush 			= brush_6.Clone();
 				
 				Plots[13].Brush 			= brush_7.Clone();
@@ -668,27 +668,27 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// none of the four cases, the find_ fields keep whatever they held before.
 				if (band == ltBandTypeVWAPD.Standard_Deviation)
 				{
-					find_YRES_Plus 	= double_0;
-					find_YRES_Plus10 	= double_1;
-					find_YRES_Minus 	= double_2;
+					multiplier1 	= double_0;
+					multiplier2 	= double_1;
+					multiplier3 	= double_2;
 				}
 				else if (band == ltBandTypeVWAPD.Res_Standard_Deviation)
 				{
-					find_YRES_Plus 	= double_3;
-					find_YRES_Plus10	 = double_4;
-					find_YRES_Minus	 = double_5;
+					multiplier1 	= double_3;
+					multiplier2	 = double_4;
+					multiplier3	 = double_5;
 				}				
 				else if (band == ltBandTypeVWAPD.Res_Mean_Abs_Deviation)
 				{
-					find_YRES_Plus 	= double_6;
-					find_YRES_Plus10	 = double_7;
-					find_YRES_Minus	 = double_8;
+					multiplier1 	= double_6;
+					multiplier2	 = double_7;
+					multiplier3	 = double_8;
 				}
 				else if (band == ltBandTypeVWAPD.Quarter_Range)
 				{
-					find_YRES_Plus 	= double_9;
-					find_YRES_Plus10	 = double_10;
-					find_YRES_Minus 	= double_11;
+					multiplier1 	= double_9;
+					multiplier2	 = double_10;
+					multiplier3 	= double_11;
 				}
 				
 				MasterInstrument instType 	= base.Instrument.MasterInstrument;

@@ -31,9 +31,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// <summary>
         /// The multipliers of the chosen band type, copied in State.Historical: band 1, 2 and 3.
         /// </summary>
-        private double find_YRES_Plus;
-        private double find_YRES_Plus10;
-        private double find_YRES_Minus;
+        private double multiplier1;
+        private double multiplier2;
+        private double multiplier3;
         private int int_1                               = 2;            // RangePeriod2
         private int int_2                               = 3;            // RangePeriod3
         private int barsSizeTick                        = 100;          // BarPeriod
@@ -58,7 +58,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private Brush brush_3                           = Brushes.Maroon;           // CentralBandBrush
         private Brush brush_4                           = Brushes.Maroon;           // OuterBandBrush
         private Brush brush_5                           = Brushes.DarkSlateGray;    // InnerMidbandBrush
-        private Brush eYmBkurRjj                        = Brushes.DarkSlateGray;    // CentralMidbandBrush
+        private Brush centralMidbandBrush                        = Brushes.DarkSlateGray;    // CentralMidbandBrush
         private Brush brush_6                           = Brushes.DarkSlateGray;    // OuterMidbandBrush
         private Brush brush_7                           = Brushes.Red;              // PriorDayVWAPBrush
         private Brush brush_8                           = Brushes.DarkRed;          // PriorDayDev1Brush

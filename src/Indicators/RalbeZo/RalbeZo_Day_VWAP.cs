@@ -38,7 +38,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private double double_19;
         private double double_20;
         private double double_21;
-        private double jGuuMtRuoO;
+        private double residual;
         private double double_22;
         private double double_23;
         private double double_24;
@@ -54,7 +54,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private double double_34;
         private double double_35;
         private double double_36;
-        private double SkmumyKcLu;
+        private double lowerBand1Level;
         private double double_37;
         private double double_38;
         private double double_39;
@@ -233,9 +233,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private bool bool_58;
 
-        private bool wjNejfsvhx;
+        private bool touchedPriorDayVAL;
 
-        private bool wjteDoreTg;
+        private bool touchedPriorDayUD3;
 
         private bool bool_59;
 
