@@ -388,79 +388,74 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         {
             // The setter swaps the whole object. A reference taken earlier keeps pointing at the
             // replaced instance, and changes made through it no longer reach this setting.
-            get { return tradingHoursClass_1; }
-            set { tradingHoursClass_1 = value; }
+            get { return tradingHoursObject0; }
+            set { tradingHoursObject0 = value; }
         }
         [Display(Name = "CME Interest Rate Futures", GroupName = "Trading Instruments", Order = 2)]
         public TradingHoursClass TradingHoursObject1
         {
-            get { return tradingHoursClass_2; }
-            set { tradingHoursClass_2 = value; }
+            get { return tradingHoursObject1; }
+            set { tradingHoursObject1 = value; }
         }
         [Display(Name = "CME FOREX Futures", GroupName = "Trading Instruments", Order = 3)]
         public TradingHoursClass TradingHoursObject2
         {
-            get { return tradingHoursClass_3; }
-            set { tradingHoursClass_3 = value; }
+            get { return tradingHoursObject2; }
+            set { tradingHoursObject2 = value; }
         }
-        /// <summary>
-        /// Field names do not follow the object index. Objects 0 to 2 use tradingHoursClass_1 to
-        /// _3, this one uses a separately named field, and from Object4 on the suffix equals the
-        /// index. Do not infer a field from its number.
-        /// </summary>
         [Display(Name = "NYMEX Energy Futures", GroupName = "Trading Instruments", Order = 4)]
         public TradingHoursClass TradingHoursObject3
         {
-            get { return dTeKafmWc7; }
-            set { dTeKafmWc7 = value; }
+            get { return tradingHoursObject3; }
+            set { tradingHoursObject3 = value; }
         }
         [Display(Name = "NYMEX Gold Futures", GroupName = "Trading Instruments", Order = 5)]
         public TradingHoursClass TradingHoursObject4
         {
-            get { return tradingHoursClass_4; }
-            set { tradingHoursClass_4 = value; }
+            get { return tradingHoursObject4; }
+            set { tradingHoursObject4 = value; }
         }
         [Display(Name = "NYMEX Silver Futures", GroupName = "Trading Instruments", Order = 6)]
         public TradingHoursClass TradingHoursObject5
         {
-            get { return tradingHoursClass_5; }
-            set { tradingHoursClass_5 = value; }
+            get { return tradingHoursObject5; }
+            set { tradingHoursObject5 = value; }
         }
         [Display(Name = "NYMEX Copper Futures", GroupName = "Trading Instruments", Order = 7)]
         public TradingHoursClass TradingHoursObject6
         {
-            get { return tradingHoursClass_6; }
-            set { tradingHoursClass_6 = value; }
+            get { return tradingHoursObject6; }
+            set { tradingHoursObject6 = value; }
         }
         [Display(Name = "CBOT Agricultural Futures", GroupName = "Trading Instruments", Order = 8)]
         public TradingHoursClass TradingHoursObject7
         {
-            get { return tradingHoursClass_7; }
-            set { tradingHoursClass_7 = value; }
+            get { return tradingHoursObject7; }
+            set { tradingHoursObject7 = value; }
         }
         [Display(Name = "EUREX Equity Index Futures", GroupName = "Trading Instruments", Order = 9)]
         public TradingHoursClass TradingHoursObject8
         {
-            get { return tradingHoursClass_8; }
-            set { tradingHoursClass_8 = value; }
+            get { return tradingHoursObject8; }
+            set { tradingHoursObject8 = value; }
         }
         [Display(Name = "EUREX Interest Rate Futures", GroupName = "Trading Instruments", Order = 10)]
         public TradingHoursClass TradingHoursObject9
         {
-            get { return tradingHoursClass_9; }
-            set { tradingHoursClass_9 = value; }
+            get { return tradingHoursObject9; }
+            set { tradingHoursObject9 = value; }
         }
         [Display(Name = "ICE Russel 2000 Futures", GroupName = "Trading Instruments", Order = 11)]
         public TradingHoursClass TradingHoursObject10
         {
-            get { return tradingHoursClass_10; }
-            set { tradingHoursClass_10 = value; }
+            get { return tradingHoursObject10; }
+            set { tradingHoursObject10 = value; }
         }
         [Display(Name = "ICE Brent Crude Futures", GroupName = "Trading Instruments", Order = 12)]
         public TradingHoursClass TradingHoursObject11
         {
-            get { return tradingHoursClass_11; }
-            set { tradingHoursClass_11 = value; }
+            get { return tradingHoursObject11; }
+            set { tradingHoursObject11 = value; }
         }
         /// <summary>
         /// The eight custom slots use the same type and storage pattern as the preset exchanges.
@@ -469,50 +464,50 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(Name = "Custom Instruments 1", GroupName = "Trading Instruments", Order = 13)]
         public TradingHoursClass TradingHoursObject12
         {
-            get { return tradingHoursClass_12; }
-            set { tradingHoursClass_12 = value; }
+            get { return tradingHoursObject12; }
+            set { tradingHoursObject12 = value; }
         }
         [Display(Name = "Custom Instruments 2", GroupName = "Trading Instruments", Order = 14)]
         public TradingHoursClass TradingHoursObject13
         {
-            get { return tradingHoursClass_13; }
-            set { tradingHoursClass_13 = value; }
+            get { return tradingHoursObject13; }
+            set { tradingHoursObject13 = value; }
         }
         [Display(Name = "Custom Instruments 3", GroupName = "Trading Instruments", Order = 15)]
         public TradingHoursClass TradingHoursObject14
         {
-            get { return tradingHoursClass_14; }
-            set { tradingHoursClass_14 = value; }
+            get { return tradingHoursObject14; }
+            set { tradingHoursObject14 = value; }
         }
         [Display(Name = "Custom Instruments 4", GroupName = "Trading Instruments", Order = 16)]
         public TradingHoursClass TradingHoursObject15
         {
-            get { return tradingHoursClass_15; }
-            set { tradingHoursClass_15 = value; }
+            get { return tradingHoursObject15; }
+            set { tradingHoursObject15 = value; }
         }
         [Display(Name = "Custom Instruments 5", GroupName = "Trading Instruments", Order = 17)]
         public TradingHoursClass TradingHoursObject16
         {
-            get { return tradingHoursClass_16; }
-            set { tradingHoursClass_16 = value; }
+            get { return tradingHoursObject16; }
+            set { tradingHoursObject16 = value; }
         }
         [Display(Name = "Custom Instruments 6", GroupName = "Trading Instruments", Order = 18)]
         public TradingHoursClass TradingHoursObject17
         {
-            get { return tradingHoursClass_17; }
-            set { tradingHoursClass_17 = value; }
+            get { return tradingHoursObject17; }
+            set { tradingHoursObject17 = value; }
         }
         [Display(Name = "Custom Instruments 7", GroupName = "Trading Instruments", Order = 19)]
         public TradingHoursClass TradingHoursObject18
         {
-            get { return tradingHoursClass_18; }
-            set { tradingHoursClass_18 = value; }
+            get { return tradingHoursObject18; }
+            set { tradingHoursObject18 = value; }
         }
         [Display(Name = "Custom Instruments 8", GroupName = "Trading Instruments", Order = 20)]
         public TradingHoursClass TradingHoursObject19
         {
-            get { return tradingHoursClass_19; }
-            set { tradingHoursClass_19 = value; }
+            get { return tradingHoursObject19; }
+            set { tradingHoursObject19 = value; }
         }
         /// <summary>
         /// This refresh lets the holiday entries below be re-evaluated as soon as this flag

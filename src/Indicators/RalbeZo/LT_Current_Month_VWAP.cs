@@ -434,45 +434,45 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private Series<double> series_26;
 
-		private TradingHoursClass tradingHoursClass_1;
+		private TradingHoursClass tradingHoursObject0;
 
-		private TradingHoursClass tradingHoursClass_2;
+		private TradingHoursClass tradingHoursObject1;
 
-		private TradingHoursClass tradingHoursClass_3;
+		private TradingHoursClass tradingHoursObject2;
 
-		private TradingHoursClass dTeKafmWc7;
+		private TradingHoursClass tradingHoursObject3;
 
-		private TradingHoursClass tradingHoursClass_4;
+		private TradingHoursClass tradingHoursObject4;
 
-		private TradingHoursClass tradingHoursClass_5;
+		private TradingHoursClass tradingHoursObject5;
 
-		private TradingHoursClass tradingHoursClass_6;
+		private TradingHoursClass tradingHoursObject6;
 
-		private TradingHoursClass tradingHoursClass_7;
+		private TradingHoursClass tradingHoursObject7;
 
-		private TradingHoursClass tradingHoursClass_8;
+		private TradingHoursClass tradingHoursObject8;
 
-		private TradingHoursClass tradingHoursClass_9;
+		private TradingHoursClass tradingHoursObject9;
 
-		private TradingHoursClass tradingHoursClass_10;
+		private TradingHoursClass tradingHoursObject10;
 
-		private TradingHoursClass tradingHoursClass_11;
+		private TradingHoursClass tradingHoursObject11;
 
-		private TradingHoursClass tradingHoursClass_12;
+		private TradingHoursClass tradingHoursObject12;
 
-		private TradingHoursClass tradingHoursClass_13;
+		private TradingHoursClass tradingHoursObject13;
 
-		private TradingHoursClass tradingHoursClass_14;
+		private TradingHoursClass tradingHoursObject14;
 
-		private TradingHoursClass tradingHoursClass_15;
+		private TradingHoursClass tradingHoursObject15;
 
-		private TradingHoursClass tradingHoursClass_16;
+		private TradingHoursClass tradingHoursObject16;
 
-		private TradingHoursClass tradingHoursClass_17;
+		private TradingHoursClass tradingHoursObject17;
 
-		private TradingHoursClass tradingHoursClass_18;
+		private TradingHoursClass tradingHoursObject18;
 
-		private TradingHoursClass tradingHoursClass_19;
+		private TradingHoursClass tradingHoursObject19;
 
 		private bool bool_8 = true;
 

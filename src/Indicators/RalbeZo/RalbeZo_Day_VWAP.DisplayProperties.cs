@@ -59,8 +59,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierSD1
 		{
-			get { return double_0; }
-			set { double_0 = value; }
+			get { return multiplierSD1; }
+			set { multiplierSD1 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -68,8 +68,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierSD2
 		{
-			get { return double_1; }
-			set { double_1 = value; }
+			get { return multiplierSD2; }
+			set { multiplierSD2 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -77,8 +77,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierSD3
 		{
-			get { return double_2; }
-			set { double_2 = value; }
+			get { return multiplierSD3; }
+			set { multiplierSD3 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -86,8 +86,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRSD1
 		{
-			get { return double_3; }
-			set { double_3 = value; }
+			get { return multiplierRSD1; }
+			set { multiplierRSD1 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -95,8 +95,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRSD2
 		{
-			get { return double_4; }
-			set { double_4 = value; }
+			get { return multiplierRSD2; }
+			set { multiplierRSD2 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -104,8 +104,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRSD3
 		{
-			get { return double_5; }
-			set { double_5 = value; }
+			get { return multiplierRSD3; }
+			set { multiplierRSD3 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -113,8 +113,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRMAD1
 		{
-			get { return double_6; }
-			set { double_6 = value; }
+			get { return multiplierRMAD1; }
+			set { multiplierRMAD1 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -122,8 +122,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRMAD2
 		{
-			get { return double_7; }
-			set { double_7 = value; }
+			get { return multiplierRMAD2; }
+			set { multiplierRMAD2 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -131,8 +131,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierRMAD3
 		{
-			get { return double_8; }
-			set { double_8 = value; }
+			get { return multiplierRMAD3; }
+			set { multiplierRMAD3 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -140,8 +140,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierQR1
 		{
-			get { return double_9; }
-			set { double_9 = value; }
+			get { return multiplierQR1; }
+			set { multiplierQR1 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -149,8 +149,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierQR2
 		{
-			get { return double_10; }
-			set { double_10 = value; }
+			get { return multiplierQR2; }
+			set { multiplierQR2 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -158,8 +158,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0d, double.MaxValue)]
 		public double MultiplierQR3
 		{
-			get { return double_11; }
-			set { double_11 = value; }
+			get { return multiplierQR3; }
+			set { multiplierQR3 = value; }
 		}
 
 		/// <summary>
@@ -170,8 +170,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Lookback 2nd prior VWAP", Description = "Select lookback period in days for the second prior VWAP", GroupName = "Prior VWAPs", Order = 0)]
 		public int RangePeriod2
 		{
-			get { return int_1; }
-			set { int_1 = value; }
+			get { return rangePeriod2; }
+			set { rangePeriod2 = value; }
 		}
 
 		[NinjaScriptProperty]
@@ -179,8 +179,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Lookback 3rd prior VWAP", Description = "Select lookback period in days for the third prior VWAP", GroupName = "Prior VWAPs", Order = 1)]
 		public int RangePeriod3
 		{
-			get { return int_2; }
-			set { int_2 = value; }
+			get { return rangePeriod3; }
+			set { rangePeriod3 = value; }
 		}
 
 		/// <summary>
@@ -191,72 +191,72 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show VWAP", Description = "Shows the VWAP plot", GroupName = "Display Options", Order = 0)]
 		public bool ShowVWAP
 		{
-			get { return bool_0; }
-			set { bool_0 = value; }
+			get { return showVWAP; }
+			set { showVWAP = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show deviation bands", Description = "Shows deviation bands above and below the VWAP", GroupName = "Display Options", Order = 1)]
 		public bool ShowDevBands
 		{
-			get { return bool_1; }
-			set { bool_1 = value; }
+			get { return showDevBands; }
+			set { showDevBands = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show midbands", Description = "Adds midbands between deviation bands and VWAP", GroupName = "Display Options", Order = 2)]
 		public bool ShowMidbands
 		{
-			get { return bool_2; }
-			set { bool_2 = value; }
+			get { return showMidbands; }
+			set { showMidbands = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show prior day VWAP", Description = "Shows the prior day VWAP plot", GroupName = "Display Options", Order = 3)]
 		public bool ShowPriorDayVWAP
 		{
-			get { return bool_3; }
-			set { bool_3 = value; }
+			get { return showPriorDayVWAP; }
+			set { showPriorDayVWAP = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show prior value area", Description = "Shows the prior day value area", GroupName = "Display Options", Order = 4)]
 		public bool ShowPriorValueArea
 		{
-			get { return bool_4; }
-			set { bool_4 = value; }
+			get { return showPriorValueArea; }
+			set { showPriorValueArea = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show prior dev.bands", Description = "Shows the prior day deviation bands", GroupName = "Display Options", Order = 5)]
 		public bool ShowPriorDevBands
 		{
-			get { return bool_5; }
-			set { bool_5 = value; }
+			get { return showPriorDevBands; }
+			set { showPriorDevBands = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show 2nd prior VWAP", Description = "Shows the second prior day VWAP plot", GroupName = "Display Options", Order = 6)]
 		public bool ShowPrior2VWAP
 		{
-			get { return bool_6; }
-			set { bool_6 = value; }
+			get { return showPrior2VWAP; }
+			set { showPrior2VWAP = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show 3rd prior VWAP", Description = "Shows the third prior day VWAP plot", GroupName = "Display Options", Order = 7)]
 		public bool ShowPrior3VWAP
 		{
-			get { return bool_7; }
-			set { bool_7 = value; }
+			get { return showPrior3VWAP; }
+			set { showPrior3VWAP = value; }
 		}
 
 		[RefreshProperties(RefreshProperties.All)]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show labels", Description = "Shows labels for prior VWAP and deviation levels", GroupName = "Display Options", Order = 8)]
 		public bool ShowLabels
 		{
-			get { return bool_8; }
-			set { bool_8 = value; }
+			get { return showLabels; }
+			set { showLabels = value; }
 		}
 
 		/// <summary>
@@ -266,8 +266,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Add prior labels", Description = "Shows labels for all prior days", GroupName = "Display Options", Order = 9)]
 		public bool ShowPriorLabels
 		{
-			get { return bool_9; }
-			set { bool_9 = value; }
+			get { return showPriorLabels; }
+			set { showPriorLabels = value; }
 		}
 
 		/// <summary>
@@ -276,21 +276,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show parameter list", Description = "Allows for adding or removing indicator parameters on the chart panel", GroupName = "Display Options", Order = 10)]
 		public bool ShowParameters
 		{
-			get { return bool_10; }
-			set { bool_10 = value; }
+			get { return showParameters; }
+			set { showParameters = value; }
 		}
 
 
 		/// <summary>
 		/// WPF Brush cannot be written by XmlSerializer, so it is excluded here. Its color is saved
-		/// through UpBrushSerializable, which shares brush_0.
+		/// through UpBrushSerializable, which shares upBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Rising VWAP", Description = "Sets the color for a bullish VWAP", GroupName = "Plot Colors", Order = 0)]
 		public Brush UpBrush
 		{
-			get { return brush_0; }
-			set { brush_0 = value; }
+			get { return upBrush; }
+			set { upBrush = value; }
 		}
 
 		/// <summary>
@@ -302,99 +302,99 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		{
 			// Serialize.BrushToString and StringToBrush must stay paired, so that a saved string
 			// restores the same brush.
-			get { return Serialize.BrushToString(brush_0); }
-			set { brush_0 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(upBrush); }
+			set { upBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
 		/// Excluded from XML like UpBrush. It is persisted through DownBrushSerializable on
-		/// brush_1.
+		/// downBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Falling VWAP", Description = "Sets the color for a bearish VWAP", GroupName = "Plot Colors", Order = 1)]
 		public Brush DownBrush
 		{
-			get { return brush_1; }
-			set { brush_1 = value; }
+			get { return downBrush; }
+			set { downBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string DownBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_1); }
-			set { brush_1 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(downBrush); }
+			set { downBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through InnerBandBrushSerializable on brush_2.
+		/// Excluded from XML. It is persisted through InnerBandBrushSerializable on innerBandBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dev.bands 1.0", Description = "Sets the color for the inner first deviation bands", GroupName = "Plot Colors", Order = 2)]
 		public Brush InnerBandBrush
 		{
-			get { return brush_2; }
-			set { brush_2 = value; }
+			get { return innerBandBrush; }
+			set { innerBandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string InnerBandBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_2); }
-			set { brush_2 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(innerBandBrush); }
+			set { innerBandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through CentralBandBrushSerializable on brush_3.
+		/// Excluded from XML. It is persisted through CentralBandBrushSerializable on centralBandBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dev.bands 2.0", Description = "Sets the color for the central second deviation bands", GroupName = "Plot Colors", Order = 3)]
 		public Brush CentralBandBrush
 		{
-			get { return brush_3; }
-			set { brush_3 = value; }
+			get { return centralBandBrush; }
+			set { centralBandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string CentralBandBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_3); }
-			set { brush_3 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(centralBandBrush); }
+			set { centralBandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through OuterBandBrushSerializable on brush_4.
+		/// Excluded from XML. It is persisted through OuterBandBrushSerializable on outerBandBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dev.bands 3.0", Description = "Sets the color for the outer third deviation bands", GroupName = "Plot Colors", Order = 4)]
 		public Brush OuterBandBrush
 		{
-			get { return brush_4; }
-			set { brush_4 = value; }
+			get { return outerBandBrush; }
+			set { outerBandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string OuterBandBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_4); }
-			set { brush_4 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(outerBandBrush); }
+			set { outerBandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through InnerMidbandBrushSerializable on brush_5.
+		/// Excluded from XML. It is persisted through InnerMidbandBrushSerializable on innerMidbandBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Midbands 0.5", Description = "Sets the color for the inner midbands", GroupName = "Plot Colors", Order = 5)]
 		public Brush InnerMidbandBrush
 		{
-			get { return brush_5; }
-			set { brush_5 = value; }
+			get { return innerMidbandBrush; }
+			set { innerMidbandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string InnerMidbandBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_5); }
-			set { brush_5 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(innerMidbandBrush); }
+			set { innerMidbandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
@@ -417,129 +417,129 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through OuterMidbandBrushSerializable on brush_6.
+		/// Excluded from XML. It is persisted through OuterMidbandBrushSerializable on outerMidbandBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Midbands 2.5", Description = "Sets the color for the outer midbands", GroupName = "Plot Colors", Order = 7)]
 		public Brush OuterMidbandBrush
 		{
-			get { return brush_6; }
-			set { brush_6 = value; }
+			get { return outerMidbandBrush; }
+			set { outerMidbandBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string OuterMidbandBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_6); }
-			set { brush_6 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(outerMidbandBrush); }
+			set { outerMidbandBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through PriorDayVWAPBrushSerializable on brush_7.
+		/// Excluded from XML. It is persisted through PriorDayVWAPBrushSerializable on priorDayVWAPBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Prior day VWAP", Description = "Sets the color for the prior day VWAP", GroupName = "Plot Colors", Order = 8)]
 		public Brush PriorDayVWAPBrush
 		{
-			get { return brush_7; }
-			set { brush_7 = value; }
+			get { return priorDayVWAPBrush; }
+			set { priorDayVWAPBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string PriorDayVWAPBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_7); }
-			set { brush_7 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(priorDayVWAPBrush); }
+			set { priorDayVWAPBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through PriorDayDev1BrushSerializable on brush_8.
+		/// Excluded from XML. It is persisted through PriorDayDev1BrushSerializable on priorDayDev1Brush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Prior day VAH & VAL", Description = "Sets the color for the prior day value area high and value area low", GroupName = "Plot Colors", Order = 9)]
 		public Brush PriorDayDev1Brush
 		{
-			get { return brush_8; }
-			set { brush_8 = value; }
+			get { return priorDayDev1Brush; }
+			set { priorDayDev1Brush = value; }
 		}
 
 		[Browsable(false)]
 		public string PriorDayDev1BrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_8); }
-			set { brush_8 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(priorDayDev1Brush); }
+			set { priorDayDev1Brush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through PriorDayDev2BrushSerializable on brush_9.
+		/// Excluded from XML. It is persisted through PriorDayDev2BrushSerializable on priorDayDev2Brush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Prior dev.bands 2.0", Description = "Sets the color for the prior day second deviation bands", GroupName = "Plot Colors", Order = 10)]
 		public Brush PriorDayDev2Brush
 		{
-			get { return brush_9; }
-			set { brush_9 = value; }
+			get { return priorDayDev2Brush; }
+			set { priorDayDev2Brush = value; }
 		}
 
 		[Browsable(false)]
 		public string PriorDayDev2BrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_9); }
-			set { brush_9 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(priorDayDev2Brush); }
+			set { priorDayDev2Brush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through PriorDayDev3BrushSerializable on brush_10.
+		/// Excluded from XML. It is persisted through PriorDayDev3BrushSerializable on priorDayDev3Brush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Prior dev.bands 3.0", Description = "Sets the color for the prior day third deviation bands", GroupName = "Plot Colors", Order = 11)]
 		public Brush PriorDayDev3Brush
 		{
-			get { return brush_10; }
-			set { brush_10 = value; }
+			get { return priorDayDev3Brush; }
+			set { priorDayDev3Brush = value; }
 		}
 
 		[Browsable(false)]
 		public string PriorDayDev3BrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_10); }
-			set { brush_10 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(priorDayDev3Brush); }
+			set { priorDayDev3Brush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through Prior2VWAPBrushSerializable on brush_11.
+		/// Excluded from XML. It is persisted through Prior2VWAPBrushSerializable on prior2VWAPBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "2nd prior VWAP", Description = "Sets the color for the second selected prior VWAP", GroupName = "Plot Colors", Order = 12)]
 		public Brush Prior2VWAPBrush
 		{
-			get { return brush_11; }
-			set { brush_11 = value; }
+			get { return prior2VWAPBrush; }
+			set { prior2VWAPBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string Prior2VWAPBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_11); }
-			set { brush_11 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(prior2VWAPBrush); }
+			set { prior2VWAPBrush = Serialize.StringToBrush(value); }
 		}
 
 		/// <summary>
-		/// Excluded from XML. It is persisted through Prior3VWAPBrushSerializable on brush_12.
+		/// Excluded from XML. It is persisted through Prior3VWAPBrushSerializable on prior3VWAPBrush.
 		/// </summary>
 		[XmlIgnore]
 		[Display(ResourceType = typeof(Custom.Resource), Name = "3rd prior VWAP", Description = "Sets the color for the third selected prior VWAP", GroupName = "Plot Colors", Order = 13)]
 		public Brush Prior3VWAPBrush
 		{
-			get { return brush_12; }
-			set { brush_12 = value; }
+			get { return prior3VWAPBrush; }
+			set { prior3VWAPBrush = value; }
 		}
 
 		[Browsable(false)]
 		public string Prior3VWAPBrushSerializable
 		{
-			get { return Serialize.BrushToString(brush_12); }
-			set { brush_12 = Serialize.StringToBrush(value); }
+			get { return Serialize.BrushToString(prior3VWAPBrush); }
+			set { prior3VWAPBrush = Serialize.StringToBrush(value); }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Dash style VWAP", Description = "Sets the dash style for the VWAP plot", GroupName = "Plot Parameters", Order = 0)]

@@ -163,8 +163,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 try
                 {
-                    brush_26 = brush_0.ToDxBrush(RenderTarget);
-                    brush_27 = brush_1.ToDxBrush(RenderTarget);
+                    brush_26 = upBrush.ToDxBrush(RenderTarget);
+                    brush_27 = downBrush.ToDxBrush(RenderTarget);
                     brush_28 = brushAreaDEV1Fill.ToDxBrush(RenderTarget);
                     brush_29 = brushAreaDEV2Fill.ToDxBrush(RenderTarget);
                     brush_30 = brushAreaDEV3Fill.ToDxBrush(RenderTarget);

@@ -286,18 +286,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (drawOnce[0] && CurrentBars[0] == prevTimestampPrimary)
                 {
                     SessionVWAP[0] = double_31;
-                    if (bool_0 && bool_25)
+                    if (showVWAP && bool_25)
                     {
                         // A flat VWAP keeps the previous direction and colour.
                         if (SessionVWAP[0] > SessionVWAP[1])
                         {
                             Trend[0] = 1.0;
-                            PlotBrushes[0][0] = brush_0;
+                            PlotBrushes[0][0] = upBrush;
                         }
                         else if (SessionVWAP[0] < SessionVWAP[1])
                         {
                             Trend[0] = -1.0;
-                            PlotBrushes[0][0] = brush_1;
+                            PlotBrushes[0][0] = downBrush;
                         }
                         else
                         {
@@ -327,7 +327,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     // Hidden plots keep their values in the series and are painted transparent.
                     for (int i = 1; i <= 12; i++)
                     {
-                        if ((i <= 6 ? !bool_1 : !bool_2) || !bool_25)
+                        if ((i <= 6 ? !showDevBands : !showMidbands) || !bool_25)
                             PlotBrushes[i][0] = Brushes.Transparent;
                     }
                 }
@@ -348,11 +348,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     PriorDayUpperDev2[0] = bool_24 ? double_49 : PriorDayUpperDev2[1];
                     PriorDayLowerDev2[0] = bool_24 ? double_50 : PriorDayLowerDev2[1];
                     PriorDayLowerDev3[0] = bool_24 ? double_51 : PriorDayLowerDev3[1];
-                    if (!bool_3)
+                    if (!showPriorDayVWAP)
                         PlotBrushes[13][0] = Brushes.Transparent;
                     for (int i = 14; i <= 19; i++)
                     {
-                        if (i <= 15 ? !bool_4 && !bool_5 : !bool_5)
+                        if (i <= 15 ? !showPriorValueArea && !showPriorDevBands : !showPriorDevBands)
                             PlotBrushes[i][0] = Brushes.Transparent;
                     }
                 }
@@ -364,7 +364,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (drawn[0] && CurrentBars[0] == prevTimestampPrimary)
                 {
                     Prior2VWAP[0] = !bool_24 ? Prior2VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? double_54 : double_55;
-                    if (!bool_6)
+                    if (!showPrior2VWAP)
                         PlotBrushes[20][0] = Brushes.Transparent;
                 }
                 else if (!drawn[0])
@@ -372,7 +372,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (sessionBreak[0] && CurrentBars[0] == prevTimestampPrimary)
                 {
                     Prior3VWAP[0] = !bool_24 ? Prior3VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? double_58 : double_59;
-                    if (!bool_7)
+                    if (!showPrior3VWAP)
                         PlotBrushes[21][0] = Brushes.Transparent;
                 }
                 else if (!sessionBreak[0])
@@ -387,8 +387,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 result = Closes[0][1];
                 if (done[0])
                 {
-                    if (bool_0) bool_44 = Touches(result, double_31);
-                    if (bool_1)
+                    if (showVWAP) bool_44 = Touches(result, double_31);
+                    if (showDevBands)
                     {
                         bool_45 = Touches(result, double_34);
                         bool_46 = Touches(result, double_35);
@@ -397,7 +397,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         bool_49 = Touches(result, double_37);
                         bool_50 = Touches(result, double_38);
                     }
-                    if (bool_2)
+                    if (showMidbands)
                     {
                         bool_51 = Touches(result, double_39);
                         bool_52 = Touches(result, double_40);
@@ -409,13 +409,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (erase[0])
                 {
-                    if (bool_3) bool_57 = Touches(result, double_45);
-                    if (bool_4 || bool_5)
+                    if (showPriorDayVWAP) bool_57 = Touches(result, double_45);
+                    if (showPriorValueArea || showPriorDevBands)
                     {
                         bool_58 = Touches(result, double_46);
                         touchedPriorDayVAL = Touches(result, double_47);
                     }
-                    if (bool_5)
+                    if (showPriorDevBands)
                     {
                         touchedPriorDayUD3 = Touches(result, double_48);
                         bool_59 = Touches(result, double_49);
@@ -423,8 +423,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         bool_61 = Touches(result, double_51);
                     }
                 }
-                if (bool_6 && drawn[0]) bool_62 = Touches(result, Prior2VWAP[0]);
-                if (bool_7 && sessionBreak[0]) bool_63 = Touches(result, Prior3VWAP[0]);
+                if (showPrior2VWAP && drawn[0]) bool_62 = Touches(result, Prior2VWAP[0]);
+                if (showPrior3VWAP && sessionBreak[0]) bool_63 = Touches(result, Prior3VWAP[0]);
             }
             // Alerts are raised only for real-time updates of the newest chart bar while the feed
             // is live and in session: with the log (and its sound), or as a sound alone.
@@ -432,37 +432,37 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 return;
             if (done[0])
             {
-                TouchAlert(bool_0 && bool_64, bool_44, double_31, 0, "CurrentDayVWAP", "Daily VWAP", userSoundAlert_Vol01);
-                TouchAlert(bool_1 && bool_65, bool_45, double_34, 1, "UpperDev3D", "Daily Upper Band 3.0", userSoundAlert_Vol02);
-                TouchAlert(bool_1 && bool_65, bool_46, double_35, 2, "UpperDev2D", "Daily Upper Band 2.0", userSoundAlert_Vol05);
-                TouchAlert(bool_1 && bool_65, bool_47, double_36, 3, "UpperDev1D", "Daily Upper Band 1.0", userSoundAlert_deltaS);
-                TouchAlert(bool_1 && bool_65, bool_48, lowerBand1Level, 4, "LowerDev1D", "Daily Lower Band 1.0", userSoundAlert_deltaS1);
-                TouchAlert(bool_1 && bool_65, bool_49, double_37, 5, "LowerDev2D", "Daily Lower Band 2.0", userSoundAlert_deltaS2);
-                TouchAlert(bool_1 && bool_65, bool_50, double_38, 6, "LowerDev3D", "Daily Lower Band 3.0", userSoundAlert_deltaS3);
-                TouchAlert(bool_2 && bool_66, bool_51, double_39, 7, "UpperDev25D", "Daily Upper Band 2.5", userSoundAlert_deltaS4);
-                TouchAlert(bool_2 && bool_66, bool_52, double_40, 8, "UpperDev15D", "Daily Upper Band 1.5", userSoundAlert_deltaS5);
-                TouchAlert(bool_2 && bool_66, bool_53, double_41, 9, "UpperDev05D", "Daily Upper Band 0.5", userSoundAlert_deltaS6);
-                TouchAlert(bool_2 && bool_66, bool_54, double_42, 10, "LowerDev05D", "Daily Lower Band 0.5", userSoundAlert_deltaS7);
-                TouchAlert(bool_2 && bool_66, bool_55, double_43, 11, "LowerDev15D", "Daily Lower Band 1.5", userSoundAlert_deltaS8);
-                TouchAlert(bool_2 && bool_66, bool_56, double_44, 12, "LowerDev25D", "Daily Lower Band 2.5", userSoundAlert_deltaS9);
+                TouchAlert(showVWAP && selectVWAPAlerts, bool_44, double_31, 0, "CurrentDayVWAP", "Daily VWAP", userSoundAlert_Vol01);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_45, double_34, 1, "UpperDev3D", "Daily Upper Band 3.0", userSoundAlert_Vol02);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_46, double_35, 2, "UpperDev2D", "Daily Upper Band 2.0", userSoundAlert_Vol05);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_47, double_36, 3, "UpperDev1D", "Daily Upper Band 1.0", userSoundAlert_deltaS);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_48, lowerBand1Level, 4, "LowerDev1D", "Daily Lower Band 1.0", userSoundAlert_deltaS1);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_49, double_37, 5, "LowerDev2D", "Daily Lower Band 2.0", userSoundAlert_deltaS2);
+                TouchAlert(showDevBands && selectDevBandAlerts, bool_50, double_38, 6, "LowerDev3D", "Daily Lower Band 3.0", userSoundAlert_deltaS3);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_51, double_39, 7, "UpperDev25D", "Daily Upper Band 2.5", userSoundAlert_deltaS4);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_52, double_40, 8, "UpperDev15D", "Daily Upper Band 1.5", userSoundAlert_deltaS5);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_53, double_41, 9, "UpperDev05D", "Daily Upper Band 0.5", userSoundAlert_deltaS6);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_54, double_42, 10, "LowerDev05D", "Daily Lower Band 0.5", userSoundAlert_deltaS7);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_55, double_43, 11, "LowerDev15D", "Daily Lower Band 1.5", userSoundAlert_deltaS8);
+                TouchAlert(showMidbands && selectMidBandAlerts, bool_56, double_44, 12, "LowerDev25D", "Daily Lower Band 2.5", userSoundAlert_deltaS9);
             }
             if (erase[0])
             {
-                TouchAlert(bool_3 && bool_67, bool_57, double_45, 13, "PriorDayVWAP", "Prior Day VWAP", userSoundAlert_deltaS10);
-                TouchAlert((bool_4 && bool_68) || (bool_5 && bool_69), bool_58, double_46, 14, "PriorDayVAH", "Prior Day VAH", userSoundAlert_deltaS11);
-                TouchAlert((bool_4 && bool_68) || (bool_5 && bool_69), touchedPriorDayVAL, double_47, 15, "PriorDayVAL", "Prior Day VAL", userSoundAlert_deltaS12);
-                TouchAlert(bool_5 && bool_69, touchedPriorDayUD3, double_48, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", userSoundAlert_deltaS13);
-                TouchAlert(bool_5 && bool_69, bool_59, double_49, 17, "PriorDayUD2", "Prior Day Upper Band 2.0", userSoundAlert_deltaS14);
-                TouchAlert(bool_5 && bool_69, bool_60, double_50, 18, "PriorDayLD2", "Prior Day Lower Band 2.0", userSoundAlert_deltaS15);
-                TouchAlert(bool_5 && bool_69, bool_61, double_51, 19, "PriorDayLD3", "Prior Day Lower Band 3.0", userSoundAlert_deltaS16);
+                TouchAlert(showPriorDayVWAP && selectPriorDayVWAPAlerts, bool_57, double_45, 13, "PriorDayVWAP", "Prior Day VWAP", userSoundAlert_deltaS10);
+                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), bool_58, double_46, 14, "PriorDayVAH", "Prior Day VAH", userSoundAlert_deltaS11);
+                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), touchedPriorDayVAL, double_47, 15, "PriorDayVAL", "Prior Day VAL", userSoundAlert_deltaS12);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayUD3, double_48, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", userSoundAlert_deltaS13);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_59, double_49, 17, "PriorDayUD2", "Prior Day Upper Band 2.0", userSoundAlert_deltaS14);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_60, double_50, 18, "PriorDayLD2", "Prior Day Lower Band 2.0", userSoundAlert_deltaS15);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_61, double_51, 19, "PriorDayLD3", "Prior Day Lower Band 3.0", userSoundAlert_deltaS16);
             }
-            TouchAlert(bool_6 && drawn[0] && bool_70, bool_62, Prior2VWAP[0], 20, "Prior2DayVWAP", "VWAP " + int_1 + " days ago", userSoundAlert_deltaS17);
-            TouchAlert(bool_7 && sessionBreak[0] && bool_71, bool_63, Prior3VWAP[0], 21, "Prior3DayVWAP", "VWAP " + int_2 + " days ago", userSoundAlert_deltaS18);
+            TouchAlert(showPrior2VWAP && drawn[0] && selectPrior2VWAPAlerts, bool_62, Prior2VWAP[0], 20, "Prior2DayVWAP", "VWAP " + rangePeriod2 + " days ago", userSoundAlert_deltaS17);
+            TouchAlert(showPrior3VWAP && sessionBreak[0] && selectPrior3VWAPAlerts, bool_63, Prior3VWAP[0], 21, "Prior3DayVWAP", "VWAP " + rangePeriod3 + " days ago", userSoundAlert_deltaS18);
         }
 
         /// <summary>
         /// Shifts the day history one slot older and fixes the ended day's levels: its VWAP, its
-        /// first bands as VAH and VAL, its second and third bands, and the VWAPs int_1 and int_2
+        /// first bands as VAH and VAL, its second and third bands, and the VWAPs rangePeriod2 and rangePeriod3
         /// days back (or their volume-weighted means for MultiDayVWAP).
         /// </summary>
         private void RollPriorDays()
@@ -481,19 +481,19 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             double_49 = double_35;
             double_50 = double_37;
             double_51 = double_38;
-            double_54 = List2[int_1];
-            double_58 = List2[int_2];
+            double_54 = List2[rangePeriod2];
+            double_58 = List2[rangePeriod3];
             // Volumes 100 and 300 with VWAPs 10 and 20 give (1000 + 6000) / 400 = 17.5.
             double_52 = 0.0;
             double_53 = 0.0;
-            for (int i = 1; i <= int_1; i++)
+            for (int i = 1; i <= rangePeriod2; i++)
             {
                 double_52 += List1[i];
                 double_53 += List1[i] * List2[i];
             }
             double_56 = 0.0;
             double_57 = 0.0;
-            for (int i = 1; i <= int_2; i++)
+            for (int i = 1; i <= rangePeriod3; i++)
             {
                 double_56 += List1[i];
                 double_57 += List1[i] * List2[i];

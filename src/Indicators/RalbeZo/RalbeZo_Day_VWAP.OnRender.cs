@@ -56,13 +56,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                 // Level-pair areas: the range between the 2nd and 3rd prior VWAP and the prior
                 // value area, as rectangles across the day.
-                if (bool_6 && bool_7 && opacityDEVRES10 > 0 && Values[20].IsValidDataPointAt(regionEndBarIndex) && Values[21].IsValidDataPointAt(regionEndBarIndex))
+                if (showPrior2VWAP && showPrior3VWAP && opacityDEVRES10 > 0 && Values[20].IsValidDataPointAt(regionEndBarIndex) && Values[21].IsValidDataPointAt(regionEndBarIndex))
                     FillLevels(regionBarStartX, regionBarEndX, Values[20].GetValueAt(regionEndBarIndex), Values[21].GetValueAt(regionEndBarIndex), chartScale, brush_32);
-                if (bool_4 && opacityDEVRES > 0 && Values[14].IsValidDataPointAt(regionEndBarIndex) && Values[15].IsValidDataPointAt(regionEndBarIndex))
+                if (showPriorValueArea && opacityDEVRES > 0 && Values[14].IsValidDataPointAt(regionEndBarIndex) && Values[15].IsValidDataPointAt(regionEndBarIndex))
                     FillLevels(regionBarStartX, regionBarEndX, Values[14].GetValueAt(regionEndBarIndex), Values[15].GetValueAt(regionEndBarIndex), chartScale, brush_31);
 
                 // Band areas: the inner band, then the rings between bands 1 and 2 and 2 and 3.
-                if (bool_1)
+                if (showDevBands)
                 {
                     RenderTarget.AntialiasMode = AntialiasMode.PerPrimitive;
                     if (opacityDEV1 > 0)
@@ -88,9 +88,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         continue;
                     float y = chartScale.GetYByValue(Values[i].GetValueAt(regionEndBarIndex));
                     RenderTarget.DrawLine(new Vector2(regionBarStartX, y), new Vector2(regionBarEndX, y), plotBrushesDX[i], Plots[i].Width, Plots[i].StrokeStyle);
-                    if (bool_8 && (isFirstRegion || bool_9))
+                    if (showLabels && (isFirstRegion || showPriorLabels))
                     {
-                        string label = i == 20 ? int_1 + "D-VWAP" : i == 21 ? int_2 + "D-VWAP" : Plots[i].Name;
+                        string label = i == 20 ? rangePeriod2 + "D-VWAP" : i == 21 ? rangePeriod3 + "D-VWAP" : Plots[i].Name;
                         using (SharpDX.DirectWrite.TextLayout labelLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, label, textFormat, 200f, textFormat.FontSize))
                             RenderTarget.DrawTextLayout(new Vector2(regionBarEndX + (isFirstRegion ? labelShift : 5f), y - labelLayout.Metrics.Height / 2), labelLayout, plotBrushesDX[i], DrawTextOptions.NoSnap);
                     }
@@ -106,7 +106,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             continue;
                         Brush segmentBrush = plotBrushesDX[n];
                         if (n == 0)
-                            segmentBrush = PlotBrushes[0].GetValueAt(i) == brush_1 ? brush_27 : brush_26;
+                            segmentBrush = PlotBrushes[0].GetValueAt(i) == downBrush ? brush_27 : brush_26;
                         RenderTarget.DrawLine(new Vector2(chartControl.GetXByBarIndex(ChartBars, i - 1 + plotDisplacement), chartScale.GetYByValue(Values[n].GetValueAt(i - 1))),
                             new Vector2(chartControl.GetXByBarIndex(ChartBars, i + plotDisplacement), chartScale.GetYByValue(Values[n].GetValueAt(i))), segmentBrush, Plots[n].Width, Plots[n].StrokeStyle);
                     }

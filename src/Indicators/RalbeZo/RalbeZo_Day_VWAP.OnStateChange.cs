@@ -388,31 +388,31 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				plotDisplacement = Displacement;
 				// Each plot gets its own clone, so a plot never holds the property brush instance
 				// itself.
-				Plots[1].Brush 			= brush_4.Clone();
-				Plots[2].Brush 			= brush_3.Clone();
-				Plots[3].Brush 			= brush_2.Clone();
+				Plots[1].Brush 			= outerBandBrush.Clone();
+				Plots[2].Brush 			= centralBandBrush.Clone();
+				Plots[3].Brush 			= innerBandBrush.Clone();
 				
-				Plots[4].Brush 			= brush_2.Clone();
-				Plots[5].Brush 			= brush_3.Clone();
-				Plots[6].Brush 			= brush_4.Clone();
+				Plots[4].Brush 			= innerBandBrush.Clone();
+				Plots[5].Brush 			= centralBandBrush.Clone();
+				Plots[6].Brush 			= outerBandBrush.Clone();
 				
-				Plots[7].Brush 			= brush_6.Clone();
+				Plots[7].Brush 			= outerMidbandBrush.Clone();
 				Plots[8].Brush 			= centralMidbandBrush.Clone();
-				Plots[9].Brush 			= brush_5.Clone();
-				Plots[10].Brush 			= brush_5.Clone();
+				Plots[9].Brush 			= innerMidbandBrush.Clone();
+				Plots[10].Brush 			= innerMidbandBrush.Clone();
 				Plots[11].Brush 			= centralMidbandBrush.Clone();
-				Plots[12].Brush 			= brush_6.Clone();
+				Plots[12].Brush 			= outerMidbandBrush.Clone();
 				
-				Plots[13].Brush 			= brush_7.Clone();
-				Plots[14].Brush 			= brush_8.Clone();
-				Plots[15].Brush 			= brush_8.Clone();
-				Plots[16].Brush 			= brush_10.Clone();
-				Plots[17].Brush 			= brush_9.Clone();
-				Plots[18].Brush 			= brush_9.Clone();
-				Plots[19].Brush 			= brush_10.Clone();
+				Plots[13].Brush 			= priorDayVWAPBrush.Clone();
+				Plots[14].Brush 			= priorDayDev1Brush.Clone();
+				Plots[15].Brush 			= priorDayDev1Brush.Clone();
+				Plots[16].Brush 			= priorDayDev3Brush.Clone();
+				Plots[17].Brush 			= priorDayDev2Brush.Clone();
+				Plots[18].Brush 			= priorDayDev2Brush.Clone();
+				Plots[19].Brush 			= priorDayDev3Brush.Clone();
 	
-				Plots[20].Brush 			= brush_11.Clone();
-				Plots[21].Brush 			= brush_12.Clone();
+				Plots[20].Brush 			= prior2VWAPBrush.Clone();
+				Plots[21].Brush 			= prior3VWAPBrush.Clone();
 				
 				Plots[0].Width 		 		= int_13;
 				Plots[0].PlotStyle			= plotStyleVWAP;
@@ -535,8 +535,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				}
 
 				//freeze the brushes
-				brush_0.Freeze();
-				brush_1.Freeze();
+				upBrush.Freeze();
+				downBrush.Freeze();
 				
 				// The cast to double avoids integer division. For example, opacity 40 gives 0.4,
 				// whereas 40/100 in int would give 0.
@@ -668,27 +668,27 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// none of the four cases, the find_ fields keep whatever they held before.
 				if (band == ltBandTypeVWAPD.Standard_Deviation)
 				{
-					multiplier1 	= double_0;
-					multiplier2 	= double_1;
-					multiplier3 	= double_2;
+					multiplier1 	= multiplierSD1;
+					multiplier2 	= multiplierSD2;
+					multiplier3 	= multiplierSD3;
 				}
 				else if (band == ltBandTypeVWAPD.Res_Standard_Deviation)
 				{
-					multiplier1 	= double_3;
-					multiplier2	 = double_4;
-					multiplier3	 = double_5;
+					multiplier1 	= multiplierRSD1;
+					multiplier2	 = multiplierRSD2;
+					multiplier3	 = multiplierRSD3;
 				}				
 				else if (band == ltBandTypeVWAPD.Res_Mean_Abs_Deviation)
 				{
-					multiplier1 	= double_6;
-					multiplier2	 = double_7;
-					multiplier3	 = double_8;
+					multiplier1 	= multiplierRMAD1;
+					multiplier2	 = multiplierRMAD2;
+					multiplier3	 = multiplierRMAD3;
 				}
 				else if (band == ltBandTypeVWAPD.Quarter_Range)
 				{
-					multiplier1 	= double_9;
-					multiplier2	 = double_10;
-					multiplier3 	= double_11;
+					multiplier1 	= multiplierQR1;
+					multiplier2	 = multiplierQR2;
+					multiplier3 	= multiplierQR3;
 				}
 				
 				MasterInstrument instType 	= base.Instrument.MasterInstrument;
@@ -978,7 +978,7 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				
 				// The lists get maxBars + 1 zeros so that index maxBars is valid. For example,
 				// lookbacks of 5 and 8 give 9 entries, indexed 0 to 8.
-				maxBars 		= Math.Max(int_1, int_2);
+				maxBars 		= Math.Max(rangePeriod2, rangePeriod3);
 				for (int i = 0; i <= maxBars; i++)
 				{
 					List1.Add(0);
@@ -988,8 +988,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				useBarsAgoVolThrusters = false;
 				atrCalcBarsAgo = 0;
 				atrCalcBarsAgoUpdate = 1;
-				myVolThrustersBarsAgo1 = int_1;
-				myVolThrustersBarsAgo2 = int_2;
+				myVolThrustersBarsAgo1 = rangePeriod2;
+				myVolThrustersBarsAgo2 = rangePeriod3;
 				
 				// This converts a tick count into a price distance. For example, 4 ticks × 0.25
 				// tick size gives 1.0.
@@ -1007,8 +1007,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				}
 				
 				// Each displayed alert needs both the band-alert master switch and its own switch.
-				showSoundAlertHBandBrkDsp = showSoundAlert_hBand && showSoundAlertBreakout_hBand;
-				showSoundAlertHBandMTDsp = showSoundAlert_hBand && showSoundAlertMidTouch_hBand;
+				showSoundAlertHBandBrkDsp = activateAlerts && visualAlerts;
+				showSoundAlertHBandMTDsp = activateAlerts && soundAlerts;
 				
 				// The seconds argument may exceed 59 and is normalized. For example, 90 gives
 				// 00:01:30. A negative value gives a negative span.

@@ -16,56 +16,56 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         #region Private variables
         // Backings of the properties in DisplayProperties and Helpers and of the settings below; the starting values
         // are those of the twin LT_Current_Month_VWAP.PlotsAndOptions, since SetDefaults assigns none.
-        private double double_0                         = 1.0;          // SD multiplier 1
-        private double double_1                         = 2.0;
-        private double double_2                         = 3.0;
-        private double double_3                         = 1.25;         // RSD multiplier 1
-        private double double_4                         = 2.50;
-        private double double_5                         = 3.75;
-        private double double_6                         = 1.25;         // RMAD multiplier 1
-        private double double_7                         = 2.50;
-        private double double_8                         = 3.75;
-        private double double_9                         = 1.0;          // QR multiplier 1
-        private double double_10                        = 2.0;
-        private double double_11                        = 3.0;
+        private double multiplierSD1                         = 1.0;          // SD multiplier 1
+        private double multiplierSD2                         = 2.0;
+        private double multiplierSD3                         = 3.0;
+        private double multiplierRSD1                         = 1.25;         // RSD multiplier 1
+        private double multiplierRSD2                         = 2.50;
+        private double multiplierRSD3                         = 3.75;
+        private double multiplierRMAD1                         = 1.25;         // RMAD multiplier 1
+        private double multiplierRMAD2                         = 2.50;
+        private double multiplierRMAD3                         = 3.75;
+        private double multiplierQR1                         = 1.0;          // QR multiplier 1
+        private double multiplierQR2                        = 2.0;
+        private double multiplierQR3                        = 3.0;
         /// <summary>
         /// The multipliers of the chosen band type, copied in State.Historical: band 1, 2 and 3.
         /// </summary>
         private double multiplier1;
         private double multiplier2;
         private double multiplier3;
-        private int int_1                               = 2;            // RangePeriod2
-        private int int_2                               = 3;            // RangePeriod3
+        private int rangePeriod2                               = 2;            // RangePeriod2
+        private int rangePeriod3                               = 3;            // RangePeriod3
         private int barsSizeTick                        = 100;          // BarPeriod
-        private bool bool_0                             = true;         // ShowVWAP
-        private bool bool_1                             = true;         // ShowDevBands
-        private bool bool_2                             = true;         // ShowMidbands
-        private bool bool_3                             = true;         // ShowPriorDayVWAP
-        private bool bool_4                             = true;         // ShowPriorValueArea
-        private bool bool_6                             = true;         // ShowPrior2VWAP
-        private bool bool_7                             = true;         // ShowPrior3VWAP
-        private bool bool_8                             = true;         // ShowLabels
-        private bool bool_64                            = true;         // SelectVWAPAlerts
-        private bool bool_65                            = true;         // SelectDevBandAlerts
-        private bool bool_67                            = true;         // SelectPriorDayVWAPAlerts
-        private bool bool_68                            = true;         // SelectPriorValueAreaAlerts
-        private bool bool_70                            = true;         // SelectPrior2VWAPAlerts
-        private bool bool_71                            = true;         // SelectPrior3VWAPAlerts
+        private bool showVWAP                             = true;         // ShowVWAP
+        private bool showDevBands                             = true;         // ShowDevBands
+        private bool showMidbands                             = true;         // ShowMidbands
+        private bool showPriorDayVWAP                             = true;         // ShowPriorDayVWAP
+        private bool showPriorValueArea                             = true;         // ShowPriorValueArea
+        private bool showPrior2VWAP                             = true;         // ShowPrior2VWAP
+        private bool showPrior3VWAP                             = true;         // ShowPrior3VWAP
+        private bool showLabels                             = true;         // ShowLabels
+        private bool selectVWAPAlerts                            = true;         // SelectVWAPAlerts
+        private bool selectDevBandAlerts                            = true;         // SelectDevBandAlerts
+        private bool selectPriorDayVWAPAlerts                            = true;         // SelectPriorDayVWAPAlerts
+        private bool selectPriorValueAreaAlerts                            = true;         // SelectPriorValueAreaAlerts
+        private bool selectPrior2VWAPAlerts                            = true;         // SelectPrior2VWAPAlerts
+        private bool selectPrior3VWAPAlerts                            = true;         // SelectPrior3VWAPAlerts
 
-        private Brush brush_0                           = Brushes.Blue;             // UpBrush
-        private Brush brush_1                           = Brushes.Red;              // DownBrush
-        private Brush brush_2                           = Brushes.Maroon;           // InnerBandBrush
-        private Brush brush_3                           = Brushes.Maroon;           // CentralBandBrush
-        private Brush brush_4                           = Brushes.Maroon;           // OuterBandBrush
-        private Brush brush_5                           = Brushes.DarkSlateGray;    // InnerMidbandBrush
+        private Brush upBrush                           = Brushes.Blue;             // UpBrush
+        private Brush downBrush                           = Brushes.Red;              // DownBrush
+        private Brush innerBandBrush                           = Brushes.Maroon;           // InnerBandBrush
+        private Brush centralBandBrush                           = Brushes.Maroon;           // CentralBandBrush
+        private Brush outerBandBrush                           = Brushes.Maroon;           // OuterBandBrush
+        private Brush innerMidbandBrush                           = Brushes.DarkSlateGray;    // InnerMidbandBrush
         private Brush centralMidbandBrush                        = Brushes.DarkSlateGray;    // CentralMidbandBrush
-        private Brush brush_6                           = Brushes.DarkSlateGray;    // OuterMidbandBrush
-        private Brush brush_7                           = Brushes.Red;              // PriorDayVWAPBrush
-        private Brush brush_8                           = Brushes.DarkRed;          // PriorDayDev1Brush
-        private Brush brush_9                           = Brushes.DarkSlateGray;    // PriorDayDev2Brush
-        private Brush brush_10                          = Brushes.DarkSlateBlue;    // PriorDayDev3Brush
-        private Brush brush_11                          = Brushes.Purple;           // Prior2VWAPBrush
-        private Brush brush_12                          = Brushes.Indigo;           // Prior3VWAPBrush
+        private Brush outerMidbandBrush                           = Brushes.DarkSlateGray;    // OuterMidbandBrush
+        private Brush priorDayVWAPBrush                           = Brushes.Red;              // PriorDayVWAPBrush
+        private Brush priorDayDev1Brush                           = Brushes.DarkRed;          // PriorDayDev1Brush
+        private Brush priorDayDev2Brush                           = Brushes.DarkSlateGray;    // PriorDayDev2Brush
+        private Brush priorDayDev3Brush                          = Brushes.DarkSlateBlue;    // PriorDayDev3Brush
+        private Brush prior2VWAPBrush                          = Brushes.Purple;           // Prior2VWAPBrush
+        private Brush prior3VWAPBrush                          = Brushes.Indigo;           // Prior3VWAPBrush
         private Brush brush_23                          = Brushes.Red;              // alert foreground
         private Brush brush_24                          = Brushes.Black;            // alert background
         private Brush brushAreaDEV1                     = Brushes.SandyBrown;       // inner band area
@@ -387,88 +387,88 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alerts", Description = "Shows alerts and alert settings", Order = 0, GroupName = "Alerts")]
         public bool ActivateAlerts
         {
-            get { return showSoundAlert_hBand; }
-            set { showSoundAlert_hBand = value; }
+            get { return activateAlerts; }
+            set { activateAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "VWAP", Description = "Activates alerts for current VWAP being touched from above or below", Order = 0, GroupName = "Alert Categories")]
         public bool SelectVWAPAlerts
         {
-            get { return bool_64; }
-            set { bool_64 = value; }
+            get { return selectVWAPAlerts; }
+            set { selectVWAPAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Deviation bands", Description = "Activates alerts for deviation bands being touched from above or below", Order = 1, GroupName = "Alert Categories")]
         public bool SelectDevBandAlerts
         {
-            get { return bool_65; }
-            set { bool_65 = value; }
+            get { return selectDevBandAlerts; }
+            set { selectDevBandAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Midbands", Description = "Activates alerts for midbands being touched from above or below", Order = 2, GroupName = "Alert Categories")]
         public bool SelectMidBandAlerts
         {
-            get { return bool_66; }
-            set { bool_66 = value; }
+            get { return selectMidBandAlerts; }
+            set { selectMidBandAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior day VWAP", Description = "Activates alerts for prior day VWAP being touched from above or below", Order = 3, GroupName = "Alert Categories")]
         public bool SelectPriorDayVWAPAlerts
         {
-            get { return bool_67; }
-            set { bool_67 = value; }
+            get { return selectPriorDayVWAPAlerts; }
+            set { selectPriorDayVWAPAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior value area", Description = "Activates alerts for prior day value area high or low being touched from above or below", Order = 4, GroupName = "Alert Categories")]
         public bool SelectPriorValueAreaAlerts
         {
-            get { return bool_68; }
-            set { bool_68 = value; }
+            get { return selectPriorValueAreaAlerts; }
+            set { selectPriorValueAreaAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior dev.bands", Description = "Activates alerts for prior day deviation bands being touched from above or below", Order = 5, GroupName = "Alert Categories")]
         public bool SelectPriorDevBandAlerts
         {
-            get { return bool_69; }
-            set { bool_69 = value; }
+            get { return selectPriorDevBandAlerts; }
+            set { selectPriorDevBandAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "2nd prior VWAP", Description = "Activates alerts for second prior day VWAP being touched from above or below", Order = 6, GroupName = "Alert Categories")]
         public bool SelectPrior2VWAPAlerts
         {
-            get { return bool_70; }
-            set { bool_70 = value; }
+            get { return selectPrior2VWAPAlerts; }
+            set { selectPrior2VWAPAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "3rd prior VWAP", Description = "Activates alerts for third prior day VWAP being touched from above or below", Order = 7, GroupName = "Alert Categories")]
         public bool SelectPrior3VWAPAlerts
         {
-            get { return bool_71; }
-            set { bool_71 = value; }
+            get { return selectPrior3VWAPAlerts; }
+            set { selectPrior3VWAPAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alert log", Description = "Activates visual alerts on the alert log", Order = 0, GroupName = "Alerts Log")]
         public bool VisualAlerts
         {
-            get { return showSoundAlertBreakout_hBand; }
-            set { showSoundAlertBreakout_hBand = value; }
+            get { return visualAlerts; }
+            set { visualAlerts = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate sounds", Description = "Activates sound alerts for real-time data", Order = 0, GroupName = "Sound Alerts")]
         public bool SoundAlerts
         {
-            get { return showSoundAlertMidTouch_hBand; }
-            set { showSoundAlertMidTouch_hBand = value; }
+            get { return soundAlerts; }
+            set { soundAlerts = value; }
         }
         #endregion
 
@@ -477,156 +477,156 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Show trading hours", Description = "Select to show preset trading hours for futures", Order = 0, GroupName = "Trading Instruments")]
         public bool ShowTradingHours
         {
-            get { return bool_11; }
-            set { bool_11 = value; }
+            get { return showTradingHours; }
+            set { showTradingHours = value; }
         }
 
         [Display(Name = "CME Equity Index Futures", GroupName = "Trading Instruments", Order = 1)]
         public TradingHoursClass TradingHoursObject0
         {
-            get { return tradingHoursClass_1; }
-            set { tradingHoursClass_1 = value; }
+            get { return tradingHoursObject0; }
+            set { tradingHoursObject0 = value; }
         }
 
         [Display(Name = "CME Interest Rate Futures", GroupName = "Trading Instruments", Order = 2)]
         public TradingHoursClass TradingHoursObject1
         {
-            get { return tradingHoursClass_2; }
-            set { tradingHoursClass_2 = value; }
+            get { return tradingHoursObject1; }
+            set { tradingHoursObject1 = value; }
         }
 
         [Display(Name = "CME FOREX Futures", GroupName = "Trading Instruments", Order = 3)]
         public TradingHoursClass TradingHoursObject2
         {
-            get { return tradingHoursClass_3; }
-            set { tradingHoursClass_3 = value; }
+            get { return tradingHoursObject2; }
+            set { tradingHoursObject2 = value; }
         }
 
         [Display(Name = "NYMEX Energy Futures", GroupName = "Trading Instruments", Order = 4)]
         public TradingHoursClass TradingHoursObject3
         {
-            get { return tradingHoursClass_4; }
-            set { tradingHoursClass_4 = value; }
+            get { return tradingHoursObject3; }
+            set { tradingHoursObject3 = value; }
         }
 
         [Display(Name = "NYMEX Gold Futures", GroupName = "Trading Instruments", Order = 5)]
         public TradingHoursClass TradingHoursObject4
         {
-            get { return tradingHoursClass_5; }
-            set { tradingHoursClass_5 = value; }
+            get { return tradingHoursObject4; }
+            set { tradingHoursObject4 = value; }
         }
 
         [Display(Name = "NYMEX Silver Futures", GroupName = "Trading Instruments", Order = 6)]
         public TradingHoursClass TradingHoursObject5
         {
-            get { return tradingHoursClass_6; }
-            set { tradingHoursClass_6 = value; }
+            get { return tradingHoursObject5; }
+            set { tradingHoursObject5 = value; }
         }
 
         [Display(Name = "NYMEX Copper Futures", GroupName = "Trading Instruments", Order = 7)]
         public TradingHoursClass TradingHoursObject6
         {
-            get { return tradingHoursClass_7; }
-            set { tradingHoursClass_7 = value; }
+            get { return tradingHoursObject6; }
+            set { tradingHoursObject6 = value; }
         }
 
         [Display(Name = "CBOT Agricultural Futures", GroupName = "Trading Instruments", Order = 8)]
         public TradingHoursClass TradingHoursObject7
         {
-            get { return tradingHoursClass_8; }
-            set { tradingHoursClass_8 = value; }
+            get { return tradingHoursObject7; }
+            set { tradingHoursObject7 = value; }
         }
 
         [Display(Name = "EUREX Equity Index Futures", GroupName = "Trading Instruments", Order = 9)]
         public TradingHoursClass TradingHoursObject8
         {
-            get { return tradingHoursClass_9; }
-            set { tradingHoursClass_9 = value; }
+            get { return tradingHoursObject8; }
+            set { tradingHoursObject8 = value; }
         }
 
         [Display(Name = "EUREX Interest Rate Futures", GroupName = "Trading Instruments", Order = 10)]
         public TradingHoursClass TradingHoursObject9
         {
-            get { return tradingHoursClass_10; }
-            set { tradingHoursClass_10 = value; }
+            get { return tradingHoursObject9; }
+            set { tradingHoursObject9 = value; }
         }
 
         [Display(Name = "ICE Russel 2000 Futures", GroupName = "Trading Instruments", Order = 11)]
         public TradingHoursClass TradingHoursObject10
         {
-            get { return tradingHoursClass_11; }
-            set { tradingHoursClass_11 = value; }
+            get { return tradingHoursObject10; }
+            set { tradingHoursObject10 = value; }
         }
 
         [Display(Name = "ICE Brent Crude Futures", GroupName = "Trading Instruments", Order = 12)]
         public TradingHoursClass TradingHoursObject11
         {
-            get { return tradingHoursClass_12; }
-            set { tradingHoursClass_12 = value; }
+            get { return tradingHoursObject11; }
+            set { tradingHoursObject11 = value; }
         }
 
         [Display(Name = "Custom Instruments 1", GroupName = "Trading Instruments", Order = 13)]
         public TradingHoursClass TradingHoursObject12
         {
-            get { return vePnrQtlsv; }
-            set { vePnrQtlsv = value; }
+            get { return tradingHoursObject12; }
+            set { tradingHoursObject12 = value; }
         }
 
         [Display(Name = "Custom Instruments 2", GroupName = "Trading Instruments", Order = 14)]
         public TradingHoursClass TradingHoursObject13
         {
-            get { return tradingHoursClass_13; }
-            set { tradingHoursClass_13 = value; }
+            get { return tradingHoursObject13; }
+            set { tradingHoursObject13 = value; }
         }
 
         [Display(Name = "Custom Instruments 3", GroupName = "Trading Instruments", Order = 15)]
         public TradingHoursClass TradingHoursObject14
         {
-            get { return tradingHoursClass_14; }
-            set { tradingHoursClass_14 = value; }
+            get { return tradingHoursObject14; }
+            set { tradingHoursObject14 = value; }
         }
 
         [Display(Name = "Custom Instruments 4", GroupName = "Trading Instruments", Order = 16)]
         public TradingHoursClass TradingHoursObject15
         {
-            get { return ioSnKotCmB; }
-            set { ioSnKotCmB = value; }
+            get { return tradingHoursObject15; }
+            set { tradingHoursObject15 = value; }
         }
 
         [Display(Name = "Custom Instruments 5", GroupName = "Trading Instruments", Order = 17)]
         public TradingHoursClass TradingHoursObject16
         {
-            get { return tradingHoursClass_15; }
-            set { tradingHoursClass_15 = value; }
+            get { return tradingHoursObject16; }
+            set { tradingHoursObject16 = value; }
         }
 
         [Display(Name = "Custom Instruments 6", GroupName = "Trading Instruments", Order = 18)]
         public TradingHoursClass TradingHoursObject17
         {
-            get { return tradingHoursClass_16; }
-            set { tradingHoursClass_16 = value; }
+            get { return tradingHoursObject17; }
+            set { tradingHoursObject17 = value; }
         }
 
         [Display(Name = "Custom Instruments 7", GroupName = "Trading Instruments", Order = 19)]
         public TradingHoursClass TradingHoursObject18
         {
-            get { return tradingHoursClass_17; }
-            set { tradingHoursClass_17 = value; }
+            get { return tradingHoursObject18; }
+            set { tradingHoursObject18 = value; }
         }
 
         [Display(Name = "Custom Instruments 8", GroupName = "Trading Instruments", Order = 20)]
         public TradingHoursClass TradingHoursObject19
         {
-            get { return tradingHoursClass_18; }
-            set { tradingHoursClass_18 = value; }
+            get { return tradingHoursObject19; }
+            set { tradingHoursObject19 = value; }
         }
 
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Show GLOBEX holidays", Description = "Select to show all holiday dates", Order = 21, GroupName = "Trading Instruments")]
         public bool ShowHolidayDates
         {
-            get { return bool_12; }
-            set { bool_12 = value; }
+            get { return showHolidayDates; }
+            set { showHolidayDates = value; }
         }
         #endregion
 

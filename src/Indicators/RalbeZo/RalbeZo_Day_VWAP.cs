@@ -89,14 +89,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private int prevTimestampCalc;
         private int int_11;
         private int int_12;
-        private bool bool_5;
-        private bool bool_9;
-        private bool bool_10;
-        private bool bool_11;
-        private bool bool_12;
-        private bool showSoundAlert_hBand;
-        private bool showSoundAlertMidTouch_hBand;
-        private bool showSoundAlertBreakout_hBand;
+        private bool showPriorDevBands;
+        private bool showPriorLabels;
+        private bool showParameters;
+        private bool showTradingHours;
+        private bool showHolidayDates;
+        private bool activateAlerts;
+        private bool soundAlerts;
+        private bool visualAlerts;
         private bool showSoundAlertHBandBrkDsp;
         private bool showSoundAlertHBandMTDsp;
         private bool barUpdateOnce;
@@ -247,9 +247,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private bool bool_63;
 
-        private bool bool_66;
+        private bool selectMidBandAlerts;
 
-        private bool bool_69;
+        private bool selectPriorDevBandAlerts;
 
         /// <summary>
         /// Each Series&lt;T&gt; keeps one value per bar and is read by bars-ago index. An index
@@ -307,45 +307,45 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// Reference fields such as these start as null. Each one has to be assigned before any
         /// member of it is used.
         /// </summary>
-        private TradingHoursClass tradingHoursClass_1;
+        private TradingHoursClass tradingHoursObject0;
 
-        private TradingHoursClass tradingHoursClass_2;
+        private TradingHoursClass tradingHoursObject1;
 
-        private TradingHoursClass tradingHoursClass_3;
+        private TradingHoursClass tradingHoursObject2;
 
-        private TradingHoursClass tradingHoursClass_4;
+        private TradingHoursClass tradingHoursObject3;
 
-        private TradingHoursClass tradingHoursClass_5;
+        private TradingHoursClass tradingHoursObject4;
 
-        private TradingHoursClass tradingHoursClass_6;
+        private TradingHoursClass tradingHoursObject5;
 
-        private TradingHoursClass tradingHoursClass_7;
+        private TradingHoursClass tradingHoursObject6;
 
-        private TradingHoursClass tradingHoursClass_8;
+        private TradingHoursClass tradingHoursObject7;
 
-        private TradingHoursClass tradingHoursClass_9;
+        private TradingHoursClass tradingHoursObject8;
 
-        private TradingHoursClass tradingHoursClass_10;
+        private TradingHoursClass tradingHoursObject9;
 
-        private TradingHoursClass tradingHoursClass_11;
+        private TradingHoursClass tradingHoursObject10;
 
-        private TradingHoursClass tradingHoursClass_12;
+        private TradingHoursClass tradingHoursObject11;
 
-        private TradingHoursClass vePnrQtlsv;
+        private TradingHoursClass tradingHoursObject12;
 
-        private TradingHoursClass tradingHoursClass_13;
+        private TradingHoursClass tradingHoursObject13;
 
-        private TradingHoursClass tradingHoursClass_14;
+        private TradingHoursClass tradingHoursObject14;
 
-        private TradingHoursClass ioSnKotCmB;
+        private TradingHoursClass tradingHoursObject15;
 
-        private TradingHoursClass tradingHoursClass_15;
+        private TradingHoursClass tradingHoursObject16;
 
-        private TradingHoursClass tradingHoursClass_16;
+        private TradingHoursClass tradingHoursObject17;
 
-        private TradingHoursClass tradingHoursClass_17;
+        private TradingHoursClass tradingHoursObject18;
 
-        private TradingHoursClass tradingHoursClass_18;
+        private TradingHoursClass tradingHoursObject19;
 
     }
 
