@@ -27,8 +27,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Range(0, 100)]
         public int ValueAreaOpacity
         {
-            get { return int_21; }
-            set { int_21 = value; }
+            get { return valueAreaOpacity; }
+            set { valueAreaOpacity = value; }
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior VWAP range", Description = "Sets the color for the area between the second and third prior VWAP", Order = 8, GroupName = "Area Colors")]
         public Brush VWAPRangeBrushS
         {
-            get { return brush_17; }
-            set { brush_17 = value; }
+            get { return vwapRangeBrushS; }
+            set { vwapRangeBrushS = value; }
         }
         /// <summary>
         /// This hidden string is what gets saved and restored for the prior-range brush. The
@@ -52,9 +52,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         {
             // Every read formats the current brush, so the saved text always matches the live
             // brush at save time.
-            get { return Serialize.BrushToString(brush_17); }
+            get { return Serialize.BrushToString(vwapRangeBrushS); }
             // Loading replaces the brush object outright and keeps nothing of the previous one.
-            set { brush_17 = Serialize.StringToBrush(value); }
+            set { vwapRangeBrushS = Serialize.StringToBrush(value); }
         }
         /// <summary>
         /// The same 0 to 100 percentage rule as ValueAreaOpacity applies here. The setter does no
@@ -64,8 +64,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior VWAP range opacity", Description = "Select area opacity between 0 (transparent) and 100 (no opacity)", Order = 9, GroupName = "Area Colors")]
         public int VWAPRangeOpacity
         {
-            get { return int_22; }
-            set { int_22 = value; }
+            get { return vwapRangeOpacity; }
+            set { vwapRangeOpacity = value; }
         }
         /// <summary>
         /// RefreshProperties.All makes the property grid re-read every property after this flag
@@ -76,8 +76,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alerts", Description = "Shows alerts and alert settings", Order = 0, GroupName = "Alerts")]
         public bool ActivateAlerts
         {
-            get { return bool_13; }
-            set { bool_13 = value; }
+            get { return activateAlerts; }
+            set { activateAlerts = value; }
         }
 
         /// <summary>
@@ -101,8 +101,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Rearm seconds", Description = "Rearm time for all alerts in seconds", Order = 2, GroupName = "Alerts")]
         public int RearmSeconds
         {
-            get { return int_25; }
-            set { int_25 = value; }
+            get { return alertRearmSeconds; }
+            set { alertRearmSeconds = value; }
         }
         /// <summary>
         /// Order restarts at 0 because it sorts only within a GroupName. This "VWAP" entry and the
@@ -112,57 +112,57 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "VWAP", Description = "Activates alerts for current VWAP being touched from above or below", Order = 0, GroupName = "Alert Categories")]
         public bool SelectVWAPAlerts
         {
-            get { return bool_69; }
-            set { bool_69 = value; }
+            get { return selectVWAPAlerts; }
+            set { selectVWAPAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Deviation bands", Description = "Activates alerts for deviation bands being touched from above or below", Order = 1, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectDevBandAlerts
         {
-            get { return bool_70; }
-            set { bool_70 = value; }
+            get { return selectDevBandAlerts; }
+            set { selectDevBandAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Midbands", Description = "Activates alerts for midbands being touched from above or below", Order = 2, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectMidBandAlerts
         {
-            get { return bool_71; }
-            set { bool_71 = value; }
+            get { return selectMidBandAlerts; }
+            set { selectMidBandAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior month VWAP", Description = "Activates alerts for prior month VWAP being touched from above or below", Order = 3, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectPriorMonthVWAPAlerts
         {
-            get { return bool_72; }
-            set { bool_72 = value; }
+            get { return selectPriorMonthVWAPAlerts; }
+            set { selectPriorMonthVWAPAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior value area", Description = "Activates alerts for prior month value area high or low being touched from above or below", Order = 4, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectPriorValueAreaAlerts
         {
-            get { return bool_73; }
-            set { bool_73 = value; }
+            get { return selectPriorValueAreaAlerts; }
+            set { selectPriorValueAreaAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Prior dev.bands", Description = "Activates alerts for prior month deviation bands being touched from above or below", Order = 5, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectPriorDevBandAlerts
         {
-            get { return bool_74; }
-            set { bool_74 = value; }
+            get { return selectPriorDevBandAlerts; }
+            set { selectPriorDevBandAlerts = value; }
         }
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "2nd prior VWAP", Description = "Activates alerts for second prior month VWAP being touched from above or below", Order = 6, GroupName = "Alert Categories")]
         public bool SelectPrior2VWAPAlerts
         {
-            get { return bool_75; }
-            set { bool_75 = value; }
+            get { return selectPrior2VWAPAlerts; }
+            set { selectPrior2VWAPAlerts = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "3rd prior VWAP", Description = "Activates alerts for third prior month VWAP being touched from above or below", Order = 7, GroupName = "Alert Categories")]
         [RefreshProperties(RefreshProperties.All)]
         public bool SelectPrior3VWAPAlerts
         {
-            get { return bool_76; }
-            set { bool_76 = value; }
+            get { return selectPrior3VWAPAlerts; }
+            set { selectPrior3VWAPAlerts = value; }
         }
         /// <summary>
         /// This flag, SoundAlerts and ActivateAlerts are stored independently. Setting one never
@@ -172,8 +172,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate alert log", Description = "Activates visual alerts on the alert log", Order = 0, GroupName = "Alerts Log")]
         public bool VisualAlerts
         {
-            get { return bool_15; }
-            set { bool_15 = value; }
+            get { return visualAlerts; }
+            set { visualAlerts = value; }
         }
 
         /// <summary>
@@ -184,8 +184,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Alert Foreground", Description = "Sets the color for the alert window", Order = 1, GroupName = "Alerts Log")]
         public Brush AlertForeBrush
         {
-            get { return brush_23; }
-            set { brush_23 = value; }
+            get { return alertForeBrush; }
+            set { alertForeBrush = value; }
         }
         /// <summary>
         /// This is the stored form of AlertForeBrush. Renaming it breaks reading colours from
@@ -194,8 +194,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Browsable(false)]
         public string AlertForeBrushSerializable
         {
-            get { return Serialize.BrushToString(brush_23); }
-            set { brush_23 = Serialize.StringToBrush(value); }
+            get { return Serialize.BrushToString(alertForeBrush); }
+            set { alertForeBrush = Serialize.StringToBrush(value); }
         }
         /// <summary>
         /// This is paired with AlertBackBrushSerializable for saving, in the same way as the other
@@ -205,8 +205,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Alert Background", Description = "Sets the color for the alert window", Order = 2, GroupName = "Alerts Log")]
         public Brush AlertBackBrush
         {
-            get { return brush_24; }
-            set { brush_24 = value; }
+            get { return alertBackBrush; }
+            set { alertBackBrush = value; }
         }
         /// <summary>
         /// This is the stored form of AlertBackBrush. Its getter and setter convert on every call,
@@ -215,15 +215,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Browsable(false)]
         public string AlertBackBrushSerializable
         {
-            get { return Serialize.BrushToString(brush_24); }
-            set { brush_24 = Serialize.StringToBrush(value); }
+            get { return Serialize.BrushToString(alertBackBrush); }
+            set { alertBackBrush = Serialize.StringToBrush(value); }
         }
         [RefreshProperties(RefreshProperties.All)]
         [Display(ResourceType = typeof(Custom.Resource), Name = "Activate sounds", Description = "Activates sound alerts for real-time data", Order = 0, GroupName = "Sound Alerts")]
         public bool SoundAlerts
         {
-            get { return bool_14; }
-            set { bool_14 = value; }
+            get { return soundAlerts; }
+            set { soundAlerts = value; }
         }
         /// <summary>
         /// Each sound property holds a file name or path exactly as entered. Nothing here checks
@@ -374,8 +374,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Show trading hours", Description = "Select to show preset trading hours for futures", Order = 0, GroupName = "Trading Instruments")]
         public bool ShowTradingHours
         {
-            get { return bool_11; }
-            set { bool_11 = value; }
+            get { return showTradingHours; }
+            set { showTradingHours = value; }
         }
         /// <summary>
         /// TradingHoursClass is not marked XmlIgnore, so it is saved through XmlSerializer with the
@@ -517,8 +517,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Show GLOBEX holidays", Description = "Select to show all holiday dates", Order = 21, GroupName = "Trading Instruments")]
         public bool ShowHolidayDates
         {
-            get { return bool_12; }
-            set { bool_12 = value; }
+            get { return showHolidayDates; }
+            set { showHolidayDates = value; }
         }
         /// <summary>
         /// DateTime is a value type, so a holiday that was never set holds DateTime.MinValue rather
@@ -527,26 +527,26 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [Display(ResourceType = typeof(Custom.Resource), Name = "Holiday 01", Description = "Enter holiday date", Order = 22, GroupName = "Trading Instruments")]
         public DateTime PublicHoliday0
         {
-            get { return dateTime_14; }
-            set { dateTime_14 = value; }
+            get { return publicHoliday0; }
+            set { publicHoliday0 = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Holiday 02", Description = "Enter holiday date", Order = 23, GroupName = "Trading Instruments")]
         public DateTime PublicHoliday1
         {
-            get { return dateTime_15; }
-            set { dateTime_15 = value; }
+            get { return publicHoliday1; }
+            set { publicHoliday1 = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Holiday 03", Description = "Enter holiday date", Order = 24, GroupName = "Trading Instruments")]
         public DateTime PublicHoliday2
         {
-            get { return dateTime_16; }
-            set { dateTime_16 = value; }
+            get { return publicHoliday2; }
+            set { publicHoliday2 = value; }
         }
         [Display(ResourceType = typeof(Custom.Resource), Name = "Holiday 04", Description = "Enter holiday date", Order = 25, GroupName = "Trading Instruments")]
         public DateTime PublicHoliday3
         {
-            get { return dateTime_17; }
-            set { dateTime_17 = value; }
+            get { return publicHoliday3; }
+            set { publicHoliday3 = value; }
         }
         /// <summary>
         /// XmlIgnore keeps the version out of saved settings, so loading an old setup never changes

@@ -104,8 +104,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(1, int.MaxValue), NinjaScriptProperty]
 		public int RangePeriod2
 		{
-			get { return int_0; }
-			set { int_0 = value; }
+			get { return rangePeriod2; }
+			set { rangePeriod2 = value; }
 		}
 		
 		/// <summary>
@@ -116,8 +116,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(1, int.MaxValue), NinjaScriptProperty]
 		public int RangePeriod3
 		{
-			get { return int_1; }
-			set { int_1 = value; }
+			get { return rangePeriod3; }
+			set { rangePeriod3 = value; }
 		}
 
 		/// <summary>
@@ -129,72 +129,72 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowVWAP
 		{
-			get { return bool_0; }
-			set { bool_0 = value; }
+			get { return showVWAP; }
+			set { showVWAP = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show deviation bands", Description = "Shows deviation bands above and below the VWAP", Order = 1)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowDevBands
 		{
-			get { return bool_1; }
-			set { bool_1 = value; }
+			get { return showDevBands; }
+			set { showDevBands = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show midbands", Description = "Adds midbands between deviation bands and VWAP", Order = 2)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowMidbands
 		{
-			get { return bool_2; }
-			set { bool_2 = value; }
+			get { return showMidbands; }
+			set { showMidbands = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show prior month VWAP", Description = "Shows the prior month VWAP plot", Order = 3)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowPriorMonthVWAP
 		{
-			get { return bool_3; }
-			set { bool_3 = value; }
+			get { return showPriorMonthVWAP; }
+			set { showPriorMonthVWAP = value; }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show prior value area", Description = "Shows the prior month value area", Order = 4)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowPriorValueArea
 		{
-			get { return bool_4; }
-			set { bool_4 = value; }
+			get { return showPriorValueArea; }
+			set { showPriorValueArea = value; }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show prior dev.bands", Description = "Shows the prior month deviation bands", Order = 5)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowPriorDevBands
 		{
-			get { return bool_5; }
-			set { bool_5 = value; }
+			get { return showPriorDevBands; }
+			set { showPriorDevBands = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show 2nd prior VWAP", Description = "Shows the second prior month VWAP plot", Order = 6)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowPrior2VWAP
 		{
-			get { return bool_6; }
-			set { bool_6 = value; }
+			get { return showPrior2VWAP; }
+			set { showPrior2VWAP = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show 3rd prior VWAP", Description = "Shows the third prior month VWAP plot", Order = 7)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowPrior3VWAP
 		{
-			get { return bool_7; }
-			set { bool_7 = value; }
+			get { return showPrior3VWAP; }
+			set { showPrior3VWAP = value; }
 		}
 
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Show labels", Description = "Shows labels for prior VWAP and deviation levels", Order = 8)]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool ShowLabels
 		{
-			get { return bool_8; }
-			set { bool_8 = value; }
+			get { return showLabels; }
+			set { showLabels = value; }
 		}
 
 		/// <summary>
@@ -204,8 +204,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Display Options", Name = "Add prior labels", Description = "Shows labels for all prior months", Order = 9)]
 		public bool ShowPriorLabels
 		{
-			get { return bool_9; }
-			set { bool_9 = value; }
+			get { return showPriorLabels; }
+			set { showPriorLabels = value; }
 		}
 
 		/// <summary>
@@ -537,8 +537,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(10, 40)]
 		public int TextFontSize
 		{
-			get { return int_23; }
-			set { int_23 = value; }
+			get { return textFontSize; }
+			set { textFontSize = value; }
 		}
 
 		/// <summary>
@@ -600,8 +600,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		[Range(0, 100)]
 		public int CentralAreaOpacity
 		{
-			get { return int_19; }
-			set { int_19 = value; }
+			get { return centralAreaOpacity; }
+			set { centralAreaOpacity = value; }
 		}
 		
 		[Display(ResourceType = typeof(Custom.Resource), GroupName = "Area Colors", Name = "Outer bands area", Description = "Sets the color for the outer area between the second and third deviation bands", Order = 4)]

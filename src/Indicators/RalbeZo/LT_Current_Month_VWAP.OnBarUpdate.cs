@@ -173,7 +173,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             {
                                 // Shift the history one slot older. Index 1 is the period just
                                 // ended, index int_2 the oldest kept, and index 0 is never used.
-                                // Both lists need at least int_2 + 1 entries, and int_0 and int_1
+                                // Both lists need at least int_2 + 1 entries, and rangePeriod2 and rangePeriod3
                                 // must not exceed int_2.
                                 for (int i = int_2; i > 1; i--)
                                 {
@@ -196,23 +196,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 double_48 = double_33;
                                 double_49 = double_36;
                                 double_50 = double_37;
-                                // The average exactly int_0 and exactly int_1 periods back. These
+                                // The average exactly rangePeriod2 and exactly rangePeriod3 periods back. These
                                 // are used when the mode is CurrentMonthVWAP.
-                                double_53 = list_2[int_0];
-                                double_56 = list_2[int_1];
+                                double_53 = list_2[rangePeriod2];
+                                double_56 = list_2[rangePeriod3];
                                 double_51 = 0.0;
                                 double_52 = 0.0;
-                                // Volume-weighted mean of the last int_0 period averages. Example:
+                                // Volume-weighted mean of the last rangePeriod2 period averages. Example:
                                 // volumes 100 and 300 with averages 10 and 20 give (1000 + 6000) /
                                 // 400 = 17.5.
-                                for (int i = 1; i <= int_0; i++)
+                                for (int i = 1; i <= rangePeriod2; i++)
                                 {
                                     double_51 += list_1[i];
                                     double_52 += list_1[i] * list_2[i];
                                 }
                                 double_55 = 0.0;
                                 prior3VolumePriceSum = 0.0;
-                                for (int i = 1; i <= int_1; i++)
+                                for (int i = 1; i <= rangePeriod3; i++)
                                 {
                                     double_55 += list_1[i];
                                     prior3VolumePriceSum += list_1[i] * list_2[i];
@@ -700,18 +700,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 double_48 = double_33;
                                 double_49 = double_36;
                                 double_50 = double_37;
-                                double_53 = list_2[int_0];
-                                double_56 = list_2[int_1];
+                                double_53 = list_2[rangePeriod2];
+                                double_56 = list_2[rangePeriod3];
                                 double_51 = 0.0;
                                 double_52 = 0.0;
-                                for (int i = 1; i <= int_0; i++)
+                                for (int i = 1; i <= rangePeriod2; i++)
                                 {
                                     double_51 += list_1[i];
                                     double_52 += list_1[i] * list_2[i];
                                 }
                                 double_55 = 0.0;
                                 prior3VolumePriceSum = 0.0;
-                                for (int i = 1; i <= int_1; i++)
+                                for (int i = 1; i <= rangePeriod3; i++)
                                 {
                                     double_55 += list_1[i];
                                     prior3VolumePriceSum += list_1[i] * list_2[i];
@@ -1109,18 +1109,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_48 = double_33;
                             double_49 = double_36;
                             double_50 = double_37;
-                            double_53 = list_2[int_0];
-                            double_56 = list_2[int_1];
+                            double_53 = list_2[rangePeriod2];
+                            double_56 = list_2[rangePeriod3];
                             double_51 = 0.0;
                             double_52 = 0.0;
-                            for (int i = 1; i <= int_0; i++)
+                            for (int i = 1; i <= rangePeriod2; i++)
                             {
                                 double_51 += list_1[i];
                                 double_52 += list_1[i] * list_2[i];
                             }
                             double_55 = 0.0;
                             prior3VolumePriceSum = 0.0;
-                            for (int i = 1; i <= int_1; i++)
+                            for (int i = 1; i <= rangePeriod3; i++)
                             {
                                 double_55 += list_1[i];
                                 prior3VolumePriceSum += list_1[i] * list_2[i];
@@ -1616,18 +1616,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         double_48 = double_33;
                         double_49 = double_36;
                         double_50 = double_37;
-                        double_53 = list_2[int_0];
-                        double_56 = list_2[int_1];
+                        double_53 = list_2[rangePeriod2];
+                        double_56 = list_2[rangePeriod3];
                         double_51 = 0.0;
                         double_52 = 0.0;
-                        for (int i = 1; i <= int_0; i++)
+                        for (int i = 1; i <= rangePeriod2; i++)
                         {
                             double_51 += list_1[i];
                             double_52 += list_1[i] * list_2[i];
                         }
                         double_55 = 0.0;
                         prior3VolumePriceSum = 0.0;
-                        for (int i = 1; i <= int_1; i++)
+                        for (int i = 1; i <= rangePeriod3; i++)
                         {
                             double_55 += list_1[i];
                             prior3VolumePriceSum += list_1[i] * list_2[i];
@@ -1712,7 +1712,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (series_12[0] && base.CurrentBars[0] == int_8)
                 {
                     SessionVWAP[0] = double_29;
-                    if (bool_0 && bool_25)
+                    if (showVWAP && bool_25)
                     {
                         // An unchanged average keeps the previous direction and colour instead of
                         // switching to neutral.
@@ -1734,7 +1734,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                     else
                     {
-                        // When bool_0 is off, or no valid previous point exists, the trend is 0
+                        // When showVWAP is off, or no valid previous point exists, the trend is 0
                         // and the line is transparent.
                         Trend[0] = 0.0;
                         base.PlotBrushes[0][0] = Brushes.Transparent;
@@ -1757,7 +1757,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     LowerBand3[0] = double_37;
                     // Plots 1 to 6 are the full bands. Transparency hides them while their values
                     // stay in the series.
-                    if (!bool_1 || !bool_25)
+                    if (!showDevBands || !bool_25)
                     {
                         for (int i = 1; i <= 6; i++)
                         {
@@ -1771,7 +1771,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     LowerBand15[0] = double_42;
                     LowerBand25[0] = double_43;
                     // Plots 7 to 12 are the half bands.
-                    if (!bool_2 || !bool_25)
+                    if (!showMidbands || !bool_25)
                     {
                         for (int i = 7; i <= 12; i++)
                         {
@@ -1842,20 +1842,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         PriorMonthLowerDev2[0] = PriorMonthLowerDev2[1];
                         PriorMonthLowerDev3[0] = PriorMonthLowerDev3[1];
                     }
-                    if (!bool_3)
+                    if (!showPriorMonthVWAP)
                     {
                         base.PlotBrushes[13][0] = Brushes.Transparent;
                     }
-                    // Plots 14 and 15 show with either bool_4 or bool_5, while plots 16 to 19 need
-                    // bool_5. The alert conditions below follow the same rule.
-                    if (!bool_4 && !bool_5)
+                    // Plots 14 and 15 show with either showPriorValueArea or showPriorDevBands, while plots 16 to 19 need
+                    // showPriorDevBands. The alert conditions below follow the same rule.
+                    if (!showPriorValueArea && !showPriorDevBands)
                     {
                         for (int i = 14; i <= 15; i++)
                         {
                             base.PlotBrushes[i][0] = Brushes.Transparent;
                         }
                     }
-                    if (!bool_5)
+                    if (!showPriorDevBands)
                     {
                         for (int i = 16; i <= 19; i++)
                         {
@@ -1887,7 +1887,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         Prior2VWAP[0] = double_54;
                     }
-                    if (!bool_6)
+                    if (!showPrior2VWAP)
                     {
                         base.PlotBrushes[20][0] = Brushes.Transparent;
                     }
@@ -1913,7 +1913,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         Prior3VWAP[0] = Prior3VWAP[1];
                     }
-                    if (!bool_7)
+                    if (!showPrior3VWAP)
                     {
                         base.PlotBrushes[21][0] = Brushes.Transparent;
                     }
@@ -1932,7 +1932,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 result = base.Closes[0][1];
                 if (series_9[0])
                 {
-                    if (bool_0)
+                    if (showVWAP)
                     {
                         // The negated test counts a close of exactly the level minus double_58 as
                         // touching, which matches the alert test. Example: level 100 with
@@ -1946,7 +1946,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             bool_47 = false;
                         }
                     }
-                    if (bool_1)
+                    if (showDevBands)
                     {
                         if (!(result < double_32 - double_58) && result <= double_32 + double_58)
                         {
@@ -1997,7 +1997,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             bool_51 = false;
                         }
                     }
-                    if (bool_2)
+                    if (showMidbands)
                     {
                         if (!(result < double_38 - double_58) && result <= double_38 + double_58)
                         {
@@ -2051,7 +2051,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (series_13[0])
                 {
-                    if (bool_3)
+                    if (showPriorMonthVWAP)
                     {
                         if (!(result < double_44 - double_58) && result <= double_44 + double_58)
                         {
@@ -2062,7 +2062,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             bool_60 = false;
                         }
                     }
-                    if (bool_4 || bool_5)
+                    if (showPriorValueArea || showPriorDevBands)
                     {
                         if (!(result < double_45 - double_58) && result <= double_45 + double_58)
                         {
@@ -2081,7 +2081,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             bool_62 = false;
                         }
                     }
-                    if (bool_5)
+                    if (showPriorDevBands)
                     {
                         if (!(result < double_47 - double_58) && result <= double_47 + double_58)
                         {
@@ -2119,7 +2119,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 // This reads the plot value set above, so it only holds a level once series_14 has
                 // enabled that plot.
-                if (bool_6 && series_14[0])
+                if (showPrior2VWAP && series_14[0])
                 {
                     if (!(result < Prior2VWAP[0] - double_58) && result <= Prior2VWAP[0] + double_58)
                     {
@@ -2130,7 +2130,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         bool_67 = false;
                     }
                 }
-                if (bool_7 && series_15[0])
+                if (showPrior3VWAP && series_15[0])
                 {
                     if (!(result < Prior3VWAP[0] - double_58) && result <= Prior3VWAP[0] + double_58)
                     {
@@ -2156,27 +2156,27 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 result = base.Closes[0][0];
                 if (series_9[0])
                 {
-                    if (bool_0 && bool_69 && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58)
+                    if (showVWAP && selectVWAPAlerts && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58)
                     {
                         // A failure to raise an alert is ignored, so the remaining levels are
                         // still checked on this tick.
                         try
                         {
-                            // Each level has its own alert id, so the int_25 rearm time applies to
+                            // Each level has its own alert id, so the alertRearmSeconds rearm time applies to
                             // each level separately.
-                            Alert("CurrentMonthVWAP", Priority.Low, "Monthly VWAP", string_48, int_25, brush_24, brush_23);
+                            Alert("CurrentMonthVWAP", Priority.Low, "Monthly VWAP", string_48, alertRearmSeconds, alertBackBrush, alertForeBrush);
                         }
                         catch
                         {
                         }
                     }
-                    if (bool_1 && bool_70)
+                    if (showDevBands && selectDevBandAlerts)
                     {
                         if (!bool_48 && result >= double_32 - double_58 && result <= double_32 + double_58)
                         {
                             try
                             {
-                                Alert("UpperDev3D", Priority.Low, "Monthly Upper Band 3.0", string_49, int_25, brush_24, brush_23);
+                                Alert("UpperDev3D", Priority.Low, "Monthly Upper Band 3.0", string_49, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2186,7 +2186,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev2D", Priority.Low, "Monthly Upper Band 2.0", string_50, int_25, brush_24, brush_23);
+                                Alert("UpperDev2D", Priority.Low, "Monthly Upper Band 2.0", string_50, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2196,7 +2196,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev1D", Priority.Low, "Monthly Upper Band 1.0", string_51, int_25, brush_24, brush_23);
+                                Alert("UpperDev1D", Priority.Low, "Monthly Upper Band 1.0", string_51, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2206,7 +2206,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev1D", Priority.Low, "Monthly Lower Band 1.0", string_52, int_25, brush_24, brush_23);
+                                Alert("LowerDev1D", Priority.Low, "Monthly Lower Band 1.0", string_52, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2216,7 +2216,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev2D", Priority.Low, "Monthly Lower Band 2.0", string_53, int_25, brush_24, brush_23);
+                                Alert("LowerDev2D", Priority.Low, "Monthly Lower Band 2.0", string_53, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2226,20 +2226,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev3D", Priority.Low, "Monthly Lower Band 3.0", string_54, int_25, brush_24, brush_23);
+                                Alert("LowerDev3D", Priority.Low, "Monthly Lower Band 3.0", string_54, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    if (bool_2 && bool_71)
+                    if (showMidbands && selectMidBandAlerts)
                     {
                         if (!bool_54 && result >= double_38 - double_58 && result <= double_38 + double_58)
                         {
                             try
                             {
-                                Alert("UpperDev25D", Priority.Low, "Monthly Upper Band 2.5", string_55, int_25, brush_24, brush_23);
+                                Alert("UpperDev25D", Priority.Low, "Monthly Upper Band 2.5", string_55, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2249,7 +2249,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev15D", Priority.Low, "Monthly Upper Band 1.5", string_56, int_25, brush_24, brush_23);
+                                Alert("UpperDev15D", Priority.Low, "Monthly Upper Band 1.5", string_56, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2259,7 +2259,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev05D", Priority.Low, "Monthly Upper Band 0.5", string_57, int_25, brush_24, brush_23);
+                                Alert("UpperDev05D", Priority.Low, "Monthly Upper Band 0.5", string_57, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2269,7 +2269,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev05D", Priority.Low, "Monthly Lower Band 0.5", string_58, int_25, brush_24, brush_23);
+                                Alert("LowerDev05D", Priority.Low, "Monthly Lower Band 0.5", string_58, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2279,7 +2279,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev15D", Priority.Low, "Monthly Lower Band 1.5", string_59, int_25, brush_24, brush_23);
+                                Alert("LowerDev15D", Priority.Low, "Monthly Lower Band 1.5", string_59, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2289,7 +2289,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev25D", Priority.Low, "Monthly Lower Band 2.5", string_60, int_25, brush_24, brush_23);
+                                Alert("LowerDev25D", Priority.Low, "Monthly Lower Band 2.5", string_60, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2299,11 +2299,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (series_13[0])
                 {
-                    if (bool_3 && bool_72 && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58)
+                    if (showPriorMonthVWAP && selectPriorMonthVWAPAlerts && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58)
                     {
                         try
                         {
-                            Alert("PriorMonthVWAP", Priority.Low, "Prior Month VWAP", string_61, int_25, brush_24, brush_23);
+                            Alert("PriorMonthVWAP", Priority.Low, "Prior Month VWAP", string_61, alertRearmSeconds, alertBackBrush, alertForeBrush);
                         }
                         catch
                         {
@@ -2311,13 +2311,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                     // VAH and VAL alert when either their own switch or the band switch is on
                     // together with its alert flag, matching the plot visibility above.
-                    if ((bool_4 & bool_73) || (bool_5 && bool_74))
+                    if ((showPriorValueArea & selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts))
                     {
                         if (!bool_61 && result >= double_45 - double_58 && result <= double_45 + double_58)
                         {
                             try
                             {
-                                Alert("PriorMonthVAH", Priority.Low, "Prior Month VAH", string_62, int_25, brush_24, brush_23);
+                                Alert("PriorMonthVAH", Priority.Low, "Prior Month VAH", string_62, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2327,20 +2327,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthVAL", Priority.Low, "Prior Month VAL", string_63, int_25, brush_24, brush_23);
+                                Alert("PriorMonthVAL", Priority.Low, "Prior Month VAL", string_63, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    if (bool_5 && bool_74)
+                    if (showPriorDevBands && selectPriorDevBandAlerts)
                     {
                         if (!bool_63 && result >= double_47 - double_58 && result <= double_47 + double_58)
                         {
                             try
                             {
-                                Alert("PriorMonthUD3", Priority.Low, "Prior Month Upper Band 3.0", string_64, int_25, brush_24, brush_23);
+                                Alert("PriorMonthUD3", Priority.Low, "Prior Month Upper Band 3.0", string_64, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2350,7 +2350,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthUD2", Priority.Low, "Prior Month Upper Band 2.0", string_65, int_25, brush_24, brush_23);
+                                Alert("PriorMonthUD2", Priority.Low, "Prior Month Upper Band 2.0", string_65, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2360,7 +2360,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthLD2", Priority.Low, "Prior Month Lower Band 2.0", string_66, int_25, brush_24, brush_23);
+                                Alert("PriorMonthLD2", Priority.Low, "Prior Month Lower Band 2.0", string_66, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2370,7 +2370,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthLD3", Priority.Low, "Prior Month Lower Band 3.0", string_67, int_25, brush_24, brush_23);
+                                Alert("PriorMonthLD3", Priority.Low, "Prior Month Lower Band 3.0", string_67, alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2378,23 +2378,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                     }
                 }
-                if (bool_6 && series_14[0] && bool_75 && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58)
+                if (showPrior2VWAP && series_14[0] && selectPrior2VWAPAlerts && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58)
                 {
                     try
                     {
-                        // The message names int_0, the number of periods back that this level
+                        // The message names rangePeriod2, the number of periods back that this level
                         // refers to.
-                        Alert("Prior2MonthVWAP", Priority.Low, "VWAP " + int_0 + " months ago", string_68, int_25, brush_24, brush_23);
+                        Alert("Prior2MonthVWAP", Priority.Low, "VWAP " + rangePeriod2 + " months ago", string_68, alertRearmSeconds, alertBackBrush, alertForeBrush);
                     }
                     catch
                     {
                     }
                 }
-                if (bool_7 && series_15[0] && bool_76 && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58)
+                if (showPrior3VWAP && series_15[0] && selectPrior3VWAPAlerts && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58)
                 {
                     try
                     {
-                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + int_1 + " months ago", prior3VWAPSoundPath, int_25, brush_24, brush_23);
+                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + rangePeriod3 + " months ago", prior3VWAPSoundPath, alertRearmSeconds, alertBackBrush, alertForeBrush);
                     }
                     catch
                     {
@@ -2411,7 +2411,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         // Each level has its own time gate, so a sound for one level does not hold
                         // back another. After playing, a level stays quiet until GetCurrentTime() passes
                         // the current time plus timeSpan_6.
-                        if (bool_0 && bool_69 && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58 && GetCurrentTime() > dateTime_19)
+                        if (showVWAP && selectVWAPAlerts && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58 && GetCurrentTime() > dateTime_19)
                         {
                             try
                             {
@@ -2424,7 +2424,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             dateTime_19 = GetCurrentTime().Add(timeSpan_6);
                         }
-                        if (bool_1 && bool_70)
+                        if (showDevBands && selectDevBandAlerts)
                         {
                             if (!bool_48 && result >= double_32 - double_58 && result <= double_32 + double_58 && GetCurrentTime() > dateTime_20)
                             {
@@ -2493,7 +2493,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 dateTime_24 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
-                        if (bool_2 && bool_71)
+                        if (showMidbands && selectMidBandAlerts)
                         {
                             if (!bool_54 && result >= double_38 - double_58 && result <= double_38 + double_58 && GetCurrentTime() > dateTime_25)
                             {
@@ -2565,7 +2565,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                     if (series_13[0])
                     {
-                        if (bool_3 && bool_72 && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58 && GetCurrentTime() > dateTime_31)
+                        if (showPriorMonthVWAP && selectPriorMonthVWAPAlerts && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58 && GetCurrentTime() > dateTime_31)
                         {
                             try
                             {
@@ -2576,7 +2576,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             dateTime_31 = GetCurrentTime().Add(timeSpan_6);
                         }
-                        if ((bool_4 & bool_73) || (bool_5 && bool_74))
+                        if ((showPriorValueArea & selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts))
                         {
                             if (!bool_61 && result >= double_45 - double_58 && result <= double_45 + double_58 && GetCurrentTime() > dateTime_32)
                             {
@@ -2601,7 +2601,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 dateTime_33 = GetCurrentTime().Add(timeSpan_6);
                             }
                         }
-                        if (bool_5 && bool_74)
+                        if (showPriorDevBands && selectPriorDevBandAlerts)
                         {
                             if (!bool_63 && result >= double_47 - double_58 && result <= double_47 + double_58 && GetCurrentTime() > dateTime_34)
                             {
@@ -2649,7 +2649,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                         }
                     }
-                    if (bool_6 && series_14[0] && bool_75 && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58 && GetCurrentTime() > dateTime_38)
+                    if (showPrior2VWAP && series_14[0] && selectPrior2VWAPAlerts && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58 && GetCurrentTime() > dateTime_38)
                     {
                         try
                         {
@@ -2660,7 +2660,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                         dateTime_38 = GetCurrentTime().Add(timeSpan_6);
                     }
-                    if (bool_7 && series_15[0] && bool_76 && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58 && GetCurrentTime() > dateTime_39)
+                    if (showPrior3VWAP && series_15[0] && selectPrior3VWAPAlerts && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58 && GetCurrentTime() > dateTime_39)
                     {
                         try
                         {
@@ -2679,23 +2679,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 result = base.Closes[0][0];
                 if (series_9[0])
                 {
-                    if (bool_0 && bool_69 && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58)
+                    if (showVWAP && selectVWAPAlerts && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58)
                     {
                         try
                         {
-                            Alert("CurrentMonthVWAP", Priority.Low, "Monthly VWAP", "", int_25, brush_24, brush_23);
+                            Alert("CurrentMonthVWAP", Priority.Low, "Monthly VWAP", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                         }
                         catch
                         {
                         }
                     }
-                    if (bool_1 && bool_70)
+                    if (showDevBands && selectDevBandAlerts)
                     {
                         if (!bool_48 && result >= double_32 - double_58 && result <= double_32 + double_58)
                         {
                             try
                             {
-                                Alert("UpperDev3D", Priority.Low, "Monthly Upper Band 3.0", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev3D", Priority.Low, "Monthly Upper Band 3.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2705,7 +2705,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev2D", Priority.Low, "Monthly Upper Band 2.0", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev2D", Priority.Low, "Monthly Upper Band 2.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2715,7 +2715,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev1D", Priority.Low, "Monthly Upper Band 1.0", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev1D", Priority.Low, "Monthly Upper Band 1.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2725,7 +2725,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev1D", Priority.Low, "Monthly Lower Band 1.0", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev1D", Priority.Low, "Monthly Lower Band 1.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2735,7 +2735,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev2D", Priority.Low, "Monthly Lower Band 2.0", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev2D", Priority.Low, "Monthly Lower Band 2.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2745,20 +2745,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev3D", Priority.Low, "Monthly Lower Band 3.0", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev3D", Priority.Low, "Monthly Lower Band 3.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    if (bool_2 && bool_71)
+                    if (showMidbands && selectMidBandAlerts)
                     {
                         if (!bool_54 && result >= double_38 - double_58 && result <= double_38 + double_58)
                         {
                             try
                             {
-                                Alert("UpperDev25D", Priority.Low, "Monthly Upper Band 2.5", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev25D", Priority.Low, "Monthly Upper Band 2.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2768,7 +2768,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev15D", Priority.Low, "Monthly Upper Band 1.5", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev15D", Priority.Low, "Monthly Upper Band 1.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2778,7 +2778,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("UpperDev05D", Priority.Low, "Monthly Upper Band 0.5", "", int_25, brush_24, brush_23);
+                                Alert("UpperDev05D", Priority.Low, "Monthly Upper Band 0.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2788,7 +2788,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev05D", Priority.Low, "Monthly Lower Band 0.5", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev05D", Priority.Low, "Monthly Lower Band 0.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2798,7 +2798,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev15D", Priority.Low, "Monthly Lower Band 1.5", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev15D", Priority.Low, "Monthly Lower Band 1.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2808,7 +2808,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("LowerDev25D", Priority.Low, "Monthly Lower Band 2.5", "", int_25, brush_24, brush_23);
+                                Alert("LowerDev25D", Priority.Low, "Monthly Lower Band 2.5", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2818,23 +2818,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (series_13[0])
                 {
-                    if (bool_3 && bool_72 && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58)
+                    if (showPriorMonthVWAP && selectPriorMonthVWAPAlerts && !bool_60 && result >= double_44 - double_58 && result <= double_44 + double_58)
                     {
                         try
                         {
-                            Alert("PriorMonthVWAP", Priority.Low, "Prior Month VWAP", "", int_25, brush_24, brush_23);
+                            Alert("PriorMonthVWAP", Priority.Low, "Prior Month VWAP", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                         }
                         catch
                         {
                         }
                     }
-                    if ((bool_4 & bool_73) || (bool_5 && bool_74))
+                    if ((showPriorValueArea & selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts))
                     {
                         if (!bool_61 && result >= double_45 - double_58 && result <= double_45 + double_58)
                         {
                             try
                             {
-                                Alert("PriorMonthVAH", Priority.Low, "Prior Month VAH", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthVAH", Priority.Low, "Prior Month VAH", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2844,20 +2844,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthVAL", Priority.Low, "Prior Month VAL", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthVAL", Priority.Low, "Prior Month VAL", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
                             }
                         }
                     }
-                    if (bool_5 && bool_74)
+                    if (showPriorDevBands && selectPriorDevBandAlerts)
                     {
                         if (!bool_63 && result >= double_47 - double_58 && result <= double_47 + double_58)
                         {
                             try
                             {
-                                Alert("PriorMonthUD3", Priority.Low, "Prior Month Upper Band 3.0", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthUD3", Priority.Low, "Prior Month Upper Band 3.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2867,7 +2867,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthUD2", Priority.Low, "Prior Month Upper Band 2.0", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthUD2", Priority.Low, "Prior Month Upper Band 2.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2877,7 +2877,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthLD2", Priority.Low, "Prior Month Lower Band 2.0", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthLD2", Priority.Low, "Prior Month Lower Band 2.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2887,7 +2887,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             try
                             {
-                                Alert("PriorMonthLD3", Priority.Low, "Prior Month Lower Band 3.0", "", int_25, brush_24, brush_23);
+                                Alert("PriorMonthLD3", Priority.Low, "Prior Month Lower Band 3.0", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                             }
                             catch
                             {
@@ -2895,21 +2895,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                     }
                 }
-                if (bool_6 && series_14[0] && bool_75 && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58)
+                if (showPrior2VWAP && series_14[0] && selectPrior2VWAPAlerts && !bool_67 && result >= Prior2VWAP[0] - double_58 && result <= Prior2VWAP[0] + double_58)
                 {
                     try
                     {
-                        Alert("Prior2MonthVWAP", Priority.Low, "VWAP " + int_0 + " months ago", "", int_25, brush_24, brush_23);
+                        Alert("Prior2MonthVWAP", Priority.Low, "VWAP " + rangePeriod2 + " months ago", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                     }
                     catch
                     {
                     }
                 }
-                if (bool_7 && series_15[0] && bool_76 && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58)
+                if (showPrior3VWAP && series_15[0] && selectPrior3VWAPAlerts && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58)
                 {
                     try
                     {
-                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + int_1 + " months ago", "", int_25, brush_24, brush_23);
+                        Alert("Prior3MonthVWAP", Priority.Low, "VWAP " + rangePeriod3 + " months ago", "", alertRearmSeconds, alertBackBrush, alertForeBrush);
                     }
                     catch
                     {

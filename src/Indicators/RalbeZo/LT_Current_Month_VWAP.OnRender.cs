@@ -233,7 +233,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Shades the band between Values[20] and Values[21] with brush_32 across the
                     // whole region. Both values must be valid at the bar the levels are read from.
-                    if (bool_6 && bool_7 && int_22 > 0 && Values[20].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo) && (Values[21].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo)))
+                    if (showPrior2VWAP && showPrior3VWAP && vwapRangeOpacity > 0 && Values[20].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo) && (Values[21].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo)))
                     {
                         regionHighL                         = Values[20].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         regionLowL                          = Values[21].GetValueAt(lastBarDataSeriesIndexToPaintTo);
@@ -264,7 +264,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Shades between Values[14] and Values[15] with brush_31, using the same top
                     // and bottom ordering as above.
-                    if (bool_4 && int_21 > 0 && Values[14].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo) && Values[15].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo))
+                    if (showPriorValueArea && valueAreaOpacity > 0 && Values[14].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo) && Values[15].IsValidDataPointAt(lastBarDataSeriesIndexToPaintTo))
                     {
                         regionHighL                         = Values[14].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         regionLowL                          = Values[15].GetValueAt(lastBarDataSeriesIndexToPaintTo);
@@ -340,7 +340,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     // Fills between UpperBand1 and LowerBand1 with brush_28. Bar i is drawn with
                     // the value from bar i - int_3, so the band is drawn int_3 bars to the right
                     // of its data.
-                    if (bool_1 && innerAreaOpacity > 0)
+                    if (showDevBands && innerAreaOpacity > 0)
                     {
                         using (PathGeometry pathGeometry1 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -398,7 +398,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // The second ring is two fills with brush_29: UpperBand2 to UpperBand1 and
                     // LowerBand1 to LowerBand2. This leaves the inner band untouched.
-                    if (bool_1 && int_19 > 0)
+                    if (showDevBands && centralAreaOpacity > 0)
                     {
                         using (PathGeometry pathGeometry1 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -485,7 +485,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // The third ring, UpperBand3 to UpperBand2 and LowerBand2 to LowerBand3, is
                     // filled with brush_30. It likewise sits outside the second ring.
-                    if (bool_1 && outerAreaOpacity > 0)
+                    if (showDevBands && outerAreaOpacity > 0)
                     {
                         using (PathGeometry pathGeometry1 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -598,7 +598,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 else
                     nextBarPaintRegionStartBarIndex = lastBarIndexPainted;
 
-                // Labels are drawn only for the rightmost region unless bool_9 is set. The
+                // Labels are drawn only for the rightmost region unless showPriorLabels is set. The
                 // rightmost region's labels sit labelDev px past its end; the others sit 5 px
                 // past.
                 isFirstRegion = true;
@@ -638,64 +638,64 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         arrStr[i] = Plots[i + 13].Name;
                     }
 
-                    // Slots 7 and 8 take their text from int_0 and int_1, not from plot names. For
-                    // example, an int_0 of 2 gives "2M-VWAP".
-                    arrStr[7] = NamePeriod(int_0 + "M-VWAP");
-                    arrStr[8] = NamePeriod(int_1 + "M-VWAP");
+                    // Slots 7 and 8 take their text from rangePeriod2 and rangePeriod3, not from plot names. For
+                    // example, a rangePeriod2 of 2 gives "2M-VWAP".
+                    arrStr[7] = NamePeriod(rangePeriod2 + "M-VWAP");
+                    arrStr[8] = NamePeriod(rangePeriod3 + "M-VWAP");
 
                     // When label 8 lies within fontSize px of another shown label, the other text
                     // is prefixed onto label 8. The other label is blanked and given
                     // solidColorBrush_0. Only the first match in this order merges. For example, Y
                     // values of 300 and 305 with a fontSize of 7 merge.
-                    if (bool_7)
+                    if (showPrior3VWAP)
                     {
                         double yByValue4RM = arrVal[8];
                         double yByValue4SD = arrVal[7];
                         // Labels 7 and 8 overlapping, with both shown, get a single combined name
                         // on label 8.
-                        if ((Math.Abs(yByValue4RM - yByValue4SD) < fontSize) && bool_6)
+                        if ((Math.Abs(yByValue4RM - yByValue4SD) < fontSize) && showPrior2VWAP)
                         {
-                            arrStr[8] = NamePeriod(int_0 + "M&" + int_1 + "M-VWAP");
+                            arrStr[8] = NamePeriod(rangePeriod2 + "M&" + rangePeriod3 + "M-VWAP");
                             arrStr[7] = "";
                             brush_33[7] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[0]) < fontSize && bool_3)
+                        else if (Math.Abs(yByValue4RM - arrVal[0]) < fontSize && showPriorMonthVWAP)
                         {
                             arrStr[8] = arrStr[0] + "/" + arrStr[8];
                             arrStr[0] = "";
                             brush_33[0] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[1]) < fontSize && (bool_4 || bool_5))
+                        else if (Math.Abs(yByValue4RM - arrVal[1]) < fontSize && (showPriorValueArea || showPriorDevBands))
                         {
                             arrStr[8] = arrStr[1] + "/" + arrStr[8];
                             arrStr[1] = "";
                             brush_33[1] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[2]) < fontSize && (bool_4 || bool_5))
+                        else if (Math.Abs(yByValue4RM - arrVal[2]) < fontSize && (showPriorValueArea || showPriorDevBands))
                         {
                             arrStr[8] = arrStr[2] + "/" + arrStr[8];
                             arrStr[2] = "";
                             brush_33[2] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[3]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4RM - arrVal[3]) < fontSize && showPriorDevBands)
                         {
                             arrStr[8] = arrStr[3] + "/" + arrStr[8];
                             arrStr[3] = "";
                             brush_33[3] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[4]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4RM - arrVal[4]) < fontSize && showPriorDevBands)
                         {
                             arrStr[8] = arrStr[4] + "/" + arrStr[8];
                             arrStr[4] = "";
                             brush_33[4] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[5]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4RM - arrVal[5]) < fontSize && showPriorDevBands)
                         {
                             arrStr[8] = arrStr[5] + "/" + arrStr[8];
                             arrStr[5] = "";
                             brush_33[5] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4RM - arrVal[6]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4RM - arrVal[6]) < fontSize && showPriorDevBands)
                         {
                             arrStr[8] = arrStr[6] + "/" + arrStr[8];
                             arrStr[6] = "";
@@ -705,47 +705,47 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Runs after the label 8 merging, so a level already folded into label 8 has
                     // empty text by the time label 7 is checked.
-                    if (bool_6)
+                    if (showPrior2VWAP)
                     {
                         double yByValue4SD = arrVal[7];
                         double yByValue4MD = arrVal[0];
-                        if (Math.Abs(yByValue4SD - yByValue4MD) < fontSize && bool_3)
+                        if (Math.Abs(yByValue4SD - yByValue4MD) < fontSize && showPriorMonthVWAP)
                         {
                             arrStr[7] = arrStr[0] + "/" + arrStr[7];
                             arrStr[0] = "";
                             brush_33[0] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[1]) < fontSize && (bool_4 || bool_5))
+                        else if (Math.Abs(yByValue4SD - arrVal[1]) < fontSize && (showPriorValueArea || showPriorDevBands))
                         {
                             arrStr[7] = arrStr[1] + "/" + arrStr[7];
                             arrStr[1] = "";
                             brush_33[1] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[2]) < fontSize && (bool_4 || bool_5))
+                        else if (Math.Abs(yByValue4SD - arrVal[2]) < fontSize && (showPriorValueArea || showPriorDevBands))
                         {
                             arrStr[7] = arrStr[2] + "/" + arrStr[7];
                             arrStr[2] = "";
                             brush_33[2] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[3]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4SD - arrVal[3]) < fontSize && showPriorDevBands)
                         {
                             arrStr[7] = arrStr[3] + "/" + arrStr[7];
                             arrStr[3] = "";
                             brush_33[3] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[4]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4SD - arrVal[4]) < fontSize && showPriorDevBands)
                         {
                             arrStr[7] = arrStr[4] + "/" + arrStr[7];
                             arrStr[4] = "";
                             brush_33[4] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[5]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4SD - arrVal[5]) < fontSize && showPriorDevBands)
                         {
                             arrStr[7] = arrStr[5] + "/" + arrStr[7];
                             arrStr[5] = "";
                             brush_33[5] = solidColorBrush_0;
                         }
-                        else if (Math.Abs(yByValue4SD - arrVal[6]) < fontSize && bool_5)
+                        else if (Math.Abs(yByValue4SD - arrVal[6]) < fontSize && showPriorDevBands)
                         {
                             arrStr[7] = arrStr[6] + "/" + arrStr[7];
                             arrStr[6] = "";
@@ -755,7 +755,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Lines are drawn in the order 21, 20, 16 to 19, 14 to 15, then 13, so each
                     // later line paints over the earlier ones.
-                    if (bool_7)
+                    if (showPrior3VWAP)
                     {
                         plotValue = Values[21].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         yByValue = chartScale.GetYByValue(plotValue);
@@ -763,53 +763,53 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         lineEnd = new Vector2((float)regionBarEndX, (float)yByValue);
                         RenderTarget.DrawLine(lineStart, lineEnd, ((NinjaTrader.Gui.Stroke)Plots[21]).BrushDX, ((NinjaTrader.Gui.Stroke)Plots[21]).Width, ((NinjaTrader.Gui.Stroke)Plots[21]).StrokeStyle);
 
-                        if (bool_8)
+                        if (showLabels)
                         {
-                            if (isFirstRegion || bool_9)
+                            if (isFirstRegion || showPriorLabels)
                             {
                                 if (isFirstRegion)
                                     labelWidth                           = labelDev;
                                 else
                                     labelWidth                           = 5d;
                                 // The label is centred vertically on the line by moving it up half
-                                // of int_23, which is also the layout height.
-                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - int_23 / 2));
+                                // of textFontSize, which is also the layout height.
+                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - textFontSize / 2));
                                 // The layout width is the right margin minus the label offset
                                 // minus 20 px, but never under 100 px. A 150 px margin and a 9 px
                                 // offset give 121.
-                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[8], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)int_23);
+                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[8], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)textFontSize);
                                 RenderTarget.DrawTextLayout(labelPosition, labelLayout, brush_33[8]);
                                 labelLayout.Dispose();
                             }
                         }
                     }
 
-                    if (bool_6)
+                    if (showPrior2VWAP)
                     {
                         plotValue = Values[20].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         yByValue = chartScale.GetYByValue(plotValue);
                         lineStart = new Vector2((float)regionBarStartX, (float)yByValue);
                         lineEnd = new Vector2((float)regionBarEndX, (float)yByValue);
                         RenderTarget.DrawLine(lineStart, lineEnd, ((NinjaTrader.Gui.Stroke)Plots[20]).BrushDX, ((NinjaTrader.Gui.Stroke)Plots[20]).Width, ((NinjaTrader.Gui.Stroke)Plots[20]).StrokeStyle);
-                        if (bool_8)
+                        if (showLabels)
                         {
-                            if (isFirstRegion || bool_9)
+                            if (isFirstRegion || showPriorLabels)
                             {
                                 if (!(isFirstRegion))
                                     labelWidth                           = 5d;
                                 else
                                     labelWidth                           = labelDev;
-                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - int_23 / 2));
-                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[7], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)int_23);
+                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - textFontSize / 2));
+                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[7], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)textFontSize);
                                 RenderTarget.DrawTextLayout(labelPosition, labelLayout, brush_33[7]);
                                 labelLayout.Dispose();
                             }
                         }
                     }
 
-                    // bool_5 draws Plots 16 to 19. Their labels are slots 3 to 6, because slot i
+                    // showPriorDevBands draws Plots 16 to 19. Their labels are slots 3 to 6, because slot i
                     // belongs to Plots[i + 13].
-                    if (bool_5)
+                    if (showPriorDevBands)
                     {
                         plotValue = Values[16].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         yByValue = chartScale.GetYByValue(plotValue);
@@ -832,9 +832,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         lineEnd = new Vector2((float)regionBarEndX, (float)yByValue);
                         RenderTarget.DrawLine(lineStart, lineEnd, ((NinjaTrader.Gui.Stroke)Plots[19]).BrushDX, ((NinjaTrader.Gui.Stroke)Plots[19]).Width, ((NinjaTrader.Gui.Stroke)Plots[19]).StrokeStyle);
 
-                        if (bool_8)
+                        if (showLabels)
                         {
-                            if (isFirstRegion || bool_9)
+                            if (isFirstRegion || showPriorLabels)
                             {
                                 if (!(isFirstRegion))
                                     labelWidth                           = 5d;
@@ -844,8 +844,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 {
                                     // arrVal already holds screen Y, so no further conversion is
                                     // needed here.
-                                    labelPosition                        = new Vector2((float)(regionBarEndX + labelWidth), (float)(arrVal[i] - int_23 / 2));
-                                    labelLayout                          = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[i], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)int_23);
+                                    labelPosition                        = new Vector2((float)(regionBarEndX + labelWidth), (float)(arrVal[i] - textFontSize / 2));
+                                    labelLayout                          = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[i], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)textFontSize);
                                     RenderTarget.DrawTextLayout(labelPosition, labelLayout, brush_33[i]);
                                     labelLayout.Dispose();
                                 }
@@ -853,9 +853,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                     }
 
-                    // Plots 14 and 15 are drawn when either bool_4 or bool_5 is set; their labels
+                    // Plots 14 and 15 are drawn when either showPriorValueArea or showPriorDevBands is set; their labels
                     // are slots 1 and 2.
-                    if (bool_4 || bool_5)
+                    if (showPriorValueArea || showPriorDevBands)
                     {
                         plotValue = Values[14].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         yByValue = chartScale.GetYByValue(plotValue);
@@ -867,9 +867,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         lineStart = new Vector2((float)regionBarStartX, (float)yByValue);
                         lineEnd = new Vector2((float)regionBarEndX, (float)yByValue);
                         RenderTarget.DrawLine(lineStart, lineEnd, ((NinjaTrader.Gui.Stroke)Plots[15]).BrushDX, ((NinjaTrader.Gui.Stroke)Plots[15]).Width, ((NinjaTrader.Gui.Stroke)Plots[15]).StrokeStyle);
-                        if (bool_8)
+                        if (showLabels)
                         {
-                            if (isFirstRegion || bool_9)
+                            if (isFirstRegion || showPriorLabels)
                             {
                                 if (isFirstRegion)
                                     labelWidth                           = labelDev;
@@ -877,8 +877,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     labelWidth                           = 5d;
                                 for (int i = 1; i < 3; i++)
                                 {
-                                    labelPosition                        = new Vector2((float)(regionBarEndX + labelWidth), (float)(arrVal[i] - int_23 / 2));
-                                    labelLayout                          = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[i], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)int_23);
+                                    labelPosition                        = new Vector2((float)(regionBarEndX + labelWidth), (float)(arrVal[i] - textFontSize / 2));
+                                    labelLayout                          = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[i], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)textFontSize);
                                     RenderTarget.DrawTextLayout(labelPosition, labelLayout, brush_33[i]);
                                     labelLayout.Dispose();
                                 }
@@ -886,23 +886,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                     }
 
-                    if (bool_3)
+                    if (showPriorMonthVWAP)
                     {
                         plotValue = Values[13].GetValueAt(lastBarDataSeriesIndexToPaintTo);
                         yByValue = chartScale.GetYByValue(plotValue);
                         lineStart = new Vector2((float)regionBarStartX, (float)yByValue);
                         lineEnd = new Vector2((float)regionBarEndX, (float)yByValue);
                         RenderTarget.DrawLine(lineStart, lineEnd, ((NinjaTrader.Gui.Stroke)Plots[13]).BrushDX, ((NinjaTrader.Gui.Stroke)Plots[13]).Width, ((NinjaTrader.Gui.Stroke)Plots[13]).StrokeStyle);
-                        if (bool_8)
+                        if (showLabels)
                         {
-                            if (isFirstRegion || bool_9)
+                            if (isFirstRegion || showPriorLabels)
                             {
                                 if (isFirstRegion)
                                     labelWidth                           = labelDev;
                                 else
                                     labelWidth                           = 5d;
-                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - int_23 / 2));
-                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[0], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)int_23);
+                                labelPosition                            = new Vector2((float)(regionBarEndX + labelWidth), (float)(yByValue - textFontSize / 2));
+                                labelLayout                              = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, arrStr[0], textFormat, Math.Max(100f, ChartControl.Properties.BarMarginRight - (float)labelWidth - 20f), (float)textFontSize);
                                 RenderTarget.DrawTextLayout(labelPosition, labelLayout, brush_33[0]);
                                 labelLayout.Dispose();
                             }
@@ -915,7 +915,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         nextBarPaintRegionStartBarIndex          = regionStartBarIndex - 1;
                     lastBarDataSeriesIndexToPaintTo              = nextBarPaintRegionStartBarIndex - int_3;
                     // Every region after the first is treated as older, so its labels use the 5 px
-                    // offset and need bool_9.
+                    // offset and need showPriorLabels.
                     isFirstRegion                                = false;
 
                     if (nextBarPaintRegionStartBarIndex <= minimumStartBarDataSeriesIndex)
@@ -955,7 +955,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Band lines are open polylines, one per plot 7 to 12. Going left, each stops
                     // at the first bar where its Values entry is invalid.
-                    if (bool_2)
+                    if (showMidbands)
                     {
                         using (PathGeometry pathGeometry3 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -1112,7 +1112,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Lines for bands 1 to 3 above and below, Plots 1 to 6. They use the same
                     // leftward walk and stopping rule as the lines above.
-                    if (bool_1)
+                    if (showDevBands)
                     {
                         using (PathGeometry pathGeometry3 = new PathGeometry(NinjaTrader.Core.Globals.D2DFactory))
                         {
@@ -1267,7 +1267,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
                     // Splits the main line into runs of one trend sign and draws each with
                     // brush_26 or brush_27 by sign. A run whose reversal stays 0 is not drawn.
-                    if (bool_0)
+                    if (showVWAP)
                     {
                         bool isFirstSegment = true;
                         int  segmentStartBarIndex = nextBarPaintRegionStartBarIndex;

@@ -316,10 +316,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				downBrushVWAP.Freeze();
 				// Opacity is given as a percentage: 40 gives 0.4.
 				brush_18 = CreateAreaFill(innerAreaBrushS, innerAreaOpacity);
-				brush_19 = CreateAreaFill(centralAreaBrushS, int_19);
+				brush_19 = CreateAreaFill(centralAreaBrushS, centralAreaOpacity);
 				brush_20 = CreateAreaFill(outerAreaBrushS, outerAreaOpacity);
-				brush_21 = CreateAreaFill(priorValueAreaBrush, int_21);
-				brush_22 = CreateAreaFill(brush_17, int_22);
+				brush_21 = CreateAreaFill(priorValueAreaBrush, valueAreaOpacity);
+				brush_22 = CreateAreaFill(vwapRangeBrushS, vwapRangeOpacity);
 				brush_33 = new SharpDX.Direct2D1.Brush[9];
 				return;
 			}
@@ -590,10 +590,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 				else
 				{
-					holidays[0] = dateTime_14;
-					holidays[1] = dateTime_15;
-					holidays[2] = dateTime_16;
-					holidays[3] = dateTime_17;
+					holidays[0] = publicHoliday0;
+					holidays[1] = publicHoliday1;
+					holidays[2] = publicHoliday2;
+					holidays[3] = publicHoliday3;
 				}
 
 				// This run state is reset each time the indicator enters historical processing.
@@ -603,7 +603,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				isCalculated = false;
 				// Each buffer gets int_2 + 1 zero slots; with periods of 20 and 50 that is
 				// 51.
-				int_2 = Math.Max(int_0, int_1);
+				int_2 = Math.Max(rangePeriod2, rangePeriod3);
 				for (int i = 0; i <= int_2; i++)
 				{
 					list_1.Add(0d);
@@ -611,8 +611,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 				int_4 = 0;
 				int_5 = 1;
-				int_6 = int_0;
-				int_7 = int_1;
+				int_6 = rangePeriod2;
+				int_7 = rangePeriod3;
 				// The offset is converted from ticks to price: 4 ticks at a tick size of 0.25
 				// gives 1.0.
 				double_58 = int_24 * BarsArray[0].Instrument.MasterInstrument.TickSize;
@@ -627,10 +627,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					simpleFont_0 = new SimpleFont("Arial", 24);
 				}
 
-				bool_17 = bool_13 && bool_14;
-				bool_16 = bool_13 && bool_15;
+				bool_17 = activateAlerts && soundAlerts;
+				bool_16 = activateAlerts && visualAlerts;
 				// TimeSpan normalises the seconds, so a value of 90 gives one minute thirty.
-				timeSpan_6 = new TimeSpan(0, 0, int_25);
+				timeSpan_6 = new TimeSpan(0, 0, alertRearmSeconds);
 
 				// The format places "sounds\" directly after InstallDir, so it expects InstallDir
 				// to end with a separator.

@@ -95,21 +95,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// that check and can store 0 or a negative value.
         /// </summary>
         private int barPeriod                           = 100;
-        private int int_0                               = 2;
-        private int int_1                               = 3;
+        private int rangePeriod2                               = 2;
+        private int rangePeriod3                               = 3;
 
-        private bool bool_0                             = true;
-        private bool bool_1                             = true;
-        private bool bool_2                             = true;
+        private bool showVWAP                             = true;
+        private bool showDevBands                             = true;
+        private bool showMidbands                             = true;
         private bool bool_showResSDBands                = true;
         private bool bool_showResMeanDevBands           = true;
-        private bool bool_3                             = true;
-        private bool bool_4                             = true;
-        private bool bool_5                             = true;
+        private bool showPriorMonthVWAP                             = true;
+        private bool showPriorValueArea                             = true;
+        private bool showPriorDevBands                             = true;
         private bool bool_showPriorResSDBands           = true;
         private bool bool_showPriorResMeanDevBands      = true;
-        private bool bool_6                             = true;
-        private bool bool_7                             = true;
+        private bool showPrior2VWAP                             = true;
+        private bool showPrior3VWAP                             = true;
         private bool bool_useVisualAlerts               = true;
         private bool bool_displayAlertsLog              = true;
 
@@ -139,8 +139,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private Brush brushRSD_1                        = Brushes.DarkRed;
         private Brush brushRSD_2                        = Brushes.DarkSlateGray;
         private Brush brushRSD_3                        = Brushes.DarkSlateBlue;
-        private Brush brush_23                          = Brushes.Red;
-        private Brush brush_24                          = Brushes.Black;
+        private Brush alertForeBrush                          = Brushes.Red;
+        private Brush alertBackBrush                          = Brushes.Black;
 
         private string errorPriceData                   = "The RalbeZo_Month_VWAP only works on price data.";
         private string errorIntraday                    = "The RalbeZo_Month_VWAP can only be displayed on intraday charts.";
@@ -204,10 +204,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         string[]             Symbols_EmptyLine6          = {""}; // Space for user instrument 7
         string[]             Symbols_EmptyLine7          = {""}; // Space for user instrument 8
 
-        DateTime     dateTime_14                 = new DateTime(2004,05,31);
-        DateTime     dateTime_15                 = new DateTime(2010,05,31);
-        DateTime     dateTime_16                 = new DateTime(2021, 05, 31);
-        DateTime     dateTime_17                 = new DateTime(2027, 05, 31);
+        DateTime     publicHoliday0                 = new DateTime(2004,05,31);
+        DateTime     publicHoliday1                 = new DateTime(2010,05,31);
+        DateTime     publicHoliday2                 = new DateTime(2021, 05, 31);
+        DateTime     publicHoliday3                 = new DateTime(2027, 05, 31);
         
         /// <summary>
         /// Each entry holds default(DateTime) until it is assigned.

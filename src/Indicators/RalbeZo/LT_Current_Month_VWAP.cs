@@ -163,19 +163,19 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private int int_11;
 
-		private bool bool_9 = true;
+		private bool showPriorLabels = true;
 
 		private bool showParameters;
 
-		private bool bool_11;
+		private bool showTradingHours;
 
-		private bool bool_12;
+		private bool showHolidayDates;
 
-		private bool bool_13;
+		private bool activateAlerts;
 
-		private bool bool_14;
+		private bool soundAlerts;
 
-		private bool bool_15 = true;
+		private bool visualAlerts = true;
 
 		private bool bool_16;
 
@@ -301,9 +301,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private SimpleFont simpleFont_0;
 
-		private int int_19 = 60;
+		private int centralAreaOpacity = 60;
 
-		private int int_22 = 60;
+		private int vwapRangeOpacity = 60;
 
 		private DashStyleHelper dashStyleHelper_1;
 
@@ -361,9 +361,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_68;
 
-		private bool bool_71 = true;
+		private bool selectMidBandAlerts = true;
 
-		private bool bool_74 = true;
+		private bool selectPriorDevBandAlerts = true;
 
 		/// <summary>
 		/// A Series&lt;T&gt; holds one value per bar of its host series and is indexed bars-ago
@@ -474,7 +474,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private TradingHoursClass tradingHoursObject19;
 
-		private bool bool_8 = true;
+		private bool showLabels = true;
 
 		private bool useSecondarySeries;
 
@@ -484,17 +484,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_31;
 
-		private bool bool_69 = true;
+		private bool selectVWAPAlerts = true;
 
-		private bool bool_70 = true;
+		private bool selectDevBandAlerts = true;
 
-		private bool bool_72 = true;
+		private bool selectPriorMonthVWAPAlerts = true;
 
-		private bool bool_73 = true;
+		private bool selectPriorValueAreaAlerts = true;
 
-		private bool bool_75 = true;
+		private bool selectPrior2VWAPAlerts = true;
 
-		private bool bool_76 = true;
+		private bool selectPrior3VWAPAlerts = true;
 
 		private bool nameIsQuoted;
 
@@ -524,15 +524,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private int outerAreaOpacity = 60;
 
-		private int int_21 = 60;
+		private int valueAreaOpacity = 60;
 
-		private int int_23 = 12;
+		private int textFontSize = 12;
 
 		private int shiftLabelOffset = 10;
 
 		private int int_24 = 1;
 
-		private int int_25 = 60;
+		private int alertRearmSeconds = 60;
 
 		private int plot20Width = 2;
 
@@ -638,7 +638,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private System.Windows.Media.Brush priorValueAreaBrush = System.Windows.Media.Brushes.Gray;
 
-		private System.Windows.Media.Brush brush_17 = System.Windows.Media.Brushes.Blue;
+		private System.Windows.Media.Brush vwapRangeBrushS = System.Windows.Media.Brushes.Blue;
 
 		private TimeSpan timeSpan_4;
 
