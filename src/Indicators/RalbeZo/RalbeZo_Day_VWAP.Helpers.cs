@@ -84,17 +84,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             dateTime_0 = sessionIterator_1.ActualTradingDayExchange;
             if (dateTime_0 != dateTime_1)
             {
-                bool_26 = false;
+                chartDayAfterHoliday = false;
                 for (int i = 0; i < 72; i++)
                 {
                     // This tests the trading day that just ended (dateTime_1), not the new one,
                     // against all 72 holiday entries.
                     if (dtPrevTradingHoursDayEnd[i].Date == dateTime_1)
-                        bool_26 = true;
+                        chartDayAfterHoliday = true;
                 }
                 // A new session start is recorded only when the previous trading day was not a
                 // holiday.
-                if (!bool_26)
+                if (!chartDayAfterHoliday)
                 {
                     // A bar index is added only if it is greater than the last stored one, so the
                     // list stays strictly increasing and a repeated call on the same bar adds
@@ -113,11 +113,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             dateTime_2 = sessionIterator_0.ActualTradingDayExchange;
             if (dateTime_2 != dateTime_3)
             {
-                bool_27 = false;
+                calcDayAfterHoliday = false;
                 for (int i = 0; i < 72; i++)
                 {
                     if (dtPrevTradingHoursDayEnd[i].Date == dateTime_3)
-                        bool_27 = true;
+                        calcDayAfterHoliday = true;
                 }
                 dateTime_3 = dateTime_2;
             }

@@ -14,7 +14,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// period: the calculation series (BarsArray[1] with an added series, else the chart bars)
         /// builds the day's volume-weighted sums relative to an anchor price; the chart series
         /// writes the plots, Trend and ZScore and raises the touch alerts in real time. A day that
-        /// follows a holiday (bool_26/bool_27) continues the holiday's VWAP instead of restarting.
+        /// follows a holiday (chartDayAfterHoliday/calcDayAfterHoliday) continues the holiday's VWAP instead of restarting.
         /// </summary>
         protected override void OnBarUpdate()
         {
@@ -28,11 +28,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
             if (BarsInProgress == c)
             {
-                if (!flashFalse)
+                if (!calcStarted)
                 {
                     // The first bar only records the day, the session and the anchor; no volume is
                     // added for it, and its day is never shown.
-                    prevTimestampCalc = CurrentBars[c];
+                    lastCalcBar = CurrentBars[c];
                     dtTradingDayEnd[0] = GetSecondaryTradingDay(Times[c][0]);
                     dtSessPrevEnd[0] = sessionIterator_0.ActualSessionBegin;
                     if (useCustomTZO)
@@ -42,17 +42,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                     sessionStarted[0] = false;
                     sessionActive[0] = false;
-                    bool_22 = false;
-                    sumVolDiffMeanSquared[0] = Opens[c][0];
-                    bool_39 = false;
-                    flashFalse = true;
+                    dayValuesValid = false;
+                    anchorPrice[0] = Opens[c][0];
+                    crossedSessionStart = false;
+                    calcStarted = true;
                 }
                 else
                 {
-                    if (CurrentBars[c] > prevTimestampCalc)
+                    if (CurrentBars[c] > lastCalcBar)
                     {
                         // Day and session fields change once per bar of the calculation series.
-                        prevTimestampCalc = CurrentBars[c];
+                        lastCalcBar = CurrentBars[c];
                         if (BarsArray[c].IsFirstBarOfSession)
                         {
                             dtTradingDayEnd[0] = GetSecondaryTradingDay(Times[c][0]);
@@ -63,18 +63,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             dtTradingDayEnd[0] = dtTradingDayEnd[1];
                             dtSessPrevEnd[0] = dtSessPrevEnd[1];
                         }
-                        if (dtTradingDayEnd[0] != dtTradingDayEnd[1] && !bool_27)
+                        if (dtTradingDayEnd[0] != dtTradingDayEnd[1] && !calcDayAfterHoliday)
                         {
                             // A new trading day: fresh anchor, and yesterday goes into the history
                             // unless the chart series rolled it first.
                             sessionStarted[0] = true;
                             sessionActive[0] = false;
-                            bool_22 = false;
-                            sumVolDiffMeanSquared[0] = Opens[c][0];
-                            if (dtTradingDayEnd[0] > dateTime_4)
+                            dayValuesValid = false;
+                            anchorPrice[0] = Opens[c][0];
+                            if (dtTradingDayEnd[0] > lastRolledDay)
                             {
                                 RollPriorDays();
-                                dateTime_4 = dtTradingDayEnd[0];
+                                lastRolledDay = dtTradingDayEnd[0];
                             }
                         }
                         else
@@ -83,7 +83,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             // accumulation until its start is crossed again.
                             sessionStarted[0] = dtTradingDayEnd[0] == dtTradingDayEnd[1] && sessionStarted[1];
                             sessionActive[0] = (dtTradingDayEnd[0] == dtTradingDayEnd[1] || !useCustomTZO) && sessionActive[1];
-                            sumVolDiffMeanSquared[0] = sumVolDiffMeanSquared[1];
+                            anchorPrice[0] = anchorPrice[1];
                         }
                         if (useCustomTZO)
                         {
@@ -111,88 +111,88 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 else if (dtSessEnd[0] <= dtSessPrevEnd[0])
                                     dtSessEnd[0] = dtSessEnd[0].AddHours(24.0);
                             }
-                            // bool_39 is set on the one bar that crosses the window start; crossing the
+                            // crossedSessionStart is set on the one bar that crosses the window start; crossing the
                             // end stops the accumulation. Time-based bars are stamped with their end.
                             if (barsIsTimeBasedPrimary)
-                                bool_39 = Times[c][0] > dtTradingDayStart[0] && Times[c][1] <= dtTradingDayStart[0];
+                                crossedSessionStart = Times[c][0] > dtTradingDayStart[0] && Times[c][1] <= dtTradingDayStart[0];
                             else
-                                bool_39 = Times[c][0] >= dtTradingDayStart[0] && Times[c][1] < dtTradingDayStart[0];
+                                crossedSessionStart = Times[c][0] >= dtTradingDayStart[0] && Times[c][1] < dtTradingDayStart[0];
                             if (barsIsTimeBasedPrimary ? (Times[c][0] > dtSessEnd[0] && Times[c][1] <= dtSessEnd[0]) : (Times[c][0] >= dtSessEnd[0] && Times[c][1] < dtSessEnd[0]))
                                 sessionActive[0] = false;
                         }
                     }
                     // Every tick recomputes the sums of bar 0 from those of bar 1, so the forming bar
                     // is counted once with its latest prices.
-                    bool isFreshStart = (!useCustomTZO && dtTradingDayEnd[0] != dtTradingDayEnd[1] && !bool_27) || (useCustomTZO && sessionStarted[0] && bool_39);
-                    if (isFreshStart || (useCustomTZO && bool_39) || sessionActive[0])
+                    bool isFreshStart = (!useCustomTZO && dtTradingDayEnd[0] != dtTradingDayEnd[1] && !calcDayAfterHoliday) || (useCustomTZO && sessionStarted[0] && crossedSessionStart);
+                    if (isFreshStart || (useCustomTZO && crossedSessionStart) || sessionActive[0])
                     {
                         // Offsets from the anchor; the typical price is (O + H + L + C) / 4.
-                        double_15 = Opens[c][0] - sumVolDiffMeanSquared[0];
-                        double_16 = Highs[c][0] - sumVolDiffMeanSquared[0];
-                        double_17 = Lows[c][0] - sumVolDiffMeanSquared[0];
-                        double_18 = Closes[c][0] - sumVolDiffMeanSquared[0];
-                        double_20 = 0.5 * (double_16 + double_17);
-                        double_21 = 0.5 * (double_15 + double_18);
-                        double_19 = 0.5 * (double_20 + double_21);
+                        openOffset = Opens[c][0] - anchorPrice[0];
+                        highOffset = Highs[c][0] - anchorPrice[0];
+                        lowOffset = Lows[c][0] - anchorPrice[0];
+                        closeOffset = Closes[c][0] - anchorPrice[0];
+                        highLowMid = 0.5 * (highOffset + lowOffset);
+                        openCloseMid = 0.5 * (openOffset + closeOffset);
+                        typicalOffset = 0.5 * (highLowMid + openCloseMid);
                         if (isFreshStart)
                         {
-                            barsAgo[0] = 1;
-                            double_22 = 0.0;
-                            double_23 = 0.0;
-                            double_24 = 0.0;
-                            double_25 = 0.0;
-                            double_26 = 0.0;
-                            double_27 = Highs[c][0];
-                            double_28 = Lows[c][0];
-                            bool_22 = true;
+                            barsInDay[0] = 1;
+                            prevVolume = 0.0;
+                            prevMean = 0.0;
+                            prevResidualMean = 0.0;
+                            prevSumSquares = 0.0;
+                            prevSumAbsDev = 0.0;
+                            prevHigh = Highs[c][0];
+                            prevLow = Lows[c][0];
+                            dayValuesValid = true;
                         }
                         else
                         {
-                            barsAgo[0] = barsAgo[1] + 1;
-                            double_22 = sumVolume[1];
-                            double_23 = sumVolumePrice[1];
-                            double_24 = s_d_RES[1];
-                            double_25 = sumVolumePrice2[1];
-                            double_26 = s_d_MAD[1];
-                            double_27 = sessionHigh[1];
-                            double_28 = sessionLow[1];
+                            barsInDay[0] = barsInDay[1] + 1;
+                            prevVolume = sumVolume[1];
+                            prevMean = sumVolumePrice[1];
+                            prevResidualMean = s_d_RES[1];
+                            prevSumSquares = sumVolumePrice2[1];
+                            prevSumAbsDev = s_d_MAD[1];
+                            prevHigh = sessionHigh[1];
+                            prevLow = sessionLow[1];
                         }
                         // Running volume-weighted mean: 200 at 4 plus 100 at 7 gives 1500 / 300 = 5.
-                        sumVolume[0] = double_22 + Volumes[c][0];
-                        sumVolumePrice[0] = sumVolume[0] > 0.5 ? (double_22 * double_23 + Volumes[c][0] * double_19) / sumVolume[0] : double_19;
+                        sumVolume[0] = prevVolume + Volumes[c][0];
+                        sumVolumePrice[0] = sumVolume[0] > 0.5 ? (prevVolume * prevMean + Volumes[c][0] * typicalOffset) / sumVolume[0] : typicalOffset;
                         switch (band)
                         {
                             case ltBandTypeVWAPD.Standard_Deviation:
                                 // Volume times the mean square of O, H, L, C and both midpoints twice.
-                                sumVolumePrice2[0] = double_25 + Volumes[c][0] * (double_15 * double_15 + double_16 * double_16 + double_17 * double_17 + double_18 * double_18 + 2.0 * double_21 * double_21 + 2.0 * double_20 * double_20) / 8.0;
+                                sumVolumePrice2[0] = prevSumSquares + Volumes[c][0] * (openOffset * openOffset + highOffset * highOffset + lowOffset * lowOffset + closeOffset * closeOffset + 2.0 * openCloseMid * openCloseMid + 2.0 * highLowMid * highLowMid) / 8.0;
                                 s_d_SD[0] = sumVolume[0] > 0.5 ? Math.Sqrt(sumVolumePrice2[0] / sumVolume[0] - sumVolumePrice[0] * sumVolumePrice[0]) : 0.0;
                                 break;
                             case ltBandTypeVWAPD.Res_Standard_Deviation:
                                 // The residual is the typical price minus the running mean; its
                                 // volume-weighted mean squared is taken off the variance too.
-                                residual = double_19 - sumVolumePrice[0];
-                                s_d_RES[0] = sumVolume[0] > 0.5 ? (double_22 * double_24 + Volumes[c][0] * residual) / sumVolume[0] : residual;
-                                sumVolumePrice2[0] = double_25 + Volumes[c][0] * (double_15 * double_15 + double_16 * double_16 + double_17 * double_17 + double_18 * double_18 + 2.0 * double_21 * double_21 + 2.0 * double_20 * double_20) / 8.0;
+                                residual = typicalOffset - sumVolumePrice[0];
+                                s_d_RES[0] = sumVolume[0] > 0.5 ? (prevVolume * prevResidualMean + Volumes[c][0] * residual) / sumVolume[0] : residual;
+                                sumVolumePrice2[0] = prevSumSquares + Volumes[c][0] * (openOffset * openOffset + highOffset * highOffset + lowOffset * lowOffset + closeOffset * closeOffset + 2.0 * openCloseMid * openCloseMid + 2.0 * highLowMid * highLowMid) / 8.0;
                                 s_d_SD[0] = sumVolume[0] > 0.5 ? Math.Sqrt(sumVolumePrice2[0] / sumVolume[0] - sumVolumePrice[0] * sumVolumePrice[0] - s_d_RES[0] * s_d_RES[0]) : 0.0;
                                 break;
                             case ltBandTypeVWAPD.Res_Mean_Abs_Deviation:
                                 // Each bar's absolute deviations use the mean as it stood on that bar.
-                                s_d_MAD[0] = double_26 + Volumes[c][0] * (Math.Abs(double_15 - sumVolumePrice[0]) + Math.Abs(double_16 - sumVolumePrice[0]) + Math.Abs(double_17 - sumVolumePrice[0]) + Math.Abs(double_18 - sumVolumePrice[0]) + 2.0 * Math.Abs(double_21 - sumVolumePrice[0]) + 2.0 * Math.Abs(double_20 - sumVolumePrice[0])) / 8.0;
+                                s_d_MAD[0] = prevSumAbsDev + Volumes[c][0] * (Math.Abs(openOffset - sumVolumePrice[0]) + Math.Abs(highOffset - sumVolumePrice[0]) + Math.Abs(lowOffset - sumVolumePrice[0]) + Math.Abs(closeOffset - sumVolumePrice[0]) + 2.0 * Math.Abs(openCloseMid - sumVolumePrice[0]) + 2.0 * Math.Abs(highLowMid - sumVolumePrice[0])) / 8.0;
                                 s_d_SD[0] = sumVolume[0] > 0.5 ? s_d_MAD[0] / sumVolume[0] : 0.0;
                                 break;
                             case ltBandTypeVWAPD.Quarter_Range:
                                 // A quarter of the day's range: high 110 and low 90 give 5.
-                                sessionHigh[0] = Math.Max(double_27, Highs[c][0]);
-                                sessionLow[0] = Math.Min(double_28, Lows[c][0]);
+                                sessionHigh[0] = Math.Max(prevHigh, Highs[c][0]);
+                                sessionLow[0] = Math.Min(prevLow, Lows[c][0]);
                                 s_d_SD[0] = 0.25 * (sessionHigh[0] - sessionLow[0]);
                                 break;
                         }
                         sessionActive[0] = true;
                     }
-                    else if (bool_22)
+                    else if (dayValuesValid)
                     {
                         // Outside the window the day's values are held.
-                        barsAgo[0] = barsAgo[1] + (IsFirstTickOfBar ? 1 : 0);
+                        barsInDay[0] = barsInDay[1] + (IsFirstTickOfBar ? 1 : 0);
                         sumVolume[0] = sumVolume[1];
                         sumVolumePrice[0] = sumVolumePrice[1];
                         sumVolumePrice2[0] = sumVolumePrice2[1];
@@ -203,90 +203,90 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         s_d_SD[0] = s_d_SD[1];
                     }
                 }
-                if (bool_22)
+                if (dayValuesValid)
                 {
-                    double_30 = sumVolume[0];
-                    double_31 = sumVolumePrice[0] + sumVolDiffMeanSquared[0];
-                    double_33 = s_d_SD[0];
-                    double_34 = double_31 + multiplier3 * double_33;
-                    double_35 = double_31 + multiplier2 * double_33;
-                    double_36 = double_31 + multiplier1 * double_33;
-                    lowerBand1Level = double_31 - multiplier1 * double_33;
-                    double_37 = double_31 - multiplier2 * double_33;
-                    double_38 = double_31 - multiplier3 * double_33;
-                    double_39 = (double_34 + double_35) / 2.0;
-                    double_40 = (double_35 + double_36) / 2.0;
-                    double_41 = (double_36 + double_31) / 2.0;
-                    double_42 = (double_31 + lowerBand1Level) / 2.0;
-                    double_43 = (lowerBand1Level + double_37) / 2.0;
-                    double_44 = (double_37 + double_38) / 2.0;
+                    dayVolume = sumVolume[0];
+                    vwap = sumVolumePrice[0] + anchorPrice[0];
+                    spread = s_d_SD[0];
+                    upperBand3Level = vwap + multiplier3 * spread;
+                    upperBand2Level = vwap + multiplier2 * spread;
+                    upperBand1Level = vwap + multiplier1 * spread;
+                    lowerBand1Level = vwap - multiplier1 * spread;
+                    lowerBand2Level = vwap - multiplier2 * spread;
+                    lowerBand3Level = vwap - multiplier3 * spread;
+                    upperBand25Level = (upperBand3Level + upperBand2Level) / 2.0;
+                    upperBand15Level = (upperBand2Level + upperBand1Level) / 2.0;
+                    upperBand05Level = (upperBand1Level + vwap) / 2.0;
+                    lowerBand05Level = (vwap + lowerBand1Level) / 2.0;
+                    lowerBand15Level = (lowerBand1Level + lowerBand2Level) / 2.0;
+                    lowerBand25Level = (lowerBand2Level + lowerBand3Level) / 2.0;
                 }
             }
 
             // Plots and alerts are written for chart-series updates only.
             if (BarsInProgress != 0)
                 return;
-            if (!barUpdateOnce)
+            if (!chartStarted)
             {
                 if (IsFirstTickOfBar)
                 {
-                    prevTimestampPrimary = 0;
+                    lastChartBar = 0;
                     dtSessStart[0] = GetPrimaryTradingDay(Times[0][0]);
-                    dateTime_5 = dtSessStart[0];
-                    drawOnce[0] = false;
-                    erase[0] = false;
-                    drawn[0] = false;
-                    sessionBreak[0] = false;
-                    barUpdateOnce = true;
+                    lastCountedDay = dtSessStart[0];
+                    currentDayReady[0] = false;
+                    priorDayReady[0] = false;
+                    prior2VWAPReady[0] = false;
+                    prior3VWAPReady[0] = false;
+                    chartStarted = true;
                 }
                 return;
             }
             if (IsFirstTickOfBar)
             {
-                newBar = CurrentBars[0] > prevTimestampPrimary;
+                newBar = CurrentBars[0] > lastChartBar;
                 if (newBar)
-                    prevTimestampPrimary = CurrentBars[0];
+                    lastChartBar = CurrentBars[0];
                 dtSessStart[0] = BarsArray[0].IsFirstBarOfSession ? GetPrimaryTradingDay(Times[0][0]) : dtSessStart[1];
-                if (dtSessStart[0] != dtSessStart[1] && !bool_26)
+                if (dtSessStart[0] != dtSessStart[1] && !chartDayAfterHoliday)
                 {
                     // A new trading day on the chart. If the calculation series has not rolled
                     // yesterday yet, it is rolled here.
-                    if (dtSessStart[0] > dateTime_4)
+                    if (dtSessStart[0] > lastRolledDay)
                     {
-                        bool_22 = false;
+                        dayValuesValid = false;
                         RollPriorDays();
-                        dateTime_4 = dtSessStart[0];
+                        lastRolledDay = dtSessStart[0];
                     }
                     // Each plot group shows once its counter has dropped below zero: the day
                     // after the first (partial) one, the prior day after two, and so on.
-                    if (dtSessStart[0] > dateTime_5)
+                    if (dtSessStart[0] > lastCountedDay)
                     {
-                        drawOnce[0] = atrCalcBarsAgo < 0;
-                        erase[0] = atrCalcBarsAgoUpdate < 0;
-                        drawn[0] = myVolThrustersBarsAgo1 < 0;
-                        sessionBreak[0] = myVolThrustersBarsAgo2 < 0;
-                        dateTime_5 = dtSessStart[0];
+                        currentDayReady[0] = currentDayCountdown < 0;
+                        priorDayReady[0] = priorDayCountdown < 0;
+                        prior2VWAPReady[0] = prior2VWAPCountdown < 0;
+                        prior3VWAPReady[0] = prior3VWAPCountdown < 0;
+                        lastCountedDay = dtSessStart[0];
                     }
-                    bool_24 = true;
+                    newDayOnChart = true;
                 }
                 else
                 {
-                    drawOnce[0] = drawOnce[1];
-                    erase[0] = erase[1];
-                    drawn[0] = drawn[1];
-                    sessionBreak[0] = sessionBreak[1];
-                    bool_24 = false;
+                    currentDayReady[0] = currentDayReady[1];
+                    priorDayReady[0] = priorDayReady[1];
+                    prior2VWAPReady[0] = prior2VWAPReady[1];
+                    prior3VWAPReady[0] = prior3VWAPReady[1];
+                    newDayOnChart = false;
                 }
-                bool_25 = !bool_24 && SessionVWAP.IsValidDataPointAt(CurrentBar - 1);
+                hasPreviousPoint = !newDayOnChart && SessionVWAP.IsValidDataPointAt(CurrentBar - 1);
             }
             if (newBar)
-                done[0] = bool_22;
-            if (done[0])
+                hasDayValues[0] = dayValuesValid;
+            if (hasDayValues[0])
             {
-                if (drawOnce[0] && CurrentBars[0] == prevTimestampPrimary)
+                if (currentDayReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    SessionVWAP[0] = double_31;
-                    if (showVWAP && bool_25)
+                    SessionVWAP[0] = vwap;
+                    if (showVWAP && hasPreviousPoint)
                     {
                         // A flat VWAP keeps the previous direction and colour.
                         if (SessionVWAP[0] > SessionVWAP[1])
@@ -311,27 +311,27 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         PlotBrushes[0][0] = Brushes.Transparent;
                     }
                     // Close 106, VWAP 100 and spread 4 give 1.5.
-                    ZScore[0] = NinjaTrader.Core.FloatingPoint.MathExtentions.ApproxCompare(double_33, 0.0) == 1 ? (Close[0] - double_31) / double_33 : 0.0;
-                    UpperBand3[0] = double_34;
-                    UpperBand2[0] = double_35;
-                    UpperBand1[0] = double_36;
+                    ZScore[0] = NinjaTrader.Core.FloatingPoint.MathExtentions.ApproxCompare(spread, 0.0) == 1 ? (Close[0] - vwap) / spread : 0.0;
+                    UpperBand3[0] = upperBand3Level;
+                    UpperBand2[0] = upperBand2Level;
+                    UpperBand1[0] = upperBand1Level;
                     LowerBand1[0] = lowerBand1Level;
-                    LowerBand2[0] = double_37;
-                    LowerBand3[0] = double_38;
-                    UpperBand25[0] = double_39;
-                    UpperBand15[0] = double_40;
-                    UpperBand05[0] = double_41;
-                    LowerBand05[0] = double_42;
-                    LowerBand15[0] = double_43;
-                    LowerBand25[0] = double_44;
+                    LowerBand2[0] = lowerBand2Level;
+                    LowerBand3[0] = lowerBand3Level;
+                    UpperBand25[0] = upperBand25Level;
+                    UpperBand15[0] = upperBand15Level;
+                    UpperBand05[0] = upperBand05Level;
+                    LowerBand05[0] = lowerBand05Level;
+                    LowerBand15[0] = lowerBand15Level;
+                    LowerBand25[0] = lowerBand25Level;
                     // Hidden plots keep their values in the series and are painted transparent.
                     for (int i = 1; i <= 12; i++)
                     {
-                        if ((i <= 6 ? !showDevBands : !showMidbands) || !bool_25)
+                        if ((i <= 6 ? !showDevBands : !showMidbands) || !hasPreviousPoint)
                             PlotBrushes[i][0] = Brushes.Transparent;
                     }
                 }
-                else if (!drawOnce[0])
+                else if (!currentDayReady[0])
                     ResetCurrentDay();
             }
             else
@@ -339,15 +339,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             if (IsFirstTickOfBar)
             {
                 // Prior-day levels change only on the first bar of a day and are carried forward.
-                if (erase[0] && CurrentBars[0] == prevTimestampPrimary)
+                if (priorDayReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    PriorDayVWAP[0] = bool_24 ? double_45 : PriorDayVWAP[1];
-                    PriorDayVAH[0] = bool_24 ? double_46 : PriorDayVAH[1];
-                    PriorDayVAL[0] = bool_24 ? double_47 : PriorDayVAL[1];
-                    PriorDayUpperDev3[0] = bool_24 ? double_48 : PriorDayUpperDev3[1];
-                    PriorDayUpperDev2[0] = bool_24 ? double_49 : PriorDayUpperDev2[1];
-                    PriorDayLowerDev2[0] = bool_24 ? double_50 : PriorDayLowerDev2[1];
-                    PriorDayLowerDev3[0] = bool_24 ? double_51 : PriorDayLowerDev3[1];
+                    PriorDayVWAP[0] = newDayOnChart ? priorDayVWAPLevel : PriorDayVWAP[1];
+                    PriorDayVAH[0] = newDayOnChart ? priorDayVAHLevel : PriorDayVAH[1];
+                    PriorDayVAL[0] = newDayOnChart ? priorDayVALLevel : PriorDayVAL[1];
+                    PriorDayUpperDev3[0] = newDayOnChart ? priorDayUD3Level : PriorDayUpperDev3[1];
+                    PriorDayUpperDev2[0] = newDayOnChart ? priorDayUD2Level : PriorDayUpperDev2[1];
+                    PriorDayLowerDev2[0] = newDayOnChart ? priorDayLD2Level : PriorDayLowerDev2[1];
+                    PriorDayLowerDev3[0] = newDayOnChart ? priorDayLD3Level : PriorDayLowerDev3[1];
                     if (!showPriorDayVWAP)
                         PlotBrushes[13][0] = Brushes.Transparent;
                     for (int i = 14; i <= 19; i++)
@@ -356,108 +356,108 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             PlotBrushes[i][0] = Brushes.Transparent;
                     }
                 }
-                else if (!erase[0])
+                else if (!priorDayReady[0])
                 {
                     for (int i = 13; i <= 19; i++)
                         Values[i].Reset();
                 }
-                if (drawn[0] && CurrentBars[0] == prevTimestampPrimary)
+                if (prior2VWAPReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    Prior2VWAP[0] = !bool_24 ? Prior2VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? double_54 : double_55;
+                    Prior2VWAP[0] = !newDayOnChart ? Prior2VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? prior2DayVWAP : prior2MultiDayVWAP;
                     if (!showPrior2VWAP)
                         PlotBrushes[20][0] = Brushes.Transparent;
                 }
-                else if (!drawn[0])
+                else if (!prior2VWAPReady[0])
                     Prior2VWAP.Reset();
-                if (sessionBreak[0] && CurrentBars[0] == prevTimestampPrimary)
+                if (prior3VWAPReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    Prior3VWAP[0] = !bool_24 ? Prior3VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? double_58 : double_59;
+                    Prior3VWAP[0] = !newDayOnChart ? Prior3VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? prior3DayVWAP : prior3MultiDayVWAP;
                     if (!showPrior3VWAP)
                         PlotBrushes[21][0] = Brushes.Transparent;
                 }
-                else if (!sessionBreak[0])
+                else if (!prior3VWAPReady[0])
                     Prior3VWAP.Reset();
             }
 
             double result;
             // On a new bar each level remembers whether the previous close already touched it, so
             // a price resting on a level does not alert again.
-            if (IsFirstTickOfBar && CurrentBars[0] == prevTimestampPrimary)
+            if (IsFirstTickOfBar && CurrentBars[0] == lastChartBar)
             {
                 result = Closes[0][1];
-                if (done[0])
+                if (hasDayValues[0])
                 {
-                    if (showVWAP) bool_44 = Touches(result, double_31);
+                    if (showVWAP) touchedVWAP = Touches(result, vwap);
                     if (showDevBands)
                     {
-                        bool_45 = Touches(result, double_34);
-                        bool_46 = Touches(result, double_35);
-                        bool_47 = Touches(result, double_36);
-                        bool_48 = Touches(result, lowerBand1Level);
-                        bool_49 = Touches(result, double_37);
-                        bool_50 = Touches(result, double_38);
+                        touchedUpperDev3 = Touches(result, upperBand3Level);
+                        touchedUpperDev2 = Touches(result, upperBand2Level);
+                        touchedUpperDev1 = Touches(result, upperBand1Level);
+                        touchedLowerDev1 = Touches(result, lowerBand1Level);
+                        touchedLowerDev2 = Touches(result, lowerBand2Level);
+                        touchedLowerDev3 = Touches(result, lowerBand3Level);
                     }
                     if (showMidbands)
                     {
-                        bool_51 = Touches(result, double_39);
-                        bool_52 = Touches(result, double_40);
-                        bool_53 = Touches(result, double_41);
-                        bool_54 = Touches(result, double_42);
-                        bool_55 = Touches(result, double_43);
-                        bool_56 = Touches(result, double_44);
+                        touchedUpperDev25 = Touches(result, upperBand25Level);
+                        touchedUpperDev15 = Touches(result, upperBand15Level);
+                        touchedUpperDev05 = Touches(result, upperBand05Level);
+                        touchedLowerDev05 = Touches(result, lowerBand05Level);
+                        touchedLowerDev15 = Touches(result, lowerBand15Level);
+                        touchedLowerDev25 = Touches(result, lowerBand25Level);
                     }
                 }
-                if (erase[0])
+                if (priorDayReady[0])
                 {
-                    if (showPriorDayVWAP) bool_57 = Touches(result, double_45);
+                    if (showPriorDayVWAP) touchedPriorDayVWAP = Touches(result, priorDayVWAPLevel);
                     if (showPriorValueArea || showPriorDevBands)
                     {
-                        bool_58 = Touches(result, double_46);
-                        touchedPriorDayVAL = Touches(result, double_47);
+                        touchedPriorDayVAH = Touches(result, priorDayVAHLevel);
+                        touchedPriorDayVAL = Touches(result, priorDayVALLevel);
                     }
                     if (showPriorDevBands)
                     {
-                        touchedPriorDayUD3 = Touches(result, double_48);
-                        bool_59 = Touches(result, double_49);
-                        bool_60 = Touches(result, double_50);
-                        bool_61 = Touches(result, double_51);
+                        touchedPriorDayUD3 = Touches(result, priorDayUD3Level);
+                        touchedPriorDayUD2 = Touches(result, priorDayUD2Level);
+                        touchedPriorDayLD2 = Touches(result, priorDayLD2Level);
+                        touchedPriorDayLD3 = Touches(result, priorDayLD3Level);
                     }
                 }
-                if (showPrior2VWAP && drawn[0]) bool_62 = Touches(result, Prior2VWAP[0]);
-                if (showPrior3VWAP && sessionBreak[0]) bool_63 = Touches(result, Prior3VWAP[0]);
+                if (showPrior2VWAP && prior2VWAPReady[0]) touchedPrior2VWAP = Touches(result, Prior2VWAP[0]);
+                if (showPrior3VWAP && prior3VWAPReady[0]) touchedPrior3VWAP = Touches(result, Prior3VWAP[0]);
             }
             // Alerts are raised only for real-time updates of the newest chart bar while the feed
             // is live and in session: with the log (and its sound), or as a sound alone.
-            if (State != State.Realtime || !IsLiveInSession() || CurrentBars[0] != prevTimestampPrimary || !(showSoundAlertHBandBrkDsp || showSoundAlertHBandMTDsp))
+            if (State != State.Realtime || !IsLiveInSession() || CurrentBars[0] != lastChartBar || !(logAlertsOn || alertSoundsOn))
                 return;
-            if (done[0])
+            if (hasDayValues[0])
             {
-                TouchAlert(showVWAP && selectVWAPAlerts, bool_44, double_31, 0, "CurrentDayVWAP", "Daily VWAP", userSoundAlert_Vol01);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_45, double_34, 1, "UpperDev3D", "Daily Upper Band 3.0", userSoundAlert_Vol02);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_46, double_35, 2, "UpperDev2D", "Daily Upper Band 2.0", userSoundAlert_Vol05);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_47, double_36, 3, "UpperDev1D", "Daily Upper Band 1.0", userSoundAlert_deltaS);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_48, lowerBand1Level, 4, "LowerDev1D", "Daily Lower Band 1.0", userSoundAlert_deltaS1);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_49, double_37, 5, "LowerDev2D", "Daily Lower Band 2.0", userSoundAlert_deltaS2);
-                TouchAlert(showDevBands && selectDevBandAlerts, bool_50, double_38, 6, "LowerDev3D", "Daily Lower Band 3.0", userSoundAlert_deltaS3);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_51, double_39, 7, "UpperDev25D", "Daily Upper Band 2.5", userSoundAlert_deltaS4);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_52, double_40, 8, "UpperDev15D", "Daily Upper Band 1.5", userSoundAlert_deltaS5);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_53, double_41, 9, "UpperDev05D", "Daily Upper Band 0.5", userSoundAlert_deltaS6);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_54, double_42, 10, "LowerDev05D", "Daily Lower Band 0.5", userSoundAlert_deltaS7);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_55, double_43, 11, "LowerDev15D", "Daily Lower Band 1.5", userSoundAlert_deltaS8);
-                TouchAlert(showMidbands && selectMidBandAlerts, bool_56, double_44, 12, "LowerDev25D", "Daily Lower Band 2.5", userSoundAlert_deltaS9);
+                TouchAlert(showVWAP && selectVWAPAlerts, touchedVWAP, vwap, 0, "CurrentDayVWAP", "Daily VWAP", vwapSoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedUpperDev3, upperBand3Level, 1, "UpperDev3D", "Daily Upper Band 3.0", upperDev3SoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedUpperDev2, upperBand2Level, 2, "UpperDev2D", "Daily Upper Band 2.0", upperDev2SoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedUpperDev1, upperBand1Level, 3, "UpperDev1D", "Daily Upper Band 1.0", upperDev1SoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedLowerDev1, lowerBand1Level, 4, "LowerDev1D", "Daily Lower Band 1.0", lowerDev1SoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedLowerDev2, lowerBand2Level, 5, "LowerDev2D", "Daily Lower Band 2.0", lowerDev2SoundPath);
+                TouchAlert(showDevBands && selectDevBandAlerts, touchedLowerDev3, lowerBand3Level, 6, "LowerDev3D", "Daily Lower Band 3.0", lowerDev3SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedUpperDev25, upperBand25Level, 7, "UpperDev25D", "Daily Upper Band 2.5", upperDev25SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedUpperDev15, upperBand15Level, 8, "UpperDev15D", "Daily Upper Band 1.5", upperDev15SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedUpperDev05, upperBand05Level, 9, "UpperDev05D", "Daily Upper Band 0.5", upperDev05SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedLowerDev05, lowerBand05Level, 10, "LowerDev05D", "Daily Lower Band 0.5", lowerDev05SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedLowerDev15, lowerBand15Level, 11, "LowerDev15D", "Daily Lower Band 1.5", lowerDev15SoundPath);
+                TouchAlert(showMidbands && selectMidBandAlerts, touchedLowerDev25, lowerBand25Level, 12, "LowerDev25D", "Daily Lower Band 2.5", lowerDev25SoundPath);
             }
-            if (erase[0])
+            if (priorDayReady[0])
             {
-                TouchAlert(showPriorDayVWAP && selectPriorDayVWAPAlerts, bool_57, double_45, 13, "PriorDayVWAP", "Prior Day VWAP", userSoundAlert_deltaS10);
-                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), bool_58, double_46, 14, "PriorDayVAH", "Prior Day VAH", userSoundAlert_deltaS11);
-                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), touchedPriorDayVAL, double_47, 15, "PriorDayVAL", "Prior Day VAL", userSoundAlert_deltaS12);
-                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayUD3, double_48, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", userSoundAlert_deltaS13);
-                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_59, double_49, 17, "PriorDayUD2", "Prior Day Upper Band 2.0", userSoundAlert_deltaS14);
-                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_60, double_50, 18, "PriorDayLD2", "Prior Day Lower Band 2.0", userSoundAlert_deltaS15);
-                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, bool_61, double_51, 19, "PriorDayLD3", "Prior Day Lower Band 3.0", userSoundAlert_deltaS16);
+                TouchAlert(showPriorDayVWAP && selectPriorDayVWAPAlerts, touchedPriorDayVWAP, priorDayVWAPLevel, 13, "PriorDayVWAP", "Prior Day VWAP", priorDayVWAPSoundPath);
+                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), touchedPriorDayVAH, priorDayVAHLevel, 14, "PriorDayVAH", "Prior Day VAH", priorDayVAHSoundPath);
+                TouchAlert((showPriorValueArea && selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts), touchedPriorDayVAL, priorDayVALLevel, 15, "PriorDayVAL", "Prior Day VAL", priorDayVALSoundPath);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayUD3, priorDayUD3Level, 16, "PriorDayUD3", "Prior Day Upper Band 3.0", priorDayUD3SoundPath);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayUD2, priorDayUD2Level, 17, "PriorDayUD2", "Prior Day Upper Band 2.0", priorDayUD2SoundPath);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayLD2, priorDayLD2Level, 18, "PriorDayLD2", "Prior Day Lower Band 2.0", priorDayLD2SoundPath);
+                TouchAlert(showPriorDevBands && selectPriorDevBandAlerts, touchedPriorDayLD3, priorDayLD3Level, 19, "PriorDayLD3", "Prior Day Lower Band 3.0", priorDayLD3SoundPath);
             }
-            TouchAlert(showPrior2VWAP && drawn[0] && selectPrior2VWAPAlerts, bool_62, Prior2VWAP[0], 20, "Prior2DayVWAP", "VWAP " + rangePeriod2 + " days ago", userSoundAlert_deltaS17);
-            TouchAlert(showPrior3VWAP && sessionBreak[0] && selectPrior3VWAPAlerts, bool_63, Prior3VWAP[0], 21, "Prior3DayVWAP", "VWAP " + rangePeriod3 + " days ago", userSoundAlert_deltaS18);
+            TouchAlert(showPrior2VWAP && prior2VWAPReady[0] && selectPrior2VWAPAlerts, touchedPrior2VWAP, Prior2VWAP[0], 20, "Prior2DayVWAP", "VWAP " + rangePeriod2 + " days ago", prior2VWAPSoundPath);
+            TouchAlert(showPrior3VWAP && prior3VWAPReady[0] && selectPrior3VWAPAlerts, touchedPrior3VWAP, Prior3VWAP[0], 21, "Prior3DayVWAP", "VWAP " + rangePeriod3 + " days ago", prior3VWAPSoundPath);
         }
 
         /// <summary>
@@ -469,41 +469,41 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         {
             for (int i = maxBars; i > 1; i--)
             {
-                List1[i] = List1[i - 1];
-                List2[i] = List2[i - 1];
+                dayVolumes[i] = dayVolumes[i - 1];
+                dayVWAPs[i] = dayVWAPs[i - 1];
             }
-            List1[1] = double_30;
-            List2[1] = double_31;
-            double_45 = double_31;
-            double_46 = double_36;
-            double_47 = lowerBand1Level;
-            double_48 = double_34;
-            double_49 = double_35;
-            double_50 = double_37;
-            double_51 = double_38;
-            double_54 = List2[rangePeriod2];
-            double_58 = List2[rangePeriod3];
+            dayVolumes[1] = dayVolume;
+            dayVWAPs[1] = vwap;
+            priorDayVWAPLevel = vwap;
+            priorDayVAHLevel = upperBand1Level;
+            priorDayVALLevel = lowerBand1Level;
+            priorDayUD3Level = upperBand3Level;
+            priorDayUD2Level = upperBand2Level;
+            priorDayLD2Level = lowerBand2Level;
+            priorDayLD3Level = lowerBand3Level;
+            prior2DayVWAP = dayVWAPs[rangePeriod2];
+            prior3DayVWAP = dayVWAPs[rangePeriod3];
             // Volumes 100 and 300 with VWAPs 10 and 20 give (1000 + 6000) / 400 = 17.5.
-            double_52 = 0.0;
-            double_53 = 0.0;
+            prior2VolumeSum = 0.0;
+            prior2VolumePriceSum = 0.0;
             for (int i = 1; i <= rangePeriod2; i++)
             {
-                double_52 += List1[i];
-                double_53 += List1[i] * List2[i];
+                prior2VolumeSum += dayVolumes[i];
+                prior2VolumePriceSum += dayVolumes[i] * dayVWAPs[i];
             }
-            double_56 = 0.0;
-            double_57 = 0.0;
+            prior3VolumeSum = 0.0;
+            prior3VolumePriceSum = 0.0;
             for (int i = 1; i <= rangePeriod3; i++)
             {
-                double_56 += List1[i];
-                double_57 += List1[i] * List2[i];
+                prior3VolumeSum += dayVolumes[i];
+                prior3VolumePriceSum += dayVolumes[i] * dayVWAPs[i];
             }
-            double_55 = double_53 / double_52;
-            double_59 = double_57 / double_56;
-            atrCalcBarsAgo--;
-            atrCalcBarsAgoUpdate--;
-            myVolThrustersBarsAgo1--;
-            myVolThrustersBarsAgo2--;
+            prior2MultiDayVWAP = prior2VolumePriceSum / prior2VolumeSum;
+            prior3MultiDayVWAP = prior3VolumePriceSum / prior3VolumeSum;
+            currentDayCountdown--;
+            priorDayCountdown--;
+            prior2VWAPCountdown--;
+            prior3VWAPCountdown--;
         }
 
         private void ResetCurrentDay()
@@ -526,18 +526,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// <summary>
         /// Raises the alert of one level (index k of the 22) when the forming close touches it and
         /// the previous close did not. The log's own rearm time spaces its alerts; a sound alone
-        /// waits for timeSpanConfirm after the last one of the same level.
+        /// waits for rearmInterval after the last one of the same level.
         /// </summary>
         private void TouchAlert(bool on, bool touched, double level, int k, string id, string message, string sound)
         {
             double result = Closes[0][0];
             if (!on || touched || result < level - tickIncrement || result > level + tickIncrement)
                 return;
-            if (showSoundAlertHBandBrkDsp)
+            if (logAlertsOn)
             {
                 try
                 {
-                    Alert(id, Priority.Low, message, showSoundAlertHBandMTDsp ? sound : "", secForVolThrusterConfirm, brush_24, brush_23);
+                    Alert(id, Priority.Low, message, alertSoundsOn ? sound : "", rearmSeconds, brush_24, brush_23);
                 }
                 catch
                 {
@@ -552,7 +552,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 catch
                 {
                 }
-                soundRearmTimes[k] = CurrentTime.Add(timeSpanConfirm);
+                soundRearmTimes[k] = CurrentTime.Add(rearmInterval);
             }
         }
     }

@@ -568,11 +568,11 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				// These flags are stored per chart bar with unlimited lookback, so any earlier
 				// session bar can be read back.
 				dtSessStart	 			= new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.Infinite);
-				done 		 		 	= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
-				drawOnce 		 		= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
-				erase 					= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
-				drawn 					= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
-				sessionBreak 			= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
+				hasDayValues 		 		 	= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
+				currentDayReady 		 		= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
+				priorDayReady 					= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
+				prior2VWAPReady 					= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
+				prior3VWAPReady 			= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
 				
 				// With an added data series, the per-session accumulators are synced to
 				// BarsArray[1], so they advance once per bar of the calculation series, not once
@@ -585,11 +585,11 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 					dtSessPrevEnd	 		= new Series<DateTime>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sessionActive			= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sessionStarted			= new Series<bool>(BarsArray[0], MaximumBarsLookBack.Infinite);
-					barsAgo					= new Series<int>(BarsArray[0], MaximumBarsLookBack.Infinite);
+					barsInDay					= new Series<int>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sumVolume 				= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);					
 					sumVolumePrice 			= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sumVolumePrice2 		= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
-					sumVolDiffMeanSquared 	= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
+					anchorPrice 	= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sessionHigh 			= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					sessionLow 				= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
 					s_d_MAD					= new Series<double>(BarsArray[0], MaximumBarsLookBack.Infinite);
@@ -604,11 +604,11 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 					dtSessPrevEnd	 		= new Series<DateTime>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sessionActive			= new Series<bool>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sessionStarted			= new Series<bool>(BarsArray[1], MaximumBarsLookBack.Infinite);
-					barsAgo					= new Series<int>(BarsArray[1], MaximumBarsLookBack.Infinite);
+					barsInDay					= new Series<int>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sumVolume 				= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);					
 					sumVolumePrice 			= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sumVolumePrice2 		= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
-					sumVolDiffMeanSquared 	= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
+					anchorPrice 	= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sessionHigh 			= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					sessionLow 				= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
 					s_d_MAD					= new Series<double>(BarsArray[1], MaximumBarsLookBack.Infinite);
@@ -971,8 +971,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 	
 				// A value of -1 means no timestamp has been seen yet, so the first bar compares as
 				// new.
-				prevTimestampPrimary = -1;
-				prevTimestampCalc = -1;
+				lastChartBar = -1;
+				lastCalcBar = -1;
 	
 				newBar = true;
 				
@@ -981,19 +981,19 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				maxBars 		= Math.Max(rangePeriod2, rangePeriod3);
 				for (int i = 0; i <= maxBars; i++)
 				{
-					List1.Add(0);
-					List2.Add(0);
+					dayVolumes.Add(0);
+					dayVWAPs.Add(0);
 				}
 				
 				useBarsAgoVolThrusters = false;
-				atrCalcBarsAgo = 0;
-				atrCalcBarsAgoUpdate = 1;
-				myVolThrustersBarsAgo1 = rangePeriod2;
-				myVolThrustersBarsAgo2 = rangePeriod3;
+				currentDayCountdown = 0;
+				priorDayCountdown = 1;
+				prior2VWAPCountdown = rangePeriod2;
+				prior3VWAPCountdown = rangePeriod3;
 				
 				// This converts a tick count into a price distance. For example, 4 ticks × 0.25
 				// tick size gives 1.0.
-				tickIncrement = intVolThrusterTicks * BarsArray[0].Instrument.MasterInstrument.TickSize;
+				tickIncrement = ticksForAlert * BarsArray[0].Instrument.MasterInstrument.TickSize;
 				
 				// ChartBars is null when the indicator is not hosted on a chart. In that case
 				// barReset, brush25 and txtFont are not set here, yet the error-text calls below
@@ -1007,37 +1007,37 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				}
 				
 				// Each displayed alert needs both the band-alert master switch and its own switch.
-				showSoundAlertHBandBrkDsp = activateAlerts && visualAlerts;
-				showSoundAlertHBandMTDsp = activateAlerts && soundAlerts;
+				logAlertsOn = activateAlerts && visualAlerts;
+				alertSoundsOn = activateAlerts && soundAlerts;
 				
 				// The seconds argument may exceed 59 and is normalized. For example, 90 gives
 				// 00:01:30. A negative value gives a negative span.
-				timeSpanConfirm = new TimeSpan(0, 0, secForVolThrusterConfirm);
+				rearmInterval = new TimeSpan(0, 0, rearmSeconds);
 				
 				//paths of the *.wav file selections in the sounds folder
-				userSoundAlert_Vol01 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_Vol01;
-				userSoundAlert_Vol02 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_Vol02;
-				userSoundAlert_Vol05 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_Vol05;
+				vwapSoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + vwapSound;
+				upperDev3SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev3Sound;
+				upperDev2SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev2Sound;
 				
-				userSoundAlert_deltaS 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS;
-				userSoundAlert_deltaS1 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS1;
-				userSoundAlert_deltaS2				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS2;
-				userSoundAlert_deltaS3 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS3;
-				userSoundAlert_deltaS4 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS4;
-				userSoundAlert_deltaS5 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS5;
-				userSoundAlert_deltaS6 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS6;
-				userSoundAlert_deltaS7 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS7;
-				userSoundAlert_deltaS8 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS8;
-				userSoundAlert_deltaS9 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS9;
-				userSoundAlert_deltaS10 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS10;
-				userSoundAlert_deltaS11 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS11;
-				userSoundAlert_deltaS12				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS12;
-				userSoundAlert_deltaS13 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS13;
-				userSoundAlert_deltaS14 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS14;
-				userSoundAlert_deltaS15 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS15;
-				userSoundAlert_deltaS16 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS16;
-				userSoundAlert_deltaS17 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS17;
-				userSoundAlert_deltaS18 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + userDefinedAlert_deltaS18;
+				upperDev1SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev1Sound;
+				lowerDev1SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev1Sound;
+				lowerDev2SoundPath				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev2Sound;
+				lowerDev3SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev3Sound;
+				upperDev25SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev25Sound;
+				upperDev15SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev15Sound;
+				upperDev05SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + upperDev05Sound;
+				lowerDev05SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev05Sound;
+				lowerDev15SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev15Sound;
+				lowerDev25SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + lowerDev25Sound;
+				priorDayVWAPSoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayVWAPSound;
+				priorDayVAHSoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayVAHSound;
+				priorDayVALSoundPath				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayVALSound;
+				priorDayUD3SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayUD3Sound;
+				priorDayUD2SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayUD2Sound;
+				priorDayLD2SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayLD2Sound;
+				priorDayLD3SoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + priorDayLD3Sound;
+				prior2VWAPSoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + prior2VWAPSound;
+				prior3VWAPSoundPath 				= NinjaTrader.Core.Globals.InstallDir + @"sounds\" + prior3VWAPSound;
 				
 				// The setup checks run in priority order, and only the first failure draws its
 				// message. Each failure sets blockOuter and useBackupSession together. The
@@ -1107,8 +1107,8 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				}	
 				
 				// These flags are reset each time the indicator enters Historical.
-				flashFalse = false;
-				barUpdateOnce = false;
+				calcStarted = false;
+				chartStarted = false;
 			} 
 		}
 	}

@@ -219,71 +219,71 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private DateTime dateTime_3;
         private List<int> list_0                        = new List<int>();
         /// <summary>
-        /// dateTime_4 is the last trading day rolled into the history, dateTime_5 the last one for
+        /// lastRolledDay is the last trading day rolled into the history, lastCountedDay the last one for
         /// which the plot groups' visibility was set.
         /// </summary>
-        private DateTime dateTime_4                     = Globals.MinDate;
-        private DateTime dateTime_5                     = Globals.MinDate;
+        private DateTime lastRolledDay                     = Globals.MinDate;
+        private DateTime lastCountedDay                     = Globals.MinDate;
 
         /// <summary>
-        /// Volume (List1) and VWAP (List2) of the ended days: index 1 is yesterday, index maxBars the
+        /// Volume (dayVolumes) and VWAP (dayVWAPs) of the ended days: index 1 is yesterday, index maxBars the
         /// oldest kept, index 0 is not used.
         /// </summary>
-        private List<double> List1                      = new List<double>();
-        private List<double> List2                      = new List<double>();
+        private List<double> dayVolumes                      = new List<double>();
+        private List<double> dayVWAPs                      = new List<double>();
         private bool useBarsAgoVolThrusters;
 
         // Alerts: offset in ticks (TicksForAlert), rearm seconds (RearmSeconds), and the 22 sound
         // files in plot order: VWAP, upper 3, 2, 1, lower 1, 2, 3, midbands 2.5, 1.5, 0.5, -0.5,
         // -1.5, -2.5, prior day VWAP, VAH, VAL, +3, +2, -2, -3, 2nd and 3rd prior VWAP.
-        private int intVolThrusterTicks                 = 4;
-        private int secForVolThrusterConfirm            = 60;
-        private TimeSpan timeSpanConfirm;
+        private int ticksForAlert                 = 4;
+        private int rearmSeconds            = 60;
+        private TimeSpan rearmInterval;
         private DateTime[] soundRearmTimes              = new DateTime[22];
-        private string userDefinedAlert_Vol01;
-        private string userDefinedAlert_Vol02;
-        private string userDefinedAlert_Vol05;
-        private string userDefinedAlert_deltaS;
-        private string userDefinedAlert_deltaS1;
-        private string userDefinedAlert_deltaS2;
-        private string userDefinedAlert_deltaS3;
-        private string userDefinedAlert_deltaS4;
-        private string userDefinedAlert_deltaS5;
-        private string userDefinedAlert_deltaS6;
-        private string userDefinedAlert_deltaS7;
-        private string userDefinedAlert_deltaS8;
-        private string userDefinedAlert_deltaS9;
-        private string userDefinedAlert_deltaS10;
-        private string userDefinedAlert_deltaS11;
-        private string userDefinedAlert_deltaS12;
-        private string userDefinedAlert_deltaS13;
-        private string userDefinedAlert_deltaS14;
-        private string userDefinedAlert_deltaS15;
-        private string userDefinedAlert_deltaS16;
-        private string userDefinedAlert_deltaS17;
-        private string userDefinedAlert_deltaS18;
-        private string userSoundAlert_Vol01;
-        private string userSoundAlert_Vol02;
-        private string userSoundAlert_Vol05;
-        private string userSoundAlert_deltaS;
-        private string userSoundAlert_deltaS1;
-        private string userSoundAlert_deltaS2;
-        private string userSoundAlert_deltaS3;
-        private string userSoundAlert_deltaS4;
-        private string userSoundAlert_deltaS5;
-        private string userSoundAlert_deltaS6;
-        private string userSoundAlert_deltaS7;
-        private string userSoundAlert_deltaS8;
-        private string userSoundAlert_deltaS9;
-        private string userSoundAlert_deltaS10;
-        private string userSoundAlert_deltaS11;
-        private string userSoundAlert_deltaS12;
-        private string userSoundAlert_deltaS13;
-        private string userSoundAlert_deltaS14;
-        private string userSoundAlert_deltaS15;
-        private string userSoundAlert_deltaS16;
-        private string userSoundAlert_deltaS17;
-        private string userSoundAlert_deltaS18;
+        private string vwapSound;
+        private string upperDev3Sound;
+        private string upperDev2Sound;
+        private string upperDev1Sound;
+        private string lowerDev1Sound;
+        private string lowerDev2Sound;
+        private string lowerDev3Sound;
+        private string upperDev25Sound;
+        private string upperDev15Sound;
+        private string upperDev05Sound;
+        private string lowerDev05Sound;
+        private string lowerDev15Sound;
+        private string lowerDev25Sound;
+        private string priorDayVWAPSound;
+        private string priorDayVAHSound;
+        private string priorDayVALSound;
+        private string priorDayUD3Sound;
+        private string priorDayUD2Sound;
+        private string priorDayLD2Sound;
+        private string priorDayLD3Sound;
+        private string prior2VWAPSound;
+        private string prior3VWAPSound;
+        private string vwapSoundPath;
+        private string upperDev3SoundPath;
+        private string upperDev2SoundPath;
+        private string upperDev1SoundPath;
+        private string lowerDev1SoundPath;
+        private string lowerDev2SoundPath;
+        private string lowerDev3SoundPath;
+        private string upperDev25SoundPath;
+        private string upperDev15SoundPath;
+        private string upperDev05SoundPath;
+        private string lowerDev05SoundPath;
+        private string lowerDev15SoundPath;
+        private string lowerDev25SoundPath;
+        private string priorDayVWAPSoundPath;
+        private string priorDayVAHSoundPath;
+        private string priorDayVALSoundPath;
+        private string priorDayUD3SoundPath;
+        private string priorDayUD2SoundPath;
+        private string priorDayLD2SoundPath;
+        private string priorDayLD3SoundPath;
+        private string prior2VWAPSoundPath;
+        private string prior3VWAPSoundPath;
 
         // The symbol lists of the twenty session tables, as in LT_Current_Month_VWAP.PlotsAndOptions.
         private string[] symbolsTradingHours0 = { "ES","NQ","RTY","YM","EMD","MES","MNQ","M2K","MYM" };

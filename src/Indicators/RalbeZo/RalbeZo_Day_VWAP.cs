@@ -31,62 +31,62 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// Numeric fields start at zero and bool fields start false until assigned. A zero read
         /// here cannot by itself tell an unset value from a computed one.
         /// </summary>
-        private double double_15;
-        private double double_16;
-        private double double_17;
-        private double double_18;
-        private double double_19;
-        private double double_20;
-        private double double_21;
+        private double openOffset;
+        private double highOffset;
+        private double lowOffset;
+        private double closeOffset;
+        private double typicalOffset;
+        private double highLowMid;
+        private double openCloseMid;
         private double residual;
-        private double double_22;
-        private double double_23;
-        private double double_24;
-        private double double_25;
-        private double double_26;
-        private double double_27;
-        private double double_28;
+        private double prevVolume;
+        private double prevMean;
+        private double prevResidualMean;
+        private double prevSumSquares;
+        private double prevSumAbsDev;
+        private double prevHigh;
+        private double prevLow;
         private double double_29;
-        private double double_30;
-        private double double_31;
+        private double dayVolume;
+        private double vwap;
         private double double_32;
-        private double double_33;
-        private double double_34;
-        private double double_35;
-        private double double_36;
+        private double spread;
+        private double upperBand3Level;
+        private double upperBand2Level;
+        private double upperBand1Level;
         private double lowerBand1Level;
-        private double double_37;
-        private double double_38;
-        private double double_39;
-        private double double_40;
-        private double double_41;
-        private double double_42;
-        private double double_43;
-        private double double_44;
-        private double double_45;
-        private double double_46;
-        private double double_47;
-        private double double_48;
-        private double double_49;
-        private double double_50;
-        private double double_51;
-        private double double_52;
-        private double double_53;
-        private double double_54;
-        private double double_55;
-        private double double_56;
-        private double double_57;
-        private double double_58;
-        private double double_59;
+        private double lowerBand2Level;
+        private double lowerBand3Level;
+        private double upperBand25Level;
+        private double upperBand15Level;
+        private double upperBand05Level;
+        private double lowerBand05Level;
+        private double lowerBand15Level;
+        private double lowerBand25Level;
+        private double priorDayVWAPLevel;
+        private double priorDayVAHLevel;
+        private double priorDayVALLevel;
+        private double priorDayUD3Level;
+        private double priorDayUD2Level;
+        private double priorDayLD2Level;
+        private double priorDayLD3Level;
+        private double prior2VolumeSum;
+        private double prior2VolumePriceSum;
+        private double prior2DayVWAP;
+        private double prior2MultiDayVWAP;
+        private double prior3VolumeSum;
+        private double prior3VolumePriceSum;
+        private double prior3DayVWAP;
+        private double prior3MultiDayVWAP;
         private double tickIncrement;
         private int maxBars;
         private int plotDisplacement;
-        private int atrCalcBarsAgo;
-        private int atrCalcBarsAgoUpdate;
-        private int myVolThrustersBarsAgo1;
-        private int myVolThrustersBarsAgo2;
-        private int prevTimestampPrimary;
-        private int prevTimestampCalc;
+        private int currentDayCountdown;
+        private int priorDayCountdown;
+        private int prior2VWAPCountdown;
+        private int prior3VWAPCountdown;
+        private int lastChartBar;
+        private int lastCalcBar;
         private int int_11;
         private int int_12;
         private bool showPriorDevBands;
@@ -97,16 +97,16 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private bool activateAlerts;
         private bool soundAlerts;
         private bool visualAlerts;
-        private bool showSoundAlertHBandBrkDsp;
-        private bool showSoundAlertHBandMTDsp;
-        private bool barUpdateOnce;
-        private bool flashFalse;
-        private bool bool_22;
+        private bool logAlertsOn;
+        private bool alertSoundsOn;
+        private bool chartStarted;
+        private bool calcStarted;
+        private bool dayValuesValid;
         private bool newBar;
-        private bool bool_24;
-        private bool bool_25;
-        private bool bool_26;
-        private bool bool_27;
+        private bool newDayOnChart;
+        private bool hasPreviousPoint;
+        private bool chartDayAfterHoliday;
+        private bool calcDayAfterHoliday;
         private bool bool_30;
         private bool bool_33;
         private bool bool_34;
@@ -114,7 +114,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         private bool useCustomTZO;
         private bool bool_37;
         private bool earlyOpenOverride;
-        private bool bool_39;
+        private bool crossedSessionStart;
         private bool blockOuter;
         private bool useBackupSession;
         private bool bool_41;
@@ -203,49 +203,49 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private TimeZoneInfo userTimeZoneOverride;
 
-        private bool bool_44;
+        private bool touchedVWAP;
 
-        private bool bool_45;
+        private bool touchedUpperDev3;
 
-        private bool bool_46;
+        private bool touchedUpperDev2;
 
-        private bool bool_47;
+        private bool touchedUpperDev1;
 
-        private bool bool_48;
+        private bool touchedLowerDev1;
 
-        private bool bool_49;
+        private bool touchedLowerDev2;
 
-        private bool bool_50;
+        private bool touchedLowerDev3;
 
-        private bool bool_51;
+        private bool touchedUpperDev25;
 
-        private bool bool_52;
+        private bool touchedUpperDev15;
 
-        private bool bool_53;
+        private bool touchedUpperDev05;
 
-        private bool bool_54;
+        private bool touchedLowerDev05;
 
-        private bool bool_55;
+        private bool touchedLowerDev15;
 
-        private bool bool_56;
+        private bool touchedLowerDev25;
 
-        private bool bool_57;
+        private bool touchedPriorDayVWAP;
 
-        private bool bool_58;
+        private bool touchedPriorDayVAH;
 
         private bool touchedPriorDayVAL;
 
         private bool touchedPriorDayUD3;
 
-        private bool bool_59;
+        private bool touchedPriorDayUD2;
 
-        private bool bool_60;
+        private bool touchedPriorDayLD2;
 
-        private bool bool_61;
+        private bool touchedPriorDayLD3;
 
-        private bool bool_62;
+        private bool touchedPrior2VWAP;
 
-        private bool bool_63;
+        private bool touchedPrior3VWAP;
 
         private bool selectMidBandAlerts;
 
@@ -265,21 +265,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private Series<DateTime> dtSessPrevEnd;
 
-        private Series<bool> done;
+        private Series<bool> hasDayValues;
 
-        private Series<bool> drawOnce;
+        private Series<bool> currentDayReady;
 
-        private Series<bool> erase;
+        private Series<bool> priorDayReady;
 
-        private Series<bool> drawn;
+        private Series<bool> prior2VWAPReady;
 
-        private Series<bool> sessionBreak;
+        private Series<bool> prior3VWAPReady;
 
         private Series<bool> sessionActive;
 
         private Series<bool> sessionStarted;
 
-        private Series<int> barsAgo;
+        private Series<int> barsInDay;
 
         private Series<double> sumVolume;
 
@@ -287,7 +287,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private Series<double> sumVolumePrice2;
 
-        private Series<double> sumVolDiffMeanSquared;
+        private Series<double> anchorPrice;
 
         private Series<double> sessionHigh;
 
