@@ -33,7 +33,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			// throwing.
 			try
 			{
-				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && sessionIterator_0.IsInSession(GetCurrentTime(), true, true))
+				if (BarsArray[0] != null && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == Cbi.ConnectionStatus.Connected && primarySessionIterator1.IsInSession(GetCurrentTime(), true, true))
 				{
 					return true;
 				}
@@ -71,8 +71,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private DateTime GetTradingDay(DateTime time)
 		{
-			sessionIterator_0.CalculateTradingDay(time, this.bool_30);
-			dateTime_0 = sessionIterator_0.ActualTradingDayExchange;
+			primarySessionIterator1.CalculateTradingDay(time, this.primaryIsTimeBased);
+			dateTime_0 = primarySessionIterator1.ActualTradingDayExchange;
 			bool_28 = false;
 			// Checks all four entries. The flag is true if any date matches.
 			for (int i = 0; i < 4; i++)
@@ -87,8 +87,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private DateTime GetMonthEnd(DateTime time)
 		{
-			sessionIterator_1.CalculateTradingDay(time, bool_30);
-			dateTime_1 = sessionIterator_1.ActualTradingDayExchange;
+			primarySessionIterator2.CalculateTradingDay(time, primaryIsTimeBased);
+			dateTime_1 = primarySessionIterator2.ActualTradingDayExchange;
 			// The flag is checked against the previous trading day, because dateTime_3 is
 			// reassigned only after the loop. It is recomputed only when the trading day changes.
 			if (dateTime_1 != dateTime_3)
@@ -129,8 +129,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private DateTime GetSecondaryTradingDay(DateTime time)
 		{
-			sessionIterator_2.CalculateTradingDay(time, bool_31);
-			dateTime_6 = sessionIterator_2.ActualTradingDayExchange;
+			dataSessionIterator1.CalculateTradingDay(time, dataIsTimeBased);
+			dateTime_6 = dataSessionIterator1.ActualTradingDayExchange;
 			bool_29 = false;
 			for (int i = 0; i < 4; i++)
 			{
@@ -144,8 +144,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private DateTime GetSecondaryMonthEnd(DateTime time)
 		{
-			sessionIterator_3.CalculateTradingDay(time, bool_31);
-			dateTime_7 = sessionIterator_3.ActualTradingDayExchange;
+			dataSessionIterator2.CalculateTradingDay(time, dataIsTimeBased);
+			dateTime_7 = dataSessionIterator2.ActualTradingDayExchange;
 			return GetLastDayOfMonth(dateTime_7);
 		}
 
@@ -199,11 +199,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				{
 					brush_26 = upBrushVWAP.ToDxBrush(RenderTarget);
 					brush_27 = downBrushVWAP.ToDxBrush(RenderTarget);
-					brush_28 = brush_18.ToDxBrush(RenderTarget);
-					brush_29 = brush_19.ToDxBrush(RenderTarget);
-					brush_30 = brush_20.ToDxBrush(RenderTarget);
-					brush_31 = brush_21.ToDxBrush(RenderTarget);
-					brush_32 = brush_22.ToDxBrush(RenderTarget);
+					brush_28 = innerAreaFill.ToDxBrush(RenderTarget);
+					brush_29 = centralAreaFill.ToDxBrush(RenderTarget);
+					brush_30 = outerAreaFill.ToDxBrush(RenderTarget);
+					brush_31 = valueAreaFill.ToDxBrush(RenderTarget);
+					brush_32 = vwapRangeFill.ToDxBrush(RenderTarget);
 					solidColorBrush_0 = new SharpDX.Direct2D1.SolidColorBrush(RenderTarget, SharpDX.Color.Transparent);
 					for (int i = 0; i < 9; i++)
 					{

@@ -50,8 +50,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             }
             else if (bool_42)
             {
-                // bool_43 halts the calculation without drawing any text.
-                if (bool_43)
+                // errorDisplayed halts the calculation without drawing any text.
+                if (errorDisplayed)
                 {
                     return;
                 }
@@ -59,7 +59,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // chart at a time.
                 if (bool_44)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", NameIndicator(errorSundaySession), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 7", NameIndicator(errorSundaySession), TextPosition.Center, axisBrush, errorFont, Brushes.Transparent, Brushes.Transparent, 0);
                     RemoveDrawObject("error text 8");
                     return;
                 }
@@ -67,7 +67,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // stays on the chart on every later first tick.
                 if (bool_46)
                 {
-                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", NameIndicator(errorSessionMismatch), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
+                    NinjaTrader.NinjaScript.DrawingTools.Draw.TextFixed(this, "error text 8", NameIndicator(errorSessionMismatch), TextPosition.Center, axisBrush, errorFont, Brushes.Transparent, Brushes.Transparent, 0);
                     return;
                 }
             }
@@ -128,9 +128,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         if (base.BarsArray[1].IsFirstBarOfSession)
                         {
                             series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
-                            // A session date on a Sunday halts the calculation unless bool_45
+                            // A session date on a Sunday halts the calculation unless isCrypto
                             // allows it. errorSundaySession is then shown on every later first tick.
-                            if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
+                            if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !isCrypto)
                             {
                                 bool_44 = true;
                                 bool_42 = true;
@@ -138,7 +138,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             // series_4 is the session start. The window times below are folded
                             // into the 24 hours that follow it.
-                            series_4[0] = sessionIterator_2.ActualSessionBegin;
+                            series_4[0] = dataSessionIterator1.ActualSessionBegin;
                             if (bool_29)
                             {
                                 // With bool_29 the timestamp is moved three days ahead before
@@ -172,10 +172,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             if (series_3[0] > dateTime_8)
                             {
                                 // Shift the history one slot older. Index 1 is the period just
-                                // ended, index int_2 the oldest kept, and index 0 is never used.
-                                // Both lists need at least int_2 + 1 entries, and rangePeriod2 and rangePeriod3
-                                // must not exceed int_2.
-                                for (int i = int_2; i > 1; i--)
+                                // ended, index bufferSize the oldest kept, and index 0 is never used.
+                                // Both lists need at least bufferSize + 1 entries, and rangePeriod2 and rangePeriod3
+                                // must not exceed bufferSize.
+                                for (int i = bufferSize; i > 1; i--)
                                 {
                                     list_1[i] = list_1[i - 1];
                                     list_2[i] = list_2[i - 1];
@@ -222,10 +222,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 // These counters fall by one per new period. A plot group is shown
                                 // only after its counter drops below zero, so each group first
                                 // needs that many completed periods of history.
-                                int_4--;
-                                int_5--;
-                                int_6--;
-                                int_7--;
+                                currentPeriodCountdown--;
+                                priorPeriodCountdown--;
+                                prior2VWAPCountdown--;
+                                prior3VWAPCountdown--;
                                 dateTime_8 = series_3[0];
                             }
                         }
@@ -266,10 +266,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             else
                             {
-                                // With bool_40 the window start moves two hours earlier on
+                                // With earlyOpen the window start moves two hours earlier on
                                 // Mondays. A start under two hours wraps within the day, for
                                 // example 01:00 becomes 23:00 rather than a negative time.
-                                if (bool_40 && series_2[0].DayOfWeek == DayOfWeek.Monday)
+                                if (earlyOpen && series_2[0].DayOfWeek == DayOfWeek.Monday)
                                 {
                                     if (timeSpan_4.TotalHours >= 2.0)
                                     {
@@ -284,9 +284,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 {
                                     timeSpan_5 = timeSpan_4;
                                 }
-                                // The window start is a time of day in timeZoneInfo_3 on the
+                                // The window start is a time of day in sessionTimeZoneInfo on the
                                 // session date, converted to timeZoneInfo_0.
-                                series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), timeZoneInfo_3, timeZoneInfo_0);
+                                series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), sessionTimeZoneInfo, timeZoneInfo_0);
                                 // Fold the start into the half-open span from the session begin up
                                 // to 24 hours later. Example: the session begins at 18:00 and the
                                 // start converts to 09:30 on the same calendar day. That is before
@@ -303,7 +303,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 // and includes the point 24 hours later. An end equal to the
                                 // session begin therefore means the end of that session, not its
                                 // start.
-                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
+                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), sessionTimeZoneInfo, timeZoneInfo_0);
                                 if (series_6[0] > series_4[0].AddHours(24.0))
                                 {
                                     series_6[0] = series_6[0].AddHours(-24.0);
@@ -322,16 +322,16 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 }
                             }
                             // The start counts as crossed on the bar whose timestamp passes it
-                            // while the previous bar's did not. With bool_31, a bar stamped
-                            // exactly at the start still counts as before it. Without bool_31,
+                            // while the previous bar's did not. With dataIsTimeBased, a bar stamped
+                            // exactly at the start still counts as before it. Without dataIsTimeBased,
                             // that bar is the first one inside the window.
-                            if (bool_31 && base.Times[1][0] > series_5[0] && base.Times[1][1] <= series_5[0])
+                            if (dataIsTimeBased && base.Times[1][0] > series_5[0] && base.Times[1][1] <= series_5[0])
                             {
                                 // bool_41 is recomputed on every bar, so it is true only on the
                                 // single bar that crosses the start.
                                 bool_41 = true;
                             }
-                            else if (!bool_31 && base.Times[1][0] >= series_5[0] && base.Times[1][1] < series_5[0])
+                            else if (!dataIsTimeBased && base.Times[1][0] >= series_5[0] && base.Times[1][1] < series_5[0])
                             {
                                 bool_41 = true;
                             }
@@ -341,11 +341,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             // Crossing the window end stops accumulation for this session. Values
                             // are held until the next window start.
-                            if (bool_31 && base.Times[1][0] > series_6[0] && base.Times[1][1] <= series_6[0])
+                            if (dataIsTimeBased && base.Times[1][0] > series_6[0] && base.Times[1][1] <= series_6[0])
                             {
                                 series_10[0] = false;
                             }
-                            else if (!bool_31 && base.Times[1][0] >= series_6[0] && base.Times[1][1] < series_6[0])
+                            else if (!dataIsTimeBased && base.Times[1][0] >= series_6[0] && base.Times[1][1] < series_6[0])
                             {
                                 series_10[0] = false;
                             }
@@ -377,7 +377,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             // typical price.
                             series_18[0] = base.Volumes[1][0];
                             series_19[0] = double_17;
-                            switch (ltBandTypeVWAPM_0)
+                            switch (bandType)
                             {
                                 case ltBandTypeVWAPM.Standard_Deviation:
                                     // Series not used by the chosen band type are cleared, so they
@@ -457,7 +457,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             // 300 = 5. A total at or below 0.5 falls back to the bar's own typical
                             // price.
                             series_19[0] = ((series_18[0] > 0.5) ? ((double_20 * double_21 + base.Volumes[1][0] * double_17) / series_18[0]) : double_17);
-                            switch (ltBandTypeVWAPM_0)
+                            switch (bandType)
                             {
                                 case ltBandTypeVWAPM.Standard_Deviation:
                                     series_20.Reset();
@@ -520,7 +520,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             double_17 = 0.5 * (double_18 + double_19);
                             series_18[0] = double_20 + base.Volumes[1][0];
                             series_19[0] = ((series_18[0] <= 0.5) ? double_17 : ((double_20 * double_21 + base.Volumes[1][0] * double_17) / series_18[0]));
-                            switch (ltBandTypeVWAPM_0)
+                            switch (bandType)
                             {
                                 case ltBandTypeVWAPM.Standard_Deviation:
                                     series_20.Reset();
@@ -662,13 +662,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         else
                         {
                             series_2[0] = GetSecondaryTradingDay(base.Times[1][0]);
-                            if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
+                            if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !isCrypto)
                             {
                                 bool_44 = true;
                                 bool_42 = true;
                                 return;
                             }
-                            series_4[0] = sessionIterator_2.ActualSessionBegin;
+                            series_4[0] = dataSessionIterator1.ActualSessionBegin;
                             if (bool_29)
                             {
                                 series_3[0] = GetSecondaryMonthEnd(base.Times[1][0].AddDays(3.0));
@@ -686,7 +686,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             series_17[0] = base.Opens[1][0];
                             if (series_3[0] > dateTime_8)
                             {
-                                for (int i = int_2; i > 1; i--)
+                                for (int i = bufferSize; i > 1; i--)
                                 {
                                     list_1[i] = list_1[i - 1];
                                     list_2[i] = list_2[i - 1];
@@ -718,17 +718,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 }
                                 double_54 = double_52 / double_51;
                                 double_57 = prior3VolumePriceSum / double_55;
-                                int_4--;
-                                int_5--;
-                                int_6--;
-                                int_7--;
+                                currentPeriodCountdown--;
+                                priorPeriodCountdown--;
+                                prior2VWAPCountdown--;
+                                prior3VWAPCountdown--;
                                 dateTime_8 = series_3[0];
                             }
                             // In this path the window times are computed on a period change as
                             // well, because the branch for a new session alone is skipped then.
                             if (bool_38)
                             {
-                                if (bool_40 && series_2[0].DayOfWeek == DayOfWeek.Monday)
+                                if (earlyOpen && series_2[0].DayOfWeek == DayOfWeek.Monday)
                                 {
                                     if (timeSpan_4.TotalHours >= 2.0)
                                     {
@@ -743,7 +743,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 {
                                     timeSpan_5 = timeSpan_4;
                                 }
-                                series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), timeZoneInfo_3, timeZoneInfo_0);
+                                series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), sessionTimeZoneInfo, timeZoneInfo_0);
                                 if (series_5[0] >= series_4[0].AddHours(24.0))
                                 {
                                     series_5[0] = series_5[0].AddHours(-24.0);
@@ -752,7 +752,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 {
                                     series_5[0] = series_5[0].AddHours(24.0);
                                 }
-                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
+                                series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), sessionTimeZoneInfo, timeZoneInfo_0);
                                 if (series_6[0] > series_4[0].AddHours(24.0))
                                 {
                                     series_6[0] = series_6[0].AddHours(-24.0);
@@ -780,7 +780,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 series_8[0] = false;
                                 if (bool_38)
                                 {
-                                    if (bool_40 && series_2[0].DayOfWeek == DayOfWeek.Monday)
+                                    if (earlyOpen && series_2[0].DayOfWeek == DayOfWeek.Monday)
                                     {
                                         if (timeSpan_4.TotalHours >= 2.0)
                                         {
@@ -795,7 +795,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         timeSpan_5 = timeSpan_4;
                                     }
-                                    series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), timeZoneInfo_3, timeZoneInfo_0);
+                                    series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), sessionTimeZoneInfo, timeZoneInfo_0);
                                     if (series_5[0] >= series_4[0].AddHours(24.0))
                                     {
                                         series_5[0] = series_5[0].AddHours(-24.0);
@@ -804,7 +804,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         series_5[0] = series_5[0].AddHours(24.0);
                                     }
-                                    series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
+                                    series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), sessionTimeZoneInfo, timeZoneInfo_0);
                                     if (series_6[0] > series_4[0].AddHours(24.0))
                                     {
                                         series_6[0] = series_6[0].AddHours(-24.0);
@@ -838,11 +838,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     // Boundary tests compare the closed bar (index 1) with its
                                     // predecessor (index 2), using the closed bar's own window
                                     // times.
-                                    if (bool_31 && base.Times[1][1] > series_5[1] && base.Times[1][2] <= series_5[1])
+                                    if (dataIsTimeBased && base.Times[1][1] > series_5[1] && base.Times[1][2] <= series_5[1])
                                     {
                                         bool_41 = true;
                                     }
-                                    else if (!bool_31 && base.Times[1][1] >= series_5[1] && base.Times[1][2] < series_5[1])
+                                    else if (!dataIsTimeBased && base.Times[1][1] >= series_5[1] && base.Times[1][2] < series_5[1])
                                     {
                                         bool_41 = true;
                                     }
@@ -850,13 +850,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     {
                                         bool_41 = false;
                                     }
-                                    if (bool_31 && base.Times[1][1] > series_6[1] && base.Times[1][2] <= series_6[1])
+                                    if (dataIsTimeBased && base.Times[1][1] > series_6[1] && base.Times[1][2] <= series_6[1])
                                     {
                                         // The end crossing belongs to the closed bar, so its
                                         // active flag is cleared at index 1.
                                         series_10[1] = false;
                                     }
-                                    else if (!bool_31 && base.Times[1][1] >= series_6[1] && base.Times[1][2] < series_6[1])
+                                    else if (!dataIsTimeBased && base.Times[1][1] >= series_6[1] && base.Times[1][2] < series_6[1])
                                     {
                                         series_10[1] = false;
                                     }
@@ -880,7 +880,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     // where the closed bar sits.
                                     series_18[1] = base.Volumes[1][1];
                                     series_19[1] = double_17;
-                                    switch (ltBandTypeVWAPM_0)
+                                    switch (bandType)
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
                                             series_21[1] = base.Volumes[1][1] * (double_14 * double_14 + double_15 * double_15 + double_16 * double_16 + closeOffset * closeOffset + 2.0 * double_19 * double_19 + 2.0 * double_18 * double_18) / 8.0;
@@ -918,7 +918,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_17 = 0.5 * (double_18 + double_19);
                                     series_18[1] = double_20 + base.Volumes[1][1];
                                     series_19[1] = ((series_18[1] > 0.5) ? ((double_20 * double_21 + base.Volumes[1][1] * double_17) / series_18[1]) : double_17);
-                                    switch (ltBandTypeVWAPM_0)
+                                    switch (bandType)
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
                                             double_23 = series_21[2];
@@ -960,7 +960,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                     double_17 = 0.5 * (double_18 + double_19);
                                     series_18[1] = double_20 + base.Volumes[1][1];
                                     series_19[1] = ((series_18[1] > 0.5) ? ((double_20 * double_21 + base.Volumes[1][1] * double_17) / series_18[1]) : double_17);
-                                    switch (ltBandTypeVWAPM_0)
+                                    switch (bandType)
                                     {
                                         case ltBandTypeVWAPM.Standard_Deviation:
                                             double_23 = series_21[2];
@@ -1069,13 +1069,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     else
                     {
                         series_2[0] = GetSecondaryTradingDay(base.Times[0][0]);
-                        if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
+                        if (series_2[0].DayOfWeek == DayOfWeek.Sunday && !isCrypto)
                         {
                             bool_44 = true;
                             bool_42 = true;
                             return;
                         }
-                        series_4[0] = sessionIterator_2.ActualSessionBegin;
+                        series_4[0] = dataSessionIterator1.ActualSessionBegin;
                         if (bool_29)
                         {
                             series_3[0] = GetSecondaryMonthEnd(base.Times[0][0].AddDays(3.0));
@@ -1095,7 +1095,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         series_17[0] = base.Opens[0][0];
                         if (series_3[0] > dateTime_8)
                         {
-                            for (int i = int_2; i > 1; i--)
+                            for (int i = bufferSize; i > 1; i--)
                             {
                                 list_1[i] = list_1[i - 1];
                                 list_2[i] = list_2[i - 1];
@@ -1127,10 +1127,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             }
                             double_54 = double_52 / double_51;
                             double_57 = prior3VolumePriceSum / double_55;
-                            int_4--;
-                            int_5--;
-                            int_6--;
-                            int_7--;
+                            currentPeriodCountdown--;
+                            priorPeriodCountdown--;
+                            prior2VWAPCountdown--;
+                            prior3VWAPCountdown--;
                             dateTime_8 = series_3[0];
                         }
                     }
@@ -1159,7 +1159,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         if (series_2[0] != series_2[1])
                         {
-                            if (bool_40 && series_2[0].DayOfWeek == DayOfWeek.Monday)
+                            if (earlyOpen && series_2[0].DayOfWeek == DayOfWeek.Monday)
                             {
                                 if (timeSpan_4.TotalHours >= 2.0)
                                 {
@@ -1174,7 +1174,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             {
                                 timeSpan_5 = timeSpan_4;
                             }
-                            series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), timeZoneInfo_3, timeZoneInfo_0);
+                            series_5[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(timeSpan_5), sessionTimeZoneInfo, timeZoneInfo_0);
                             if (series_5[0] >= series_4[0].AddHours(24.0))
                             {
                                 series_5[0] = series_5[0].AddHours(-24.0);
@@ -1183,7 +1183,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             {
                                 series_5[0] = series_5[0].AddHours(24.0);
                             }
-                            series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), timeZoneInfo_3, timeZoneInfo_0);
+                            series_6[0] = TimeZoneInfo.ConvertTime(series_2[0].Add(sessionClose), sessionTimeZoneInfo, timeZoneInfo_0);
                             if (series_6[0] > series_4[0].AddHours(24.0))
                             {
                                 series_6[0] = series_6[0].AddHours(-24.0);
@@ -1210,11 +1210,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // time with the previous bar's time.
                 if (bool_38)
                 {
-                    if (bool_31 && base.Times[0][0] > series_5[0] && base.Times[0][1] <= series_5[0])
+                    if (dataIsTimeBased && base.Times[0][0] > series_5[0] && base.Times[0][1] <= series_5[0])
                     {
                         bool_41 = true;
                     }
-                    else if (!bool_31 && base.Times[0][0] >= series_5[0] && base.Times[0][1] < series_5[0])
+                    else if (!dataIsTimeBased && base.Times[0][0] >= series_5[0] && base.Times[0][1] < series_5[0])
                     {
                         bool_41 = true;
                     }
@@ -1222,11 +1222,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         bool_41 = false;
                     }
-                    if (bool_31 && base.Times[0][0] > series_6[0] && base.Times[0][1] <= series_6[0])
+                    if (dataIsTimeBased && base.Times[0][0] > series_6[0] && base.Times[0][1] <= series_6[0])
                     {
                         series_10[0] = false;
                     }
-                    else if (!bool_31 && base.Times[0][0] >= series_6[0] && base.Times[0][1] < series_6[0])
+                    else if (!dataIsTimeBased && base.Times[0][0] >= series_6[0] && base.Times[0][1] < series_6[0])
                     {
                         series_10[0] = false;
                     }
@@ -1251,7 +1251,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = base.Volumes[0][0];
                     series_19[0] = double_17;
-                    switch (ltBandTypeVWAPM_0)
+                    switch (bandType)
                     {
                         case ltBandTypeVWAPM.Standard_Deviation:
                             // Resets run once per bar. A later tick must not clear values that the
@@ -1320,7 +1320,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = double_20 + base.Volumes[0][0];
                     series_19[0] = ((series_18[0] <= 0.5) ? double_17 : ((double_20 * double_21 + base.Volumes[0][0] * double_17) / series_18[0]));
-                    switch (ltBandTypeVWAPM_0)
+                    switch (bandType)
                     {
                         case ltBandTypeVWAPM.Standard_Deviation:
                             // The previous bar's totals are captured on the first tick and reused
@@ -1401,7 +1401,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     double_17 = 0.5 * (double_18 + double_19);
                     series_18[0] = double_20 + base.Volumes[0][0];
                     series_19[0] = ((series_18[0] > 0.5) ? ((double_20 * double_21 + base.Volumes[0][0] * double_17) / series_18[0]) : double_17);
-                    switch (ltBandTypeVWAPM_0)
+                    switch (bandType)
                     {
                         case ltBandTypeVWAPM.Standard_Deviation:
                             if (base.IsFirstTickOfBar)
@@ -1509,7 +1509,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 series_2[0] = GetSecondaryTradingDay(base.Times[0][0]);
                 series_3[0] = GetSecondaryMonthEnd(base.Times[0][0]);
                 dateTime_8 = series_3[0];
-                series_4[0] = sessionIterator_2.ActualSessionBegin;
+                series_4[0] = dataSessionIterator1.ActualSessionBegin;
                 if (bool_38)
                 {
                     series_5[0] = Core.Globals.MinDate;
@@ -1570,7 +1570,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 if (base.BarsArray[0].IsFirstBarOfSession)
                 {
                     series_0[0] = GetTradingDay(base.Times[0][0]);
-                    if (series_0[0].DayOfWeek == DayOfWeek.Sunday && !bool_45)
+                    if (series_0[0].DayOfWeek == DayOfWeek.Sunday && !isCrypto)
                     {
                         bool_44 = true;
                         bool_42 = true;
@@ -1602,7 +1602,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         // Clearing bool_22 hides the current average until accumulation for the
                         // new period starts.
                         bool_22 = false;
-                        for (int i = int_2; i > 1; i--)
+                        for (int i = bufferSize; i > 1; i--)
                         {
                             list_1[i] = list_1[i - 1];
                             list_2[i] = list_2[i - 1];
@@ -1634,16 +1634,16 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         }
                         double_54 = double_52 / double_51;
                         double_57 = prior3VolumePriceSum / double_55;
-                        int_4--;
-                        int_5--;
-                        int_6--;
-                        int_7--;
+                        currentPeriodCountdown--;
+                        priorPeriodCountdown--;
+                        prior2VWAPCountdown--;
+                        prior3VWAPCountdown--;
                         dateTime_8 = series_1[0];
                     }
                     // dateTime_9 makes sure the visibility flags are evaluated once per period.
                     if (series_1[0] > dateTime_9)
                     {
-                        if (int_4 < 0)
+                        if (currentPeriodCountdown < 0)
                         {
                             series_12[0] = true;
                         }
@@ -1651,7 +1651,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             series_12[0] = false;
                         }
-                        if (int_5 < 0)
+                        if (priorPeriodCountdown < 0)
                         {
                             series_13[0] = true;
                         }
@@ -1659,7 +1659,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             series_13[0] = false;
                         }
-                        if (int_6 < 0)
+                        if (prior2VWAPCountdown < 0)
                         {
                             series_14[0] = true;
                         }
@@ -1667,7 +1667,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         {
                             series_14[0] = false;
                         }
-                        if (int_7 < 0)
+                        if (prior3VWAPCountdown < 0)
                         {
                             series_15[0] = true;
                         }
@@ -2410,7 +2410,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     {
                         // Each level has its own time gate, so a sound for one level does not hold
                         // back another. After playing, a level stays quiet until GetCurrentTime() passes
-                        // the current time plus timeSpan_6.
+                        // the current time plus rearmInterval.
                         if (showVWAP && selectVWAPAlerts && !bool_47 && result >= double_29 - double_58 && result <= double_29 + double_58 && GetCurrentTime() > dateTime_19)
                         {
                             try
@@ -2422,7 +2422,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             catch
                             {
                             }
-                            dateTime_19 = GetCurrentTime().Add(timeSpan_6);
+                            dateTime_19 = GetCurrentTime().Add(rearmInterval);
                         }
                         if (showDevBands && selectDevBandAlerts)
                         {
@@ -2435,7 +2435,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_20 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_20 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_49 && result >= double_33 - double_58 && result <= double_33 + double_58 && GetCurrentTime() > dateTime_21)
                             {
@@ -2446,7 +2446,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_21 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_21 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_50 && result >= double_34 - double_58 && result <= double_34 + double_58 && GetCurrentTime() > dateTime_22)
                             {
@@ -2457,7 +2457,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_22 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_22 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_51 && result >= double_35 - double_58 && result <= double_35 + double_58 && GetCurrentTime() > dateTime_23)
                             {
@@ -2468,7 +2468,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_23 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_23 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_52 && result >= double_36 - double_58 && result <= double_36 + double_58 && GetCurrentTime() > lowerDev2SoundRearmTime)
                             {
@@ -2479,7 +2479,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                lowerDev2SoundRearmTime = GetCurrentTime().Add(timeSpan_6);
+                                lowerDev2SoundRearmTime = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_53 && result >= double_37 - double_58 && result <= double_37 + double_58 && GetCurrentTime() > dateTime_24)
                             {
@@ -2490,7 +2490,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_24 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_24 = GetCurrentTime().Add(rearmInterval);
                             }
                         }
                         if (showMidbands && selectMidBandAlerts)
@@ -2504,7 +2504,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_25 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_25 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_55 && result >= double_39 - double_58 && result <= double_39 + double_58 && GetCurrentTime() > dateTime_26)
                             {
@@ -2515,7 +2515,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_26 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_26 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_56 && result >= double_40 - double_58 && result <= double_40 + double_58 && GetCurrentTime() > dateTime_27)
                             {
@@ -2526,7 +2526,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_27 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_27 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_57 && result >= double_41 - double_58 && result <= double_41 + double_58 && GetCurrentTime() > dateTime_28)
                             {
@@ -2537,7 +2537,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_28 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_28 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_58 && result >= double_42 - double_58 && result <= double_42 + double_58 && GetCurrentTime() > dateTime_29)
                             {
@@ -2548,7 +2548,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_29 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_29 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_59 && result >= double_43 - double_58 && result <= double_43 + double_58 && GetCurrentTime() > dateTime_30)
                             {
@@ -2559,7 +2559,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_30 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_30 = GetCurrentTime().Add(rearmInterval);
                             }
                         }
                     }
@@ -2574,7 +2574,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             catch
                             {
                             }
-                            dateTime_31 = GetCurrentTime().Add(timeSpan_6);
+                            dateTime_31 = GetCurrentTime().Add(rearmInterval);
                         }
                         if ((showPriorValueArea & selectPriorValueAreaAlerts) || (showPriorDevBands && selectPriorDevBandAlerts))
                         {
@@ -2587,7 +2587,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_32 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_32 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_62 && result >= double_46 - double_58 && result <= double_46 + double_58 && GetCurrentTime() > dateTime_33)
                             {
@@ -2598,7 +2598,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_33 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_33 = GetCurrentTime().Add(rearmInterval);
                             }
                         }
                         if (showPriorDevBands && selectPriorDevBandAlerts)
@@ -2612,7 +2612,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_34 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_34 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_64 && result >= double_48 - double_58 && result <= double_48 + double_58 && GetCurrentTime() > dateTime_35)
                             {
@@ -2623,7 +2623,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_35 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_35 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_65 && result >= double_49 - double_58 && result <= double_49 + double_58 && GetCurrentTime() > dateTime_36)
                             {
@@ -2634,7 +2634,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_36 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_36 = GetCurrentTime().Add(rearmInterval);
                             }
                             if (!bool_66 && result >= double_50 - double_58 && result <= double_50 + double_58 && GetCurrentTime() > dateTime_37)
                             {
@@ -2645,7 +2645,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                                 catch
                                 {
                                 }
-                                dateTime_37 = GetCurrentTime().Add(timeSpan_6);
+                                dateTime_37 = GetCurrentTime().Add(rearmInterval);
                             }
                         }
                     }
@@ -2658,7 +2658,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         catch
                         {
                         }
-                        dateTime_38 = GetCurrentTime().Add(timeSpan_6);
+                        dateTime_38 = GetCurrentTime().Add(rearmInterval);
                     }
                     if (showPrior3VWAP && series_15[0] && selectPrior3VWAPAlerts && !bool_68 && result >= Prior3VWAP[0] - double_58 && result <= Prior3VWAP[0] + double_58 && GetCurrentTime() > dateTime_39)
                     {
@@ -2669,7 +2669,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         catch
                         {
                         }
-                        dateTime_39 = GetCurrentTime().Add(timeSpan_6);
+                        dateTime_39 = GetCurrentTime().Add(rearmInterval);
                     }
                 }
             }

@@ -131,7 +131,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 if (!bool_42)
                 {
-                    using (SharpDX.Direct2D1.Brush DxBrush3 = brush_25.ToDxBrush(RenderTarget))
+                    using (SharpDX.Direct2D1.Brush DxBrush3 = axisBrush.ToDxBrush(RenderTarget))
                     {
                         using (SharpDX.DirectWrite.TextFormat tf3 = new SharpDX.DirectWrite.TextFormat(NinjaTrader.Core.Globals.DirectWriteFactory, "Arial", 20f))
                         {
@@ -164,13 +164,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             // Session end times are looked up again only when the last visible bar changes; int_10
             // remembers the ToIndex they were computed for. The lookup order matters. dateTime_12
             // belongs to the last painted bar and dateTime_13 to the rightmost data bar, because
-            // sessionIterator_4 is reused for both.
+            // chartSessionIterator is reused for both.
             if (lastBarIndexPainted != int_10)
             {
-                sessionIterator_4.GetNextSession(dateTime_11, bool_30);
-                dateTime_12 = sessionIterator_4.ActualTradingDayEndLocal;
-                sessionIterator_4.GetNextSession(dateTime_10, bool_30);
-                dateTime_13 = sessionIterator_4.ActualTradingDayEndLocal;
+                chartSessionIterator.GetNextSession(dateTime_11, primaryIsTimeBased);
+                dateTime_12 = chartSessionIterator.ActualTradingDayEndLocal;
+                chartSessionIterator.GetNextSession(dateTime_10, primaryIsTimeBased);
+                dateTime_13 = chartSessionIterator.ActualTradingDayEndLocal;
                 int_10 = lastBarIndexPainted;
             }
 

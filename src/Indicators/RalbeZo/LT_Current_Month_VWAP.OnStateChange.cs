@@ -278,23 +278,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 				// The renames give plots 16-19 a suffix for the band type. With a type not listed
 				// here, they keep the DEV names from SetDefaults.
-				if (ltBandTypeVWAPM_0 != global::ltBandTypeVWAPM.Standard_Deviation)
+				if (bandType != global::ltBandTypeVWAPM.Standard_Deviation)
 				{
-					if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Standard_Deviation)
+					if (bandType == global::ltBandTypeVWAPM.Res_Standard_Deviation)
 					{
 						Plots[16].Name = "PM+3RSD";
 						Plots[17].Name = "PM+2RSD";
 						Plots[18].Name = "PM-2RSD";
 						Plots[19].Name = "PM-3RSD";
 					}
-					else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
+					else if (bandType == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
 					{
 						Plots[16].Name = "PM+3MAD";
 						Plots[17].Name = "PM+2MAD";
 						Plots[18].Name = "PM-2MAD";
 						Plots[19].Name = "PM-3MAD";
 					}
-					else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Quarter_Range)
+					else if (bandType == global::ltBandTypeVWAPM.Quarter_Range)
 					{
 						Plots[16].Name = "PM+3QR";
 						Plots[17].Name = "PM+2QR";
@@ -315,11 +315,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				upBrushVWAP.Freeze();
 				downBrushVWAP.Freeze();
 				// Opacity is given as a percentage: 40 gives 0.4.
-				brush_18 = CreateAreaFill(innerAreaBrushS, innerAreaOpacity);
-				brush_19 = CreateAreaFill(centralAreaBrushS, centralAreaOpacity);
-				brush_20 = CreateAreaFill(outerAreaBrushS, outerAreaOpacity);
-				brush_21 = CreateAreaFill(priorValueAreaBrush, valueAreaOpacity);
-				brush_22 = CreateAreaFill(vwapRangeBrushS, vwapRangeOpacity);
+				innerAreaFill = CreateAreaFill(innerAreaBrushS, innerAreaOpacity);
+				centralAreaFill = CreateAreaFill(centralAreaBrushS, centralAreaOpacity);
+				outerAreaFill = CreateAreaFill(outerAreaBrushS, outerAreaOpacity);
+				valueAreaFill = CreateAreaFill(priorValueAreaBrush, valueAreaOpacity);
+				vwapRangeFill = CreateAreaFill(vwapRangeBrushS, vwapRangeOpacity);
 				brush_33 = new SharpDX.Direct2D1.Brush[9];
 				return;
 			}
@@ -361,57 +361,57 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				trend = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
 				series_26 = new Series<double>(BarsArray[0], MaximumBarsLookBack = MaximumBarsLookBack.Infinite);
 
-				bool_30 = BarsArray[0].BarsType.IsTimeBased;
+				primaryIsTimeBased = BarsArray[0].BarsType.IsTimeBased;
 				if (useSecondarySeries)
-					bool_31 = BarsArray[1].BarsType.IsTimeBased;
+					dataIsTimeBased = BarsArray[1].BarsType.IsTimeBased;
 				else
-					bool_31 = bool_30;
+					dataIsTimeBased = primaryIsTimeBased;
 
 				inputIsPriceSeries = Input is PriceSeries;
 
 				// Separate iterators keep independent positions, so advancing one doesn't move
 				// another.
-				sessionIterator_0 = new SessionIterator(BarsArray[0]);
-				sessionIterator_1 = new SessionIterator(BarsArray[0]);
-				sessionIterator_2 = new SessionIterator(dataBars);
-				sessionIterator_3 = new SessionIterator(dataBars);
-				sessionIterator_4 = new SessionIterator(BarsArray[0]);
+				primarySessionIterator1 = new SessionIterator(BarsArray[0]);
+				primarySessionIterator2 = new SessionIterator(BarsArray[0]);
+				dataSessionIterator1 = new SessionIterator(dataBars);
+				dataSessionIterator2 = new SessionIterator(dataBars);
+				chartSessionIterator = new SessionIterator(BarsArray[0]);
 				return;
 			}
 			if (State == State.Historical)
 			{
 				// With a band type not matched here, the multipliers keep their previous values.
-				if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Standard_Deviation)
+				if (bandType == global::ltBandTypeVWAPM.Standard_Deviation)
 				{
 					double_11 = multiplierSD_1;
 					double_12 = multiplierSD_2;
 					double_13 = multiplierSD_3;
 				}
-				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Standard_Deviation)
+				else if (bandType == global::ltBandTypeVWAPM.Res_Standard_Deviation)
 				{
 					double_11 = multiplierRSD_1;
 					double_12 = multiplierRSD_2;
 					double_13 = multiplierRSD_3;
 				}
-				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
+				else if (bandType == global::ltBandTypeVWAPM.Res_Mean_Abs_Deviation)
 				{
 					double_11 = multiplierRMAD_1;
 					double_12 = multiplierRMAD2;
 					double_13 = multiplierRMAD3;
 				}
-				else if (ltBandTypeVWAPM_0 == global::ltBandTypeVWAPM.Quarter_Range)
+				else if (bandType == global::ltBandTypeVWAPM.Quarter_Range)
 				{
 					double_11 = multiplierQR1;
 					double_12 = multiplierQR2;
 					double_13 = multiplierQR3;
 				}
 
-				bool_45 = Instrument.MasterInstrument.InstrumentType == InstrumentType.CryptoCurrency;
+				isCrypto = Instrument.MasterInstrument.InstrumentType == InstrumentType.CryptoCurrency;
 
 				// These are Windows time zone IDs, and FindSystemTimeZoneById throws
 				// TimeZoneNotFoundException when an ID is not registered on the machine. Any other
 				// enum value leaves customTimeZoneInfo as it was.
-				switch (ltTimeZonesVWAPM_0)
+				switch (customTimeZone)
 				{
 					case global::ltTimeZonesVWAPM.Exchange_Time:
 						customTimeZoneInfo = Instrument.MasterInstrument.TradingHours.TimeZoneInfo;
@@ -540,23 +540,23 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				}
 
 				// Without a table match, electronic hours do not use a custom session and
-				// bool_40 stays off.
+				// earlyOpen stays off.
 				if (sessionType == ltSessionTypeVWAPM.Electronic_Trading_Hours)
 				{
 					if (!instrumentFound)
 					{
 						applyGlobexHolidays = instrumentGlobexHolidays;
 						bool_38 = false;
-						bool_40 = false;
+						earlyOpen = false;
 					}
 					else
 					{
 						applyGlobexHolidays = instrumentGlobexHolidays;
 						bool_38 = true;
-						timeZoneInfo_3 = instrumentTimeZoneInfo;
+						sessionTimeZoneInfo = instrumentTimeZoneInfo;
 						timeSpan_4 = instrumentOpen;
 						sessionClose = instrumentClose;
-						bool_40 = instrumentEarlyOpen;
+						earlyOpen = instrumentEarlyOpen;
 					}
 				}
 				else if (sessionType == ltSessionTypeVWAPM.Regular_Trading_Hours)
@@ -565,20 +565,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 					{
 						applyGlobexHolidays = false;
 						bool_38 = true;
-						timeZoneInfo_3 = instrumentTimeZoneInfo;
+						sessionTimeZoneInfo = instrumentTimeZoneInfo;
 						timeSpan_4 = instrumentOpen;
 						sessionClose = instrumentClose;
-						bool_40 = false;
+						earlyOpen = false;
 					}
 				}
 				else if (sessionType == ltSessionTypeVWAPM.Custom_Hours)
 				{
 					applyGlobexHolidays = false;
 					bool_38 = true;
-					timeZoneInfo_3 = customTimeZoneInfo;
+					sessionTimeZoneInfo = customTimeZoneInfo;
 					timeSpan_4 = customSessionStart;
 					sessionClose = customSessionEnd;
-					bool_40 = false;
+					earlyOpen = false;
 				}
 
 				// 1 January 1900 serves as a date on which no trading session falls, so no holiday
@@ -601,18 +601,18 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				monthIndex = -1;
 				bool_19 = true;
 				isCalculated = false;
-				// Each buffer gets int_2 + 1 zero slots; with periods of 20 and 50 that is
+				// Each buffer gets bufferSize + 1 zero slots; with periods of 20 and 50 that is
 				// 51.
-				int_2 = Math.Max(rangePeriod2, rangePeriod3);
-				for (int i = 0; i <= int_2; i++)
+				bufferSize = Math.Max(rangePeriod2, rangePeriod3);
+				for (int i = 0; i <= bufferSize; i++)
 				{
 					list_1.Add(0d);
 					list_2.Add(0d);
 				}
-				int_4 = 0;
-				int_5 = 1;
-				int_6 = rangePeriod2;
-				int_7 = rangePeriod3;
+				currentPeriodCountdown = 0;
+				priorPeriodCountdown = 1;
+				prior2VWAPCountdown = rangePeriod2;
+				prior3VWAPCountdown = rangePeriod3;
 				// The offset is converted from ticks to price: 4 ticks at a tick size of 0.25
 				// gives 1.0.
 				double_58 = int_24 * BarsArray[0].Instrument.MasterInstrument.TickSize;
@@ -622,15 +622,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				if (ChartBars != null)
 				{
 					resetsOnNewTradingDay = ChartBars.Bars.IsResetOnNewTradingDay;
-					brush_25 = ChartControl.Properties.AxisPen.Brush;
-					brush_25.Freeze();
-					simpleFont_0 = new SimpleFont("Arial", 24);
+					axisBrush = ChartControl.Properties.AxisPen.Brush;
+					axisBrush.Freeze();
+					errorFont = new SimpleFont("Arial", 24);
 				}
 
 				bool_17 = activateAlerts && soundAlerts;
 				bool_16 = activateAlerts && visualAlerts;
 				// TimeSpan normalises the seconds, so a value of 90 gives one minute thirty.
-				timeSpan_6 = new TimeSpan(0, 0, alertRearmSeconds);
+				rearmInterval = new TimeSpan(0, 0, alertRearmSeconds);
 
 				// The format places "sounds\" directly after InstallDir, so it expects InstallDir
 				// to end with a separator.
@@ -661,7 +661,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 				// displacement is error 3, bars that don't reset on each trading day are error 5,
 				// and regular hours for an instrument missing from the table are error 6.
 				bool_42 = false;
-				bool_43 = false;
+				errorDisplayed = false;
 				if (!inputIsPriceSeries)
 				{
 					ShowError("error text 1", errorPriceData);
@@ -755,8 +755,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		/// </summary>
 		private void ShowError(string tag, string message)
 		{
-			Draw.TextFixed(this, tag, NameIndicator(message), TextPosition.Center, brush_25, simpleFont_0, Brushes.Transparent, Brushes.Transparent, 0);
-			bool_43 = true;
+			Draw.TextFixed(this, tag, NameIndicator(message), TextPosition.Center, axisBrush, errorFont, Brushes.Transparent, Brushes.Transparent, 0);
+			errorDisplayed = true;
 			bool_42 = true;
 		}
 	}

@@ -533,11 +533,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		{
 			get
 			{
-				return ltBandTypeVWAPM_0;
+				return bandType;
 			}
 			set
 			{
-                ltBandTypeVWAPM_0 = value;
+                bandType = value;
 			}
 		}
         /// <summary>
@@ -605,11 +605,11 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		{
 			get
 			{
-				return ltTimeZonesVWAPM_0;
+				return customTimeZone;
 			}
 			set
 			{
-                ltTimeZonesVWAPM_0 = value;
+                customTimeZone = value;
 			}
 		}
         /// <summary>

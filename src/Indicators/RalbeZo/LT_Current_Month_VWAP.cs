@@ -143,17 +143,17 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private double double_58;
 
-		private int int_2;
+		private int bufferSize;
 
 		private int int_3;
 
-		private int int_4;
+		private int currentPeriodCountdown;
 
-		private int int_5;
+		private int priorPeriodCountdown;
 
-		private int int_6;
+		private int prior2VWAPCountdown;
 
-		private int int_7;
+		private int prior3VWAPCountdown;
 
 		private int int_8;
 
@@ -213,25 +213,25 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_39;
 
-		private bool bool_40;
+		private bool earlyOpen;
 
 		private bool bool_41;
 
 		private bool bool_42;
 
-		private bool bool_43;
+		private bool errorDisplayed;
 
 		private bool bool_44;
 
-		private bool bool_45;
+		private bool isCrypto;
 
 		private bool bool_46;
 
 		private ltSessionTypeVWAPM sessionType;
 
-		private ltBandTypeVWAPM ltBandTypeVWAPM_0;
+		private ltBandTypeVWAPM bandType;
 
-		private ltTimeZonesVWAPM ltTimeZonesVWAPM_0;
+		private ltTimeZonesVWAPM customTimeZone;
 
 		private ltDataInputVWAPM dataInput;
 
@@ -242,31 +242,31 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		/// forward, so sharing one iterator between two uses would let one shift the session the
 		/// other reads.
 		/// </summary>
-		private SessionIterator sessionIterator_0;
+		private SessionIterator primarySessionIterator1;
 
-		private SessionIterator sessionIterator_1;
+		private SessionIterator primarySessionIterator2;
 
-		private SessionIterator sessionIterator_2;
+		private SessionIterator dataSessionIterator1;
 
-		private SessionIterator sessionIterator_3;
+		private SessionIterator dataSessionIterator2;
 
-		private SessionIterator sessionIterator_4;
+		private SessionIterator chartSessionIterator;
 
 		/// <summary>
 		/// WPF brushes read during chart rendering have to be frozen, or be frozen clones, because
 		/// rendering runs off the thread that created them.
 		/// </summary>
-		private System.Windows.Media.Brush brush_18;
+		private System.Windows.Media.Brush innerAreaFill;
 
-		private System.Windows.Media.Brush brush_19;
+		private System.Windows.Media.Brush centralAreaFill;
 
-		private System.Windows.Media.Brush brush_20;
+		private System.Windows.Media.Brush outerAreaFill;
 
-		private System.Windows.Media.Brush brush_21;
+		private System.Windows.Media.Brush valueAreaFill;
 
-		private System.Windows.Media.Brush brush_22;
+		private System.Windows.Media.Brush vwapRangeFill;
 
-		private System.Windows.Media.Brush brush_25;
+		private System.Windows.Media.Brush axisBrush;
 
 		/// <summary>
 		/// Direct2D brushes belong to the render target they were made on. They have to be rebuilt
@@ -299,7 +299,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 		/// </summary>
 		private SharpDX.Direct2D1.Brush[] brush_33;
 
-		private SimpleFont simpleFont_0;
+		private SimpleFont errorFont;
 
 		private int centralAreaOpacity = 60;
 
@@ -315,7 +315,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private TimeZoneInfo timeZoneInfo_2;
 
-		private TimeZoneInfo timeZoneInfo_3;
+		private TimeZoneInfo sessionTimeZoneInfo;
 
 		private bool bool_47;
 
@@ -480,9 +480,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private bool bool_19;
 
-		private bool bool_30;
+		private bool primaryIsTimeBased;
 
-		private bool bool_31;
+		private bool dataIsTimeBased;
 
 		private bool selectVWAPAlerts = true;
 
@@ -646,7 +646,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
 		private TimeSpan timeSpan_5;
 
-		private TimeSpan timeSpan_6;
+		private TimeSpan rearmInterval;
 
 		private TimeSpan instrumentOpen;
 
