@@ -95,21 +95,21 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// that check and can store 0 or a negative value.
         /// </summary>
         private int barPeriod                           = 100;
-        private int rangePeriod2                               = 2;
-        private int rangePeriod3                               = 3;
+        private int rangePeriod2                        = 2;
+        private int rangePeriod3                        = 3;
 
-        private bool showVWAP                             = true;
-        private bool showDevBands                             = true;
-        private bool showMidbands                             = true;
+        private bool showVWAP                           = true;
+        private bool showDevBands                       = true;
+        private bool showMidbands                       = true;
         private bool bool_showResSDBands                = true;
         private bool bool_showResMeanDevBands           = true;
-        private bool showPriorMonthVWAP                             = true;
-        private bool showPriorValueArea                             = true;
-        private bool showPriorDevBands                             = true;
+        private bool showPriorMonthVWAP                 = true;
+        private bool showPriorValueArea                 = true;
+        private bool showPriorDevBands                  = true;
         private bool bool_showPriorResSDBands           = true;
         private bool bool_showPriorResMeanDevBands      = true;
-        private bool showPrior2VWAP                             = true;
-        private bool showPrior3VWAP                             = true;
+        private bool showPrior2VWAP                     = true;
+        private bool showPrior3VWAP                     = true;
         private bool bool_useVisualAlerts               = true;
         private bool bool_displayAlertsLog              = true;
 
@@ -139,8 +139,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private Brush brushRSD_1                        = Brushes.DarkRed;
         private Brush brushRSD_2                        = Brushes.DarkSlateGray;
         private Brush brushRSD_3                        = Brushes.DarkSlateBlue;
-        private Brush alertForeBrush                          = Brushes.Red;
-        private Brush alertBackBrush                          = Brushes.Black;
+        private Brush alertForeBrush                    = Brushes.Red;
+        private Brush alertBackBrush                    = Brushes.Black;
 
         private string errorPriceData                   = "The RalbeZo_Month_VWAP only works on price data.";
         private string errorIntraday                    = "The RalbeZo_Month_VWAP can only be displayed on intraday charts.";
@@ -204,10 +204,10 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         string[]             Symbols_EmptyLine6          = {""}; // Space for user instrument 7
         string[]             Symbols_EmptyLine7          = {""}; // Space for user instrument 8
 
-        DateTime     publicHoliday0                 = new DateTime(2004,05,31);
-        DateTime     publicHoliday1                 = new DateTime(2010,05,31);
-        DateTime     publicHoliday2                 = new DateTime(2021, 05, 31);
-        DateTime     publicHoliday3                 = new DateTime(2027, 05, 31);
+        DateTime     publicHoliday0              = new DateTime(2004,05,31);
+        DateTime     publicHoliday1              = new DateTime(2010,05,31);
+        DateTime     publicHoliday2              = new DateTime(2021, 05, 31);
+        DateTime     publicHoliday3              = new DateTime(2027, 05, 31);
         
         /// <summary>
         /// Each entry holds default(DateTime) until it is assigned.
@@ -231,7 +231,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private DateTime dateTime_21                    = Globals.MinDate;
         private DateTime dateTime_22                    = Globals.MinDate;
         private DateTime dateTime_23                    = Globals.MinDate;
-        private DateTime lowerDev2SoundRearmTime                     = Globals.MinDate;
+        private DateTime lowerDev2SoundRearmTime        = Globals.MinDate;
         private DateTime dateTime_24                    = Globals.MinDate;
         private DateTime dateTime_25                    = Globals.MinDate;
         private DateTime dateTime_26                    = Globals.MinDate;
@@ -274,12 +274,12 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         private string string_41                        = "priorMonthVWAP.wav";
         private string string_42                        = "priorMonthVAH.wav";
         private string string_43                        = "priorMonthVAL.wav";
-        private string priorMonthUD3Sound                       = "priorMonthUD30.wav";
+        private string priorMonthUD3Sound               = "priorMonthUD30.wav";
         private string string_44                        = "priorMonthUD20.wav";
         private string string_45                        = "priorMonthLD20.wav";
         private string string_46                        = "priorMonthLD30.wav";
         private string string_47                        = "prior2MonthVWAP.wav";
-        private string prior3VWAPSound                       = "prior3MonthVWAP.wav";
+        private string prior3VWAPSound                  = "prior3MonthVWAP.wav";
 
         // Custom sound file names
         private string _currentMonthVWAP_CustomSound    = "";

@@ -46,7 +46,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // session.
                 if (BarsArray[0] != null
                     && BarsArray[0].Instrument.GetMarketDataConnection().PriceStatus == ConnectionStatus.Connected
-                    && sessionIterator_1.IsInSession(CurrentTime, true, true))
+                    && chartSessionIterator.IsInSession(CurrentTime, true, true))
                 {
                     return true;
                 }
@@ -80,16 +80,16 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
         private DateTime GetPrimaryTradingDay(DateTime time)
         {
-            sessionIterator_1.CalculateTradingDay(time, barsIsTimeBased);
-            dateTime_0 = sessionIterator_1.ActualTradingDayExchange;
-            if (dateTime_0 != dateTime_1)
+            chartSessionIterator.CalculateTradingDay(time, barsIsTimeBased);
+            chartTradingDay = chartSessionIterator.ActualTradingDayExchange;
+            if (chartTradingDay != lastChartTradingDay)
             {
                 chartDayAfterHoliday = false;
                 for (int i = 0; i < 72; i++)
                 {
-                    // This tests the trading day that just ended (dateTime_1), not the new one,
+                    // This tests the trading day that just ended (lastChartTradingDay), not the new one,
                     // against all 72 holiday entries.
-                    if (dtPrevTradingHoursDayEnd[i].Date == dateTime_1)
+                    if (dtPrevTradingHoursDayEnd[i].Date == lastChartTradingDay)
                         chartDayAfterHoliday = true;
                 }
                 // A new session start is recorded only when the previous trading day was not a
@@ -99,29 +99,29 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     // A bar index is added only if it is greater than the last stored one, so the
                     // list stays strictly increasing and a repeated call on the same bar adds
                     // nothing.
-                    if (list_0.Count == 0 || (list_0.Count > 0 && CurrentBars[0] > list_0[list_0.Count - 1]))
-                        list_0.Add(CurrentBars[0]);
+                    if (dayStartBars.Count == 0 || (dayStartBars.Count > 0 && CurrentBars[0] > dayStartBars[dayStartBars.Count - 1]))
+                        dayStartBars.Add(CurrentBars[0]);
                 }
-                dateTime_1 = dateTime_0;
+                lastChartTradingDay = chartTradingDay;
             }
-            return dateTime_0;
+            return chartTradingDay;
         }
 
         private DateTime GetSecondaryTradingDay(DateTime time)
         {
-            sessionIterator_0.CalculateTradingDay(time, barsIsTimeBasedPrimary);
-            dateTime_2 = sessionIterator_0.ActualTradingDayExchange;
-            if (dateTime_2 != dateTime_3)
+            calcSessionIterator.CalculateTradingDay(time, barsIsTimeBasedPrimary);
+            calcTradingDay = calcSessionIterator.ActualTradingDayExchange;
+            if (calcTradingDay != lastCalcTradingDay)
             {
                 calcDayAfterHoliday = false;
                 for (int i = 0; i < 72; i++)
                 {
-                    if (dtPrevTradingHoursDayEnd[i].Date == dateTime_3)
+                    if (dtPrevTradingHoursDayEnd[i].Date == lastCalcTradingDay)
                         calcDayAfterHoliday = true;
                 }
-                dateTime_3 = dateTime_2;
+                lastCalcTradingDay = calcTradingDay;
             }
-            return dateTime_2;
+            return calcTradingDay;
         }
 
         #endregion
@@ -134,20 +134,20 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// </summary>
         public override void OnRenderTargetChanged()
         {
-            if (brush_26 != null)
-                brush_26.Dispose();
-            if (brush_27 != null)
-                brush_27.Dispose();
-            if (brush_28 != null)
-                brush_28.Dispose();
-            if (brush_29 != null)
-                brush_29.Dispose();
-            if (brush_30 != null)
-                brush_30.Dispose();
-            if (brush_31 != null)
-                brush_31.Dispose();
-            if (brush_32 != null)
-                brush_32.Dispose();
+            if (upBrushDX != null)
+                upBrushDX.Dispose();
+            if (downBrushDX != null)
+                downBrushDX.Dispose();
+            if (innerAreaBrushDX != null)
+                innerAreaBrushDX.Dispose();
+            if (centralAreaBrushDX != null)
+                centralAreaBrushDX.Dispose();
+            if (outerAreaBrushDX != null)
+                outerAreaBrushDX.Dispose();
+            if (valueAreaBrushDX != null)
+                valueAreaBrushDX.Dispose();
+            if (vwapRangeBrushDX != null)
+                vwapRangeBrushDX.Dispose();
             if (solidColorBrush_0 != null)
                 solidColorBrush_0.Dispose();
 
@@ -163,13 +163,13 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 try
                 {
-                    brush_26 = upBrush.ToDxBrush(RenderTarget);
-                    brush_27 = downBrush.ToDxBrush(RenderTarget);
-                    brush_28 = brushAreaDEV1Fill.ToDxBrush(RenderTarget);
-                    brush_29 = brushAreaDEV2Fill.ToDxBrush(RenderTarget);
-                    brush_30 = brushAreaDEV3Fill.ToDxBrush(RenderTarget);
-                    brush_31 = brushAreaDEVRESFill.ToDxBrush(RenderTarget);
-                    brush_32 = brushAreaDEVRES10Fill.ToDxBrush(RenderTarget);
+                    upBrushDX = upBrush.ToDxBrush(RenderTarget);
+                    downBrushDX = downBrush.ToDxBrush(RenderTarget);
+                    innerAreaBrushDX = brushAreaDEV1Fill.ToDxBrush(RenderTarget);
+                    centralAreaBrushDX = brushAreaDEV2Fill.ToDxBrush(RenderTarget);
+                    outerAreaBrushDX = brushAreaDEV3Fill.ToDxBrush(RenderTarget);
+                    valueAreaBrushDX = brushAreaDEVRESFill.ToDxBrush(RenderTarget);
+                    vwapRangeBrushDX = brushAreaDEVRES10Fill.ToDxBrush(RenderTarget);
                     solidColorBrush_0 = new SharpDX.Direct2D1.SolidColorBrush(RenderTarget, SharpDX.Color.Transparent);
                     // The nine slots take the brushes of plots 13 through 21.
                     for (int i = 0; i < 9; i++)

@@ -34,7 +34,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     // added for it, and its day is never shown.
                     lastCalcBar = CurrentBars[c];
                     dtTradingDayEnd[0] = GetSecondaryTradingDay(Times[c][0]);
-                    dtSessPrevEnd[0] = sessionIterator_0.ActualSessionBegin;
+                    dtSessPrevEnd[0] = calcSessionIterator.ActualSessionBegin;
                     if (useCustomTZO)
                     {
                         dtTradingDayStart[0] = Globals.MinDate;
@@ -56,7 +56,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                         if (BarsArray[c].IsFirstBarOfSession)
                         {
                             dtTradingDayEnd[0] = GetSecondaryTradingDay(Times[c][0]);
-                            dtSessPrevEnd[0] = sessionIterator_0.ActualSessionBegin;
+                            dtSessPrevEnd[0] = calcSessionIterator.ActualSessionBegin;
                         }
                         else
                         {
@@ -363,7 +363,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 }
                 if (prior2VWAPReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    Prior2VWAP[0] = !newDayOnChart ? Prior2VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? prior2DayVWAP : prior2MultiDayVWAP;
+                    Prior2VWAP[0] = !newDayOnChart ? Prior2VWAP[1] : calcMode == ltCalcModeVWAPD.CurrentDayVWAP ? prior2DayVWAP : prior2MultiDayVWAP;
                     if (!showPrior2VWAP)
                         PlotBrushes[20][0] = Brushes.Transparent;
                 }
@@ -371,7 +371,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     Prior2VWAP.Reset();
                 if (prior3VWAPReady[0] && CurrentBars[0] == lastChartBar)
                 {
-                    Prior3VWAP[0] = !newDayOnChart ? Prior3VWAP[1] : ltCalcModeVWAPD_0 == ltCalcModeVWAPD.CurrentDayVWAP ? prior3DayVWAP : prior3MultiDayVWAP;
+                    Prior3VWAP[0] = !newDayOnChart ? Prior3VWAP[1] : calcMode == ltCalcModeVWAPD.CurrentDayVWAP ? prior3DayVWAP : prior3MultiDayVWAP;
                     if (!showPrior3VWAP)
                         PlotBrushes[21][0] = Brushes.Transparent;
                 }
@@ -537,7 +537,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             {
                 try
                 {
-                    Alert(id, Priority.Low, message, alertSoundsOn ? sound : "", rearmSeconds, brush_24, brush_23);
+                    Alert(id, Priority.Low, message, alertSoundsOn ? sound : "", rearmSeconds, alertBackBrush, alertForeBrush);
                 }
                 catch
                 {

@@ -11,7 +11,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
     public partial class RalbeZo_Day_VWAP : Indicator
     {
         /// <summary>
-        /// Paints the trading days from the right edge leftward, one region per day as list_0 marks
+        /// Paints the trading days from the right edge leftward, one region per day as dayStartBars marks
         /// their first chart bars, in the layers of LT_Current_Month_VWAP.OnRender: the prior value area
         /// and the range of the 2nd and 3rd prior VWAPs, the band areas, the prior-day levels with
         /// their labels (the rightmost day only, unless ShowPriorLabels), then the bands and the
@@ -19,7 +19,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         /// </summary>
         protected override void OnRender(ChartControl chartControl, ChartScale chartScale)
         {
-            if (ChartBars == null || blockOuter || !IsVisible || list_0.Count == 0)
+            if (ChartBars == null || blockOuter || !IsVisible || dayStartBars.Count == 0)
                 return;
             int lastBarIndexPainted = ChartBars.ToIndex;
             if (lastBarIndexPainted < 0 || BarsArray[0].Count <= lastBarIndexPainted)
@@ -39,14 +39,14 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
             bool isFirstRegion = true;
             while (regionEndBarIndex >= minimumStartBarDataSeriesIndex)
             {
-                // The day's first bar is the latest list_0 entry at or before the region's end;
+                // The day's first bar is the latest dayStartBars entry at or before the region's end;
                 // bars before the first entry form one region from the minimum start.
                 int sessionStartBarIndex = minimumStartBarDataSeriesIndex;
-                for (int i = list_0.Count - 1; i >= 0; i--)
+                for (int i = dayStartBars.Count - 1; i >= 0; i--)
                 {
-                    if (list_0[i] <= regionEndBarIndex)
+                    if (dayStartBars[i] <= regionEndBarIndex)
                     {
-                        sessionStartBarIndex = list_0[i];
+                        sessionStartBarIndex = dayStartBars[i];
                         break;
                     }
                 }
@@ -57,25 +57,25 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                 // Level-pair areas: the range between the 2nd and 3rd prior VWAP and the prior
                 // value area, as rectangles across the day.
                 if (showPrior2VWAP && showPrior3VWAP && opacityDEVRES10 > 0 && Values[20].IsValidDataPointAt(regionEndBarIndex) && Values[21].IsValidDataPointAt(regionEndBarIndex))
-                    FillLevels(regionBarStartX, regionBarEndX, Values[20].GetValueAt(regionEndBarIndex), Values[21].GetValueAt(regionEndBarIndex), chartScale, brush_32);
+                    FillLevels(regionBarStartX, regionBarEndX, Values[20].GetValueAt(regionEndBarIndex), Values[21].GetValueAt(regionEndBarIndex), chartScale, vwapRangeBrushDX);
                 if (showPriorValueArea && opacityDEVRES > 0 && Values[14].IsValidDataPointAt(regionEndBarIndex) && Values[15].IsValidDataPointAt(regionEndBarIndex))
-                    FillLevels(regionBarStartX, regionBarEndX, Values[14].GetValueAt(regionEndBarIndex), Values[15].GetValueAt(regionEndBarIndex), chartScale, brush_31);
+                    FillLevels(regionBarStartX, regionBarEndX, Values[14].GetValueAt(regionEndBarIndex), Values[15].GetValueAt(regionEndBarIndex), chartScale, valueAreaBrushDX);
 
                 // Band areas: the inner band, then the rings between bands 1 and 2 and 2 and 3.
                 if (showDevBands)
                 {
                     RenderTarget.AntialiasMode = AntialiasMode.PerPrimitive;
                     if (opacityDEV1 > 0)
-                        FillBand(3, 4, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, brush_28);
+                        FillBand(3, 4, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, innerAreaBrushDX);
                     if (opacityDEV2 > 0)
                     {
-                        FillBand(2, 3, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, brush_29);
-                        FillBand(4, 5, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, brush_29);
+                        FillBand(2, 3, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, centralAreaBrushDX);
+                        FillBand(4, 5, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, centralAreaBrushDX);
                     }
                     if (opacityDEV3 > 0)
                     {
-                        FillBand(1, 2, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, brush_30);
-                        FillBand(5, 6, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, brush_30);
+                        FillBand(1, 2, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, outerAreaBrushDX);
+                        FillBand(5, 6, regionStartBarIndex, regionEndBarIndex, chartControl, chartScale, outerAreaBrushDX);
                     }
                     RenderTarget.AntialiasMode = antiAlias;
                 }
@@ -96,8 +96,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     }
                 }
 
-                // Bands and midbands, then the VWAP in the direction colours (brush_26 rising,
-                // brush_27 falling). A segment is drawn where both its bars hold a visible value.
+                // Bands and midbands, then the VWAP in the direction colours (upBrushDX rising,
+                // downBrushDX falling). A segment is drawn where both its bars hold a visible value.
                 for (int n = 12; n >= 0; n--)
                 {
                     for (int i = regionStartBarIndex + 1; i <= regionEndBarIndex; i++)
@@ -106,7 +106,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                             continue;
                         Brush segmentBrush = plotBrushesDX[n];
                         if (n == 0)
-                            segmentBrush = PlotBrushes[0].GetValueAt(i) == downBrush ? brush_27 : brush_26;
+                            segmentBrush = PlotBrushes[0].GetValueAt(i) == downBrush ? downBrushDX : upBrushDX;
                         RenderTarget.DrawLine(new Vector2(chartControl.GetXByBarIndex(ChartBars, i - 1 + plotDisplacement), chartScale.GetYByValue(Values[n].GetValueAt(i - 1))),
                             new Vector2(chartControl.GetXByBarIndex(ChartBars, i + plotDisplacement), chartScale.GetYByValue(Values[n].GetValueAt(i))), segmentBrush, Plots[n].Width, Plots[n].StrokeStyle);
                     }

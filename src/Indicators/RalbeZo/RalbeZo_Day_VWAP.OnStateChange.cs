@@ -648,17 +648,17 @@ The Current Day VWAP is the volume weighted average price of today's trading ses
 				else
 					inputIsPriceSeries = false;
 				
-				// sessionIterator_1 and sessionIterator_2 iterate the chart bars, while sessionIterator_0 follows the
+				// chartSessionIterator and sessionIterator_2 iterate the chart bars, while calcSessionIterator follows the
 				// calculation series chosen above.
-				sessionIterator_1 = new SessionIterator(BarsArray[0]);
+				chartSessionIterator = new SessionIterator(BarsArray[0]);
 				
 				if (!addDataSeriesAvail)
 				{
-					sessionIterator_0 = new SessionIterator(BarsArray[0]);
+					calcSessionIterator = new SessionIterator(BarsArray[0]);
 				}
 				else
 				{
-					sessionIterator_0 = new SessionIterator(BarsArray[1]);
+					calcSessionIterator = new SessionIterator(BarsArray[1]);
 				}				
 				sessionIterator_2 = new SessionIterator(BarsArray[0]);
 			}

@@ -16,58 +16,58 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         #region Private variables
         // Backings of the properties in DisplayProperties and Helpers and of the settings below; the starting values
         // are those of the twin LT_Current_Month_VWAP.PlotsAndOptions, since SetDefaults assigns none.
-        private double multiplierSD1                         = 1.0;          // SD multiplier 1
-        private double multiplierSD2                         = 2.0;
-        private double multiplierSD3                         = 3.0;
-        private double multiplierRSD1                         = 1.25;         // RSD multiplier 1
-        private double multiplierRSD2                         = 2.50;
-        private double multiplierRSD3                         = 3.75;
-        private double multiplierRMAD1                         = 1.25;         // RMAD multiplier 1
-        private double multiplierRMAD2                         = 2.50;
-        private double multiplierRMAD3                         = 3.75;
-        private double multiplierQR1                         = 1.0;          // QR multiplier 1
-        private double multiplierQR2                        = 2.0;
-        private double multiplierQR3                        = 3.0;
+        private double multiplierSD1                    = 1.0;          // SD multiplier 1
+        private double multiplierSD2                    = 2.0;
+        private double multiplierSD3                    = 3.0;
+        private double multiplierRSD1                   = 1.25;         // RSD multiplier 1
+        private double multiplierRSD2                   = 2.50;
+        private double multiplierRSD3                   = 3.75;
+        private double multiplierRMAD1                  = 1.25;         // RMAD multiplier 1
+        private double multiplierRMAD2                  = 2.50;
+        private double multiplierRMAD3                  = 3.75;
+        private double multiplierQR1                    = 1.0;          // QR multiplier 1
+        private double multiplierQR2                    = 2.0;
+        private double multiplierQR3                    = 3.0;
         /// <summary>
         /// The multipliers of the chosen band type, copied in State.Historical: band 1, 2 and 3.
         /// </summary>
         private double multiplier1;
         private double multiplier2;
         private double multiplier3;
-        private int rangePeriod2                               = 2;            // RangePeriod2
-        private int rangePeriod3                               = 3;            // RangePeriod3
+        private int rangePeriod2                        = 2;
+        private int rangePeriod3                        = 3;
         private int barsSizeTick                        = 100;          // BarPeriod
-        private bool showVWAP                             = true;         // ShowVWAP
-        private bool showDevBands                             = true;         // ShowDevBands
-        private bool showMidbands                             = true;         // ShowMidbands
-        private bool showPriorDayVWAP                             = true;         // ShowPriorDayVWAP
-        private bool showPriorValueArea                             = true;         // ShowPriorValueArea
-        private bool showPrior2VWAP                             = true;         // ShowPrior2VWAP
-        private bool showPrior3VWAP                             = true;         // ShowPrior3VWAP
-        private bool showLabels                             = true;         // ShowLabels
-        private bool selectVWAPAlerts                            = true;         // SelectVWAPAlerts
-        private bool selectDevBandAlerts                            = true;         // SelectDevBandAlerts
-        private bool selectPriorDayVWAPAlerts                            = true;         // SelectPriorDayVWAPAlerts
-        private bool selectPriorValueAreaAlerts                            = true;         // SelectPriorValueAreaAlerts
-        private bool selectPrior2VWAPAlerts                            = true;         // SelectPrior2VWAPAlerts
-        private bool selectPrior3VWAPAlerts                            = true;         // SelectPrior3VWAPAlerts
+        private bool showVWAP                           = true;
+        private bool showDevBands                       = true;
+        private bool showMidbands                       = true;
+        private bool showPriorDayVWAP                   = true;
+        private bool showPriorValueArea                 = true;
+        private bool showPrior2VWAP                     = true;
+        private bool showPrior3VWAP                     = true;
+        private bool showLabels                         = true;
+        private bool selectVWAPAlerts                   = true;
+        private bool selectDevBandAlerts                = true;
+        private bool selectPriorDayVWAPAlerts           = true;
+        private bool selectPriorValueAreaAlerts         = true;
+        private bool selectPrior2VWAPAlerts             = true;
+        private bool selectPrior3VWAPAlerts             = true;
 
-        private Brush upBrush                           = Brushes.Blue;             // UpBrush
-        private Brush downBrush                           = Brushes.Red;              // DownBrush
-        private Brush innerBandBrush                           = Brushes.Maroon;           // InnerBandBrush
-        private Brush centralBandBrush                           = Brushes.Maroon;           // CentralBandBrush
-        private Brush outerBandBrush                           = Brushes.Maroon;           // OuterBandBrush
-        private Brush innerMidbandBrush                           = Brushes.DarkSlateGray;    // InnerMidbandBrush
-        private Brush centralMidbandBrush                        = Brushes.DarkSlateGray;    // CentralMidbandBrush
-        private Brush outerMidbandBrush                           = Brushes.DarkSlateGray;    // OuterMidbandBrush
-        private Brush priorDayVWAPBrush                           = Brushes.Red;              // PriorDayVWAPBrush
-        private Brush priorDayDev1Brush                           = Brushes.DarkRed;          // PriorDayDev1Brush
-        private Brush priorDayDev2Brush                           = Brushes.DarkSlateGray;    // PriorDayDev2Brush
-        private Brush priorDayDev3Brush                          = Brushes.DarkSlateBlue;    // PriorDayDev3Brush
-        private Brush prior2VWAPBrush                          = Brushes.Purple;           // Prior2VWAPBrush
-        private Brush prior3VWAPBrush                          = Brushes.Indigo;           // Prior3VWAPBrush
-        private Brush brush_23                          = Brushes.Red;              // alert foreground
-        private Brush brush_24                          = Brushes.Black;            // alert background
+        private Brush upBrush                           = Brushes.Blue;
+        private Brush downBrush                         = Brushes.Red;
+        private Brush innerBandBrush                    = Brushes.Maroon;
+        private Brush centralBandBrush                  = Brushes.Maroon;
+        private Brush outerBandBrush                    = Brushes.Maroon;
+        private Brush innerMidbandBrush                 = Brushes.DarkSlateGray;
+        private Brush centralMidbandBrush               = Brushes.DarkSlateGray;
+        private Brush outerMidbandBrush                 = Brushes.DarkSlateGray;
+        private Brush priorDayVWAPBrush                 = Brushes.Red;
+        private Brush priorDayDev1Brush                 = Brushes.DarkRed;
+        private Brush priorDayDev2Brush                 = Brushes.DarkSlateGray;
+        private Brush priorDayDev3Brush                 = Brushes.DarkSlateBlue;
+        private Brush prior2VWAPBrush                   = Brushes.Purple;
+        private Brush prior3VWAPBrush                   = Brushes.Indigo;
+        private Brush alertForeBrush                    = Brushes.Red;              // alert foreground
+        private Brush alertBackBrush                    = Brushes.Black;            // alert background
         private Brush brushAreaDEV1                     = Brushes.SandyBrown;       // inner band area
         private Brush brushAreaDEV2                     = Brushes.PeachPuff;        // central band area
         private Brush brushAreaDEV3                     = Brushes.PeachPuff;        // outer band area
@@ -213,31 +213,31 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 
         // Helpers: the trading days last seen on the chart and on the calculation series, and
         // the chart bar indexes where a new trading day starts (OnRender's regions).
-        private DateTime dateTime_0;
-        private DateTime dateTime_1;
-        private DateTime dateTime_2;
-        private DateTime dateTime_3;
-        private List<int> list_0                        = new List<int>();
+        private DateTime chartTradingDay;
+        private DateTime lastChartTradingDay;
+        private DateTime calcTradingDay;
+        private DateTime lastCalcTradingDay;
+        private List<int> dayStartBars                  = new List<int>();
         /// <summary>
         /// lastRolledDay is the last trading day rolled into the history, lastCountedDay the last one for
         /// which the plot groups' visibility was set.
         /// </summary>
-        private DateTime lastRolledDay                     = Globals.MinDate;
-        private DateTime lastCountedDay                     = Globals.MinDate;
+        private DateTime lastRolledDay                  = Globals.MinDate;
+        private DateTime lastCountedDay                 = Globals.MinDate;
 
         /// <summary>
         /// Volume (dayVolumes) and VWAP (dayVWAPs) of the ended days: index 1 is yesterday, index maxBars the
         /// oldest kept, index 0 is not used.
         /// </summary>
-        private List<double> dayVolumes                      = new List<double>();
-        private List<double> dayVWAPs                      = new List<double>();
+        private List<double> dayVolumes                 = new List<double>();
+        private List<double> dayVWAPs                   = new List<double>();
         private bool useBarsAgoVolThrusters;
 
         // Alerts: offset in ticks (TicksForAlert), rearm seconds (RearmSeconds), and the 22 sound
         // files in plot order: VWAP, upper 3, 2, 1, lower 1, 2, 3, midbands 2.5, 1.5, 0.5, -0.5,
         // -1.5, -2.5, prior day VWAP, VAH, VAL, +3, +2, -2, -3, 2nd and 3rd prior VWAP.
-        private int ticksForAlert                 = 4;
-        private int rearmSeconds            = 60;
+        private int ticksForAlert                       = 4;
+        private int rearmSeconds                        = 60;
         private TimeSpan rearmInterval;
         private DateTime[] soundRearmTimes              = new DateTime[22];
         private string vwapSound;
@@ -350,8 +350,8 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
         [RefreshProperties(RefreshProperties.All)]
         public ltCalcModeVWAPD CalcMode
         {
-            get { return ltCalcModeVWAPD_0; }
-            set { ltCalcModeVWAPD_0 = value; }
+            get { return calcMode; }
+            set { calcMode = value; }
         }
         #endregion
 

@@ -126,15 +126,15 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
 
         private global::ltDataInputVWAPD selInput;
 
-        private global::ltCalcModeVWAPD ltCalcModeVWAPD_0;
+        private global::ltCalcModeVWAPD calcMode;
 
         /// <summary>
         /// A SessionIterator reports session begin and end only for the session it was last moved
         /// to. Each one has to be advanced before its times describe the bar being processed.
         /// </summary>
-        private Data.SessionIterator sessionIterator_0;
+        private Data.SessionIterator calcSessionIterator;
 
-        private Data.SessionIterator sessionIterator_1;
+        private Data.SessionIterator chartSessionIterator;
 
         private Data.SessionIterator sessionIterator_2;
 
@@ -159,19 +159,19 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo {
         /// created them. They have to be created again when that target changes, and disposed,
         /// because the garbage collector does not free the native resource promptly.
         /// </summary>
-        private SharpDX.Direct2D1.Brush brush_26;
+        private SharpDX.Direct2D1.Brush upBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_27;
+        private SharpDX.Direct2D1.Brush downBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_28;
+        private SharpDX.Direct2D1.Brush innerAreaBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_29;
+        private SharpDX.Direct2D1.Brush centralAreaBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_30;
+        private SharpDX.Direct2D1.Brush outerAreaBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_31;
+        private SharpDX.Direct2D1.Brush valueAreaBrushDX;
 
-        private SharpDX.Direct2D1.Brush brush_32;
+        private SharpDX.Direct2D1.Brush vwapRangeBrushDX;
 
         /// <summary>
         /// SolidColorBrush is a Direct2D brush as well, so it follows the same create-and-dispose
