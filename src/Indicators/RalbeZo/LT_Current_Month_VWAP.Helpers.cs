@@ -51,7 +51,7 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
 			if (now.Millisecond > 0)
 			{
 				// Truncates to whole seconds, so 10:15:30.750 becomes 10:15:30.
-				now = Core.Globals.MinDate.AddSeconds((double)((long)System.Math.Floor(now.Subtract(Core.Globals.MinDate).TotalSeconds)));
+				now = Core.Globals.MinDate.AddSeconds(System.Math.Floor(now.Subtract(Core.Globals.MinDate).TotalSeconds));
 			}
 			return now;
 		}

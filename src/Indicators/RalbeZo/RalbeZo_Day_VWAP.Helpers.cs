@@ -69,10 +69,9 @@ namespace NinjaTrader.NinjaScript.Indicators.RalbeZo
                     : DateTime.Now;
                 if (now.Millisecond > 0)
                 {
-                    DateTime minDate = NinjaTrader.Core.Globals.MinDate;
                     // Drops the fraction of a second by counting whole seconds from MinDate;
                     // 10:15:30.750 becomes 10:15:30.
-                    now = minDate.AddSeconds((long)Math.Floor(now.Subtract(NinjaTrader.Core.Globals.MinDate).TotalSeconds));
+                    now = NinjaTrader.Core.Globals.MinDate.AddSeconds(Math.Floor(now.Subtract(NinjaTrader.Core.Globals.MinDate).TotalSeconds));
                 }
                 return now;
             }
